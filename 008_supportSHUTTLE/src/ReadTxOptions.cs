@@ -1,0 +1,16 @@
+using System;
+namespace supportSHUTTLE
+{
+	internal class ReadTxOptions
+	{
+		/// <summary>
+		/// The tag argument is not used; the result is always the SupportInfo folder under the
+		/// user's documents, ending in a backslash.
+		/// </summary>
+		public static string GetTagValueFromXML(string pstrTag)
+		{
+			string folderPath = string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "\\TalbeRen\\SupportInfo\\");
+			return folderPath;
+		}
+	}
+}

@@ -404,5 +404,13 @@ namespace AldaDex
         [DispId(33103)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Add([MarshalAs(UnmanagedType.Struct)] [In()] object Item);
+        
+        /// <summary>
+        /// DispId -4 (NEWENUM): the marshaler wraps the collection's IEnumVARIANT for foreach.
+        /// </summary>
+        [DispId(-4)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        public virtual extern IEnumerator GetEnumerator();
     }
 }

@@ -95,6 +95,14 @@ namespace AldaDex
 		[DispId(33102)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual GuiComponent ElementAt(int Index);
+
+		/// <summary>
+		/// DispId -4 (NEWENUM): the marshaler wraps the component's IEnumVARIANT for foreach.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		[DispId(-4)]
+		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+		public extern virtual IEnumerator GetEnumerator();
 	}
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("34E1335C-F172-4228-900D-2868A2BF13D9")]

@@ -7,34 +7,27 @@ namespace AldaDex
 	/// Delegates whose signatures mirror the event interface, one per event; a parameter change on
 	/// either side must be mirrored on the other.
 	/// </summary>
-	[TypeLibType(16)]
 	[ComVisible(false)]
 	public delegate void ISapApoGridEvents_ContextMenuRequestedEventHandler(short col, short Row);
 
-	[TypeLibType(16)]
 	[ComVisible(false)]
 	public delegate void ISapApoGridEvents_DoubleClickEventHandler(short col, short Row);
 
-	[TypeLibType(16)]
 	[ComVisible(false)]
 	public delegate void ISapApoGridEvents_GridKeyDownEventHandler(short col, short Row, short Key, short modifiers);
 
-	[TypeLibType(16)]
 	[ComVisible(false)]
 	public delegate void ISapApoGridEvents_GridKeyPressEventHandler(short col, short Row, short Key);
 
-	[TypeLibType(16)]
 	[ComVisible(false)]
 	public delegate void ISapApoGridEvents_GridKeyUpEventHandler(short col, short Row, short Key, short modifiers);
 
-	[TypeLibType(16)]
 	[ComVisible(false)]
 	public delegate void ISapApoGridEvents_GridStayCellEventHandler(short col, short Row);
 
 	/// <summary>
 	/// The reference string arrives as a BSTR and is marshaled to a managed string for the handler.
 	/// </summary>
-	[TypeLibType(16)]
 	[ComVisible(false)]
 	public delegate void ISapApoGridEvents_PositionChangedEventHandler(short col, short Row, bool before, [MarshalAs(UnmanagedType.BStr)] string _ref);
 }

@@ -112,6 +112,17 @@ namespace AldaDex
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
     [DispId(32828)]
     public virtual extern void EnableJawsEvents();
+
+    public virtual extern event ISapSessionEvents_ChangeEventHandler Change;
+    public virtual extern event ISapSessionEvents_StartRequestEventHandler StartRequest;
+    public virtual extern event ISapSessionEvents_EndRequestEventHandler EndRequest;
+    public virtual extern event ISapSessionEvents_DestroyEventHandler Destroy;
+    public virtual extern event ISapSessionEvents_ErrorEventHandler Error;
+    public virtual extern event ISapSessionEvents_HitEventHandler Hit;
+    public virtual extern event ISapSessionEvents_ContextMenuEventHandler ContextMenu;
+    public virtual extern event ISapSessionEvents_AutomationFCodeEventHandler AutomationFCode;
+    public virtual extern event ISapSessionEvents_ActivatedEventHandler Activated;
+    public virtual extern event ISapSessionEvents_FocusChangedEventHandler FocusChanged;
   }
 
   /// <summary>

@@ -37,22 +37,17 @@ namespace AldaDex {
     
     /// <summary>
     /// The handler delegates mirror the event members one for one and must keep the same parameter
-    /// types and marshaling. ComVisible(false) keeps them out of COM export, and FHidden hides them
-    /// from type browsers.
+    /// types and marshaling. ComVisible(false) keeps them out of COM export.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DsellerexEvents_ErrorEventHandler(int ErrorId, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Desc1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Desc2, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Desc3, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Desc4);
     
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DsellerexEvents_CreateSessionEventHandler([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] GuiSession Session);
     
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DsellerexEvents_IgnoreSessionEventHandler([global::System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_HANDLE")] int SessionMainWindowHandle);
     
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DsellerexEvents_DestroySessionEventHandler([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] GuiSession Session);
 }

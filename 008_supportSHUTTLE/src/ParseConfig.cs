@@ -171,8 +171,9 @@ namespace supportSHUTTLE
 
 
                 MessageBox.Show("Support information is generated successfully." + Environment.NewLine + Environment.NewLine + "Detail of generated support file is as follows:" + Environment.NewLine + Environment.NewLine + "Location: " + mstrFilePath + "\t\t" + Environment.NewLine + "File Name: " + mstrDataFile.Substring(1), "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                // Explorer's /select, switch opens the folder with the new report highlighted.
-                System.Diagnostics.Process.Start("Explorer", @"/select," + Path.Combine(mstrFilePath.Substring(0, (mstrFilePath.Length) - 1), mstrDataFile.Substring(1)));
+                // Explorer's /select, switch opens the folder with the new report highlighted. The
+                // path is quoted so that it reaches Explorer whole, backslashes and blanks included.
+                System.Diagnostics.Process.Start("Explorer", @"/select,""" + Path.Combine(mstrFilePath.Substring(0, (mstrFilePath.Length) - 1), mstrDataFile.Substring(1)) + @"""");
             }
 
         }

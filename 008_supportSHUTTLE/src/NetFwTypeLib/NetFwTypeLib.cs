@@ -21,4 +21,8 @@ namespace NetFwTypeLib {
 		bool FirewallEnabled {[DispId(2)] get; [DispId(2)] [param: In] set;}
 		INetFwAuthorizedApplications AuthorizedApplications {[DispId(10)] [return: MarshalAs(UnmanagedType.Interface)] get;}
 	}
+
+	[Guid("644EFD52-CCF9-486C-97A2-39F352570B30"), ComImport]
+	public interface INetFwAuthorizedApplications {
+	}
 }

@@ -1,14 +1,11 @@
 using System;
 using System.Net;
 using System.Security;
-using BrineRio.ClientTools.WcfProxies.ANavigate.v2Proxies.Settings;
-using WINCS = BrineRio.ClientTools.WcfProxies.SharePoint;
 using WINC = Talberen.Central.Client;
 using WINLOG = System.ServiceModel;
 
 using WINCLI = Talberen.Central.Client;
 using WINCOM = Talberen.Central.Client.Common;
-using WINPRO = Talberen.Central.Client.Properties;
 using WINHELPER = Talberen.Central.Client.Helpers;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel;
@@ -61,6 +58,7 @@ namespace Talberen.Central.Client
         /// </summary>
         /// <value>The internal URL.</value>
         public string InternalUrl { get; set; }
+        public string DomainName { get; set; }
         /// <summary>
         /// Gets or sets the cookie collection.
         /// </summary>

@@ -1,6 +1,6 @@
 using Talberen.Central.Client.Common;
 
-namespace Talberen.Central.Client
+namespace Talberen.Central.Client.Common.Impl
 {
     /// <summary>
     /// Plain data for a user default value. Nothing here checks that UserLoginName or ProductName

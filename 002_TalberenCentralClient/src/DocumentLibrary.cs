@@ -1,7 +1,7 @@
 using Talberen.Central.Client.Common;
 using System.Collections.Generic;
 
-namespace Talberen.Central.Client
+namespace Talberen.Central.Client.Common
 {
     /// <summary>
     /// Plain data for a document library.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Talberen.Central.Client.Common;
 
-namespace Talberen.Central.Client
+namespace Talberen.Central.Client.Common.Impl
 {
     /// <summary>
     /// The name and URL properties have internal setters, so only this assembly fills them.

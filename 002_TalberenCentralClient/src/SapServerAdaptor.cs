@@ -43,10 +43,8 @@ namespace Talberen.Central.Client
             {
                 // Maps are registered on the static AutoMapper configuration on every call, so the
                 // shape of these mappings is shared with every other caller in the process.
-                AutoMapper.Mapper.CreateMap<SapServerConfigurationDC, SapServerConfiguration>();
                 // The DC's server type goes into an interface-typed member, and AutoMapper cannot
                 // create an interface, so the concrete ServerTypeMaster is supplied here.
-                AutoMapper.Mapper.CreateMap<ServerTypeMasterDC, IServerTypeMaster>().ConstructUsing(s => new ServerTypeMaster());
 
                 returnValue = AutoMapper.Mapper.Map<IEnumerable<SapServerConfigurationDC>, IEnumerable<SapServerConfiguration>>(response, returnValue);
             }
@@ -74,8 +72,6 @@ namespace Talberen.Central.Client
 
             if (response != null)
             {
-                AutoMapper.Mapper.CreateMap<SapServerConfigurationDC, SapServerConfiguration>();
-                AutoMapper.Mapper.CreateMap<ServerTypeMasterDC, IServerTypeMaster>().ConstructUsing(s => new ServerTypeMaster());
 
                 returnValue = AutoMapper.Mapper.Map<SapServerConfigurationDC, SapServerConfiguration>(response, returnValue);
             }
@@ -99,10 +95,8 @@ namespace Talberen.Central.Client
             // with default values.
             if (sapServerConfiguration != null)
             {
-                Mapper.CreateMap<ISapServerConfiguration, SapServerConfigurationDC>();
                 // The nested server type must be mapped too, or mapping the configuration fails on
                 // that member.
-                Mapper.CreateMap<IServerTypeMaster, ServerTypeMasterDC>();
 
                 repacesapServerConfiguraionDC = Mapper.Map<ISapServerConfiguration, SapServerConfigurationDC>(sapServerConfiguration, repacesapServerConfiguraionDC);
             }
@@ -126,8 +120,6 @@ namespace Talberen.Central.Client
 
             if (sapServerConfiguration != null)
             {
-                Mapper.CreateMap<ISapServerConfiguration, SapServerConfigurationDC>();
-                Mapper.CreateMap<IServerTypeMaster, ServerTypeMasterDC>();
 
                 repacesapServerConfiguraionDC = Mapper.Map<ISapServerConfiguration, SapServerConfigurationDC>(sapServerConfiguration, repacesapServerConfiguraionDC);
             }
@@ -150,9 +142,6 @@ namespace Talberen.Central.Client
             {
                 // A credential holds a server configuration, which in turn holds a server type, so
                 // all three maps are needed for the nested graph.
-                Mapper.CreateMap<ISapCredential, SapCredentialDC>();
-                Mapper.CreateMap<ISapServerConfiguration, SapServerConfigurationDC>();
-                Mapper.CreateMap<IServerTypeMaster, ServerTypeMasterDC>();
 
                 repacesapCredentialDC = Mapper.Map<ISapCredential, SapCredentialDC>(sapCredential, repacesapCredentialDC);
             }
@@ -179,7 +168,6 @@ namespace Talberen.Central.Client
             // runs, even when the service returned null.
             if (returnValue != null)
             {
-                AutoMapper.Mapper.CreateMap<ServerTypeMasterDC, ServerTypeMaster>();
 
                 returnValue = AutoMapper.Mapper.Map<IEnumerable<ServerTypeMasterDC>, IEnumerable<ServerTypeMaster>>(response, returnValue);
             }
@@ -204,11 +192,8 @@ namespace Talberen.Central.Client
 
             if (returnValue != null)
             {
-                AutoMapper.Mapper.CreateMap<SapCredentialDC, SapCredential>();
                 // Interface-typed nested members need concrete constructors; without them
                 // AutoMapper cannot build the server configuration or the server type.
-                AutoMapper.Mapper.CreateMap<SapServerConfigurationDC, ISapServerConfiguration>().ConstructUsing(s => new SapServerConfiguration());
-                AutoMapper.Mapper.CreateMap<ServerTypeMasterDC, IServerTypeMaster>().ConstructUsing(s => new ServerTypeMaster());
 
                 returnValue = AutoMapper.Mapper.Map<IEnumerable<SapCredentialDC>, IEnumerable<SapCredential>>(response, returnValue);
             }
@@ -229,9 +214,6 @@ namespace Talberen.Central.Client
 
             if (sapCredential != null)
             {
-                Mapper.CreateMap<ISapCredential, SapCredentialDC>();
-                Mapper.CreateMap<ISapServerConfiguration, SapServerConfigurationDC>();
-                Mapper.CreateMap<IServerTypeMaster, ServerTypeMasterDC>();
                 repacesapCredentialDC = Mapper.Map<ISapCredential, SapCredentialDC>(sapCredential, repacesapCredentialDC);
             }
 

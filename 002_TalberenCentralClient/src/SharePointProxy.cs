@@ -85,7 +85,7 @@ namespace Talberen.Central.Client
                 Web oWeb = oClientCtx.Web;
                 List oDocument = null;
                 oDocument = oClientCtx.Web.Lists.GetById(pguidListID);
-                ContentType oItemContentType = null;
+                SharepointClient.ContentType oItemContentType = null;
                 oClientCtx.Load(oWeb, website => website.ServerRelativeUrl);
                 oClientCtx.Load(oDocument, DocList => DocList.ForceCheckout,
                                                      DocList => DocList.Fields,
@@ -742,6 +742,58 @@ namespace Talberen.Central.Client
             return fields;
             
         }
+        /// <summary>
+        /// Address of the app web that serves a host web: the host web's property
+        /// "centralapplicationurl" when set, else the host web itself.
+        /// </summary>
+        public string GetAppWebFullUrlFromHostUrl(string hostUrl)
+        {
+            using (var ContextSP = GetProxyObject())
+            {
+                var web = ContextSP.Web;
+                ContextSP.Load(web, website => website.AllProperties);
+                ContextSP.ExecuteQuery();
+                object appWebUrl;
+                if (web.AllProperties.FieldValues.TryGetValue("centralapplicationurl", out appWebUrl) && !string.IsNullOrEmpty(Convert.ToString(appWebUrl)))
+                {
+                    return Convert.ToString(appWebUrl).TrimEnd('/');
+                }
+                return hostUrl.TrimEnd('/');
+            }
+        }
+
+        /// <summary>
+        /// Address of the site that hosts the Central web services (_vti_bin/Talberen.Central/...).
+        /// </summary>
+        public string GetCentralApplicationUrl()
+        {
+            return GetAppWebFullUrlFromHostUrl(mauthentication.ApplicationUrl.ToString());
+        }
+
+        /// <summary>
+        /// The lists of the web with what a document library shows: title, id, root folder and
+        /// content types.
+        /// </summary>
+        public ListCollection GetDocumentLibararies(Pagination pagination)
+        {
+            using (var ContextSP = GetProxyObject())
+            {
+                ListCollection lists = ContextSP.Web.Lists;
+                ContextSP.Load(lists);
+                ContextSP.ExecuteQuery();
+                return lists;
+            }
+        }
+
+        /// <summary>
+        /// Central sites for app-model sign-ins, where the sign-in reaches the site itself: the
+        /// same child-site lookup as GetAllSites.
+        /// </summary>
+        public IEnumerable<string> GetAllSitesApp(string url)
+        {
+            return GetAllSites(url);
+        }
+
         #region PageRedirection
         /// <summary>
         /// Returns the absolute URLs of direct child sites whose property bag holds

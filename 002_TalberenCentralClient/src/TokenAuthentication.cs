@@ -1,12 +1,9 @@
 using System;
 using System.Net;
-using BrineRio.ClientTools.WcfProxies.ANavigate.v2Proxies.Settings;
-using WINCS = BrineRio.ClientTools.WcfProxies.SharePoint;
 using WINC = Talberen.Central.Client;
 using WINLOG = System.ServiceModel;
 using WINCLI = Talberen.Central.Client;
 using WINCOM = Talberen.Central.Client.Common;
-using WINPRO = Talberen.Central.Client.Properties;
 using System.ComponentModel.DataAnnotations;
 using WINSHTW = Talberen.Central.Client.WSSiteConfiguration;
 using Microsoft.SharePoint.Client;
@@ -43,6 +40,7 @@ namespace Talberen.Central.Client
         /// </summary>
         /// <value>The internal URL.</value>
         public string InternalUrl { get; set; }
+        public string DomainName { get; set; }
 
         /// <summary>
         /// Gets or sets a value indicating whether this instance is authenticated.

@@ -18,8 +18,17 @@ namespace Talberen.Client.Central {
         /// </summary>
         private static IWindsorContainer container = GetContainer();
 
-        public static IWindsorContainer Container {
-            get { return IOCContainer.container; }
+        public static KeyedContainer Container {
+            get { return new KeyedContainer(IOCContainer.container); }
+        }
+
+        /// <summary>
+        /// Looks components up by their configuration id, as <c>Container["X"]</c>.
+        /// </summary>
+        public sealed class KeyedContainer {
+            private readonly IWindsorContainer inner;
+            internal KeyedContainer(IWindsorContainer container) { inner = container; }
+            public object this[string key] { get { return inner.Resolve<object>(key); } }
         }
 
         /// <summary>
@@ -27,7 +36,7 @@ namespace Talberen.Client.Central {
         /// instance exposes one container.
         /// </summary>
         IWindsorContainer IContainerAccessor.Container {
-            get { return IOCContainer.Container; }
+            get { return IOCContainer.container; }
         }
 
         private bool disposed = false;

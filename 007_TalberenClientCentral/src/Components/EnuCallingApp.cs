@@ -9,6 +9,8 @@ namespace Talberen.Client.Central.Components
         /// ralneDor TransactionRunner standalone.
         /// </summary>
         transactionSHUTTLE,
+        TxShuttle = transactionSHUTTLE,
+        txSHUTTLE = transactionSHUTTLE,
 
         /// <summary>
         /// ralneDor RunSHUTTLE standalone
@@ -39,6 +41,7 @@ namespace Talberen.Client.Central.Components
         /// TransactionRunner add-in.
         /// </summary>
         TxRunnerAddIn2010,
+        Office365,
 
         /// <summary>
         /// QueryRunner standalone.
@@ -88,6 +91,11 @@ namespace Talberen.Client.Central.Components
         /// <summary>
         /// Other application.
         /// </summary>
-        others = 50
+        others = 50,
+        FixedAppQuoteMaintainance,
+        FixedAppProductionOrder,
+        FixedAppBillOfMaterial,
+        FixedAppFixedAsset,
+        FixedAppSalesOrder
     }
 }

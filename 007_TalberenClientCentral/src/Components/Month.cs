@@ -8,6 +8,7 @@ namespace Talberen.Client.Central.Components
         /// <summary>
         /// January month.
         /// </summary>
+        AllMonths = 0,
         January = 1,
 
         /// <summary>

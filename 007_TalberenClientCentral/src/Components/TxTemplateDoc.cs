@@ -6,6 +6,7 @@ using System.IO;
 using Talberen.Client.Central.Utilities;
 using Talberen.Client.Central.Properties;
 using DocLib = Talberen.Client.Central.Components;
+using static Talberen.Client.Central.Components.DocLib;
 using Talberen.Central.Client.Common;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Reflection;

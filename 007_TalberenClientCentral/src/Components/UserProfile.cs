@@ -13,7 +13,7 @@ using Talberen.Central.Client.Common;
 using System.Windows.Forms;
 using System.Linq;
 using System.Xml.Linq;
-using Document;
+using static Talberen.Client.Central.Components.Document;
 
 namespace Talberen.Client.Central.Components
 {

@@ -183,7 +183,7 @@ namespace Talberen.Client.Central.Dialogs
                 objLog.Debug("CENTRAL: pic browse shuttle file destination click Started");
                 Cursor = Cursors.WaitCursor;
                 string pstrSelectedPath = string.Empty;
-                string pstrOnPremDocLib = mobjDataFileDoc.ParentLib;
+                DocLib pstrOnPremDocLib = mobjDataFileDoc.ParentLib;
                 string pstrFileName = string.Empty;
                 UtilityFunctions.SelectFromDocLibrary(DocLib.EnuFileType.DataFile, true, true, ref pstrSelectedPath, pstrOnPremDocLib, ref pstrFileName);
                 // An empty or blank selection, such as a cancelled picker, leaves the current

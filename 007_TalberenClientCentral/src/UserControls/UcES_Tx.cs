@@ -202,7 +202,7 @@ namespace Talberen.Client.Central.UserControls
             {
                 ObjLog.Debug(@"CENTRAL: Set ralneDor Panel state for querySHUTTLE Started");
                 int intGranted = 0;
-                QueryFileDoc qFileDoc = _ralnedorStructureQs.QueryFileDoc;
+                QueryFileDoc11 qFileDoc = _ralnedorStructureQs.QueryFileDoc;
                 _document = _ralnedorStructureQs.QueryFileDoc;
                 lnklblImpactlvlValue_QS.Text = UtilityFunctions.GetSystemUsageLevelStructFromEnum(qFileDoc.SystemUsageLevel);
                 llblStatusValue.Text = _ralnedorStructureQs.QueryFileDoc.Status;
@@ -518,7 +518,7 @@ namespace Talberen.Client.Central.UserControls
                 if (_ralnedorStructure != null)
                     _ralnedorStructure.ShuttleFileDoc.reopen = false;
 
-                if (_ralnedorStructureQs != null && _ralnedorStructureQs.QueryFileDoc != null)
+                if (_ralnedorStructureQs.QueryFileDoc != null)
                     _ralnedorStructureQs.QueryFileDoc.Reopen = false;
             }
             ObjLog.Debug("CENTRAL:link workflowTask click Success");
@@ -816,7 +816,7 @@ namespace Talberen.Client.Central.UserControls
                     // Granted actions are computed in both directions, shuttle against data file
                     // and data file against shuttle, before Submit is read.
                     RalnedorStructure.ShuttleFileDoc.GetGrantedAction(RalnedorStructure.TxDataFileDoc);
-                    Document objDocument = RalnedorStructure.TxDataFileDoc;
+                    TxDataFileDoc objDocument = RalnedorStructure.TxDataFileDoc;
                     _document = RalnedorStructure.TxDataFileDoc;
                     objDocument.GetGrantedAction(RalnedorStructure.ShuttleFileDoc);
                     btnSubmit.Enabled = RalnedorStructure.TxDataFileDoc.FileActions.Submit;

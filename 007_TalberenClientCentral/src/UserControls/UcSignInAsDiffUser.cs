@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Reflection;
 
 
-using Talberen.Client.Central.Client;
+using Talberen.Client.Central;
 using Talberen.Client.Central.Resources;
 using Talberen.Client.Central.Utilities;
 

@@ -88,8 +88,8 @@ namespace Talberen.Client.Central.UserControls
 
             // Rows are kept only when both USER and SITE match these values, ignoring case; an
             // element without USER or SITE throws out of the query.
-            String currentUserName = Central.Client.CentralController.Instance.objLoginDetails.UserName;
-            String currentSiteUrl = Central.Client.CentralController.Instance.SiteURL;
+            String currentUserName = CentralController.Instance.objLoginDetails.UserName;
+            String currentSiteUrl = CentralController.Instance.SiteURL;
 
             // Clearing first means a Refresh replaces the list rather than appending duplicates.
             dgvTasks.Rows.Clear();

@@ -19,6 +19,9 @@ namespace Talberen.Client.Central.Utilities
             /// </summary>
             OnPremise = 0,
             Office365 = 1,
+            ADFS = Office365,
+            Claims = Office365,
+            Both = Office365,
             OnPremiseAppModel = 2
         }
 

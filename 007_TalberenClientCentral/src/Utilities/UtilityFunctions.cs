@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using log4net;
 using Talberen.Client.Central.Components;
-using Talberen.Client.Central.Components.Document;
+using static Talberen.Client.Central.Components.Document;
 using Talberen.Client.Central.Dialogs;
 using Talberen.Client.Central.Resources;
 using System;

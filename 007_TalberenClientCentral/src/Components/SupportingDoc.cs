@@ -1,0 +1,133 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using log4net;
+using Talberen.Client.Central.Utilities;
+
+namespace Talberen.Client.Central.Components
+{
+    /// <summary>
+    /// The supporting documents published with a data file or query script: files already in the
+    /// "Supporting Files" library, and local files uploaded there with a new file id.
+    /// </summary>
+    public class SupportingDoc : Document
+    {
+        private static readonly ILog objLog = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
+        private Dictionary<string, FileIdDetails> _supportingDocumentsPath = new Dictionary<string, FileIdDetails>();
+
+        public SupportingDoc()
+        {
+            ParentLib.Title = "Supporting Files";
+            ParentLib.Path = UtilityFunctions.CombineUrl(CentralController.Instance.objLoginDetails.ApplicationUrl.ToString(), "SupportingFiles/");
+        }
+
+        /// <summary>
+        /// Local files picked with AddNewDocs, by local path
+        /// </summary>
+        public Dictionary<string, FileIdDetails> SupportingDocumentsPath
+        {
+            get { return _supportingDocumentsPath; }
+        }
+
+        public override EnuStepToDoAfterPublish Publish()
+        {
+            return EnuStepToDoAfterPublish.None;
+        }
+
+        /// <summary>
+        /// Lets the user pick a file of the supporting files library and adds it to the list
+        /// </summary>
+        public void AddExistingDocs(ref List<FileIdDetails> plstSupportingDocuments)
+        {
+            string strPath = string.Empty;
+            string strFileId = string.Empty;
+            UtilityFunctions.SelectFromDocLibrary(DocLib.EnuFileType.SupportingFile, false, false, ref strPath, ParentLib, ref strFileId);
+            if (!string.IsNullOrEmpty(strPath) && !plstSupportingDocuments.Exists(x => x.FilePath.Equals(strPath)))
+                plstSupportingDocuments.Add(new FileIdDetails { FilePath = strPath, FileId = strFileId });
+        }
+
+        /// <summary>
+        /// Lets the user pick local files; each gets the file id it will carry on the server
+        /// </summary>
+        public void AddNewDocs(ref SupportingDoc pobjSupportingDoc)
+        {
+            using (OpenFileDialog objDialog = new OpenFileDialog { Multiselect = true })
+            {
+                if (objDialog.ShowDialog(MobjOwnerForm) != DialogResult.OK)
+                    return;
+                foreach (string strFile in objDialog.FileNames)
+                    if (!pobjSupportingDoc.SupportingDocumentsPath.ContainsKey(strFile))
+                        pobjSupportingDoc.SupportingDocumentsPath.Add(strFile, new FileIdDetails { FilePath = strFile, FileId = Guid.NewGuid().ToString() });
+            }
+        }
+
+        /// <summary>
+        /// Server destination (in ParentLib) to local path of each file to upload; server files
+        /// only when pblnIncludeServerFiles
+        /// </summary>
+        public Hashtable GetFilesPath(bool pblnIncludeServerFiles)
+        {
+            Hashtable hstFilesPath = new Hashtable();
+            foreach (FileIdDetails objFile in _supportingDocumentsPath.Values)
+                if (pblnIncludeServerFiles || !UtilityFunctions.IsServerFile(objFile.FilePath))
+                    hstFilesPath[GetDestination(objFile)] = objFile.FilePath;
+            return hstFilesPath;
+        }
+
+        /// <summary>
+        /// Meta info of the local files for the zip upload, a row per file
+        /// </summary>
+        public DataTable GetFileMetaInfo()
+        {
+            DataTable dtMetaInfo = new DataTable("SupportingFiles");
+            foreach (string strColumn in new[] { DocLib.MetaInfoColumns.Title, DocLib.MetaInfoColumns.Vti_title, DocLib.MetaInfoColumns.ContentType, DocLib.MetaInfoColumns.Url, DocLib.MetaInfoColumns.Guid })
+                dtMetaInfo.Columns.Add(strColumn, typeof(string));
+            foreach (FileIdDetails objFile in _supportingDocumentsPath.Values)
+            {
+                Dictionary<string, object> metaInfo = GetDocumentMetaInfo(objFile);
+                dtMetaInfo.Rows.Add(metaInfo[DocLib.MetaInfoColumns.Title], metaInfo[DocLib.MetaInfoColumns.Vti_title], metaInfo[DocLib.MetaInfoColumns.ContentType], metaInfo[DocLib.MetaInfoColumns.Url], metaInfo[DocLib.MetaInfoColumns.Guid]);
+            }
+            return dtMetaInfo;
+        }
+
+        public override void UploadDoconOffice365()
+        {
+            foreach (FileIdDetails objFile in _supportingDocumentsPath.Values)
+            {
+                try
+                {
+                    using (FileStream fileStream = new FileStream(objFile.FilePath, FileMode.Open))
+                    {
+                        CentralController.Instance.objContext.UploadDocument(GetDestination(objFile), fileStream, GetDocumentMetaInfo(objFile), new Guid(UtilityFunctions.GetParentDocLibId(ParentLib.Path)));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    objLog.Debug(ex.Message);
+                }
+            }
+        }
+
+        private string GetDestination(FileIdDetails pobjFile)
+        {
+            return UtilityFunctions.CombineUrl(ParentLib.Path, Path.GetFileName(pobjFile.FilePath));
+        }
+
+        private Dictionary<string, object> GetDocumentMetaInfo(FileIdDetails pobjFile)
+        {
+            return new Dictionary<string, object>
+            {
+                { DocLib.MetaInfoColumns.Title, Path.GetFileNameWithoutExtension(pobjFile.FilePath) },
+                { DocLib.MetaInfoColumns.Vti_title, Path.GetFileNameWithoutExtension(pobjFile.FilePath) },
+                { DocLib.MetaInfoColumns.ContentType, DocLib.ContentTypes.SupportingDocuments },
+                { DocLib.MetaInfoColumns.Url, GetDestination(pobjFile) },
+                { DocLib.MetaInfoColumns.Guid, pobjFile.FileId }
+            };
+        }
+    }
+}

@@ -1,0 +1,211 @@
+// Stand-in for the SharePoint client object model (see Store.cs): files, their list items (field
+// values in <file>.item.xml beside the file), versions and check-out state.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Microsoft.SharePoint.Client
+{
+    public enum CheckOutType { Online, Offline, None }
+
+    public enum CheckinType { MinorCheckIn, MajorCheckIn, OverwriteCheckIn }
+
+    public class File : ClientObject
+    {
+        private readonly string url;
+
+        internal File(ClientRuntimeContext context, string url) : base(context)
+        {
+            this.url = url;
+            ListItemAllFields = new ListItem(context, Store.PathOf(url));
+        }
+
+        private string FilePath { get { return Store.PathOf(url); } }
+
+        public bool Exists { get; private set; }
+        public string Name { get { return Path.GetFileName(url); } }
+        public string ServerRelativeUrl { get { return url; } }
+        public CheckOutType CheckOutType { get; private set; }
+        public string UIVersionLabel { get; private set; }
+        public ListItem ListItemAllFields { get; private set; }
+
+        internal override void Refresh(bool existsOnly)
+        {
+            Exists = System.IO.File.Exists(FilePath);
+            if (!Exists && existsOnly) return;
+            var item = Item();
+            CheckOutType = string.IsNullOrEmpty((string)item.Attribute("CheckedOutBy")) ? CheckOutType.None : CheckOutType.Online;
+            UIVersionLabel = (string)item.Attribute("Version");
+            ListItemAllFields.Refresh(false);
+        }
+
+        private XElement Item()
+        {
+            if (!System.IO.File.Exists(FilePath)) throw Store.NotFound(url);
+            return Store.Load(FilePath + Store.ItemSuffix, "Item");
+        }
+
+        private void Change(Action<XElement, string> change)
+        {
+            Context.Queue(() =>
+            {
+                var item = Item();
+                change(item, (string)Context.CurrentUser().Attribute("LoginName"));
+                item.Save(FilePath + Store.ItemSuffix);
+            });
+        }
+
+        /// <summary>Fails when the file is already checked out.</summary>
+        public void CheckOut()
+        {
+            Change((item, user) =>
+            {
+                var owner = (string)item.Attribute("CheckedOutBy");
+                if (!string.IsNullOrEmpty(owner)) throw new ServerException("The file \"" + url + "\" is checked out for editing by " + owner + ".");
+                item.SetAttributeValue("CheckedOutBy", user);
+            });
+        }
+
+        /// <summary>Accepted on a file that was never checked out; a major check-in raises the major version.</summary>
+        public void CheckIn(string comment, CheckinType checkInType)
+        {
+            Change((item, user) =>
+            {
+                var owner = (string)item.Attribute("CheckedOutBy");
+                if (!string.IsNullOrEmpty(owner) && !owner.Equals(user, StringComparison.OrdinalIgnoreCase))
+                    throw new ServerException("The file \"" + url + "\" is checked out for editing by " + owner + ".");
+                var version = ((string)item.Attribute("Version") ?? "0.1").Split('.').Select(int.Parse).ToArray();
+                if (checkInType == CheckinType.MajorCheckIn) version = new[] { version[0] + 1, 0 };
+                if (checkInType == CheckinType.MinorCheckIn) version[1]++;
+                item.SetAttributeValue("Version", version[0] + "." + version[1]);
+                item.SetAttributeValue("CheckedOutBy", null);
+                item.SetAttributeValue("CheckInComment", comment);
+            });
+        }
+
+        public ClientResult<Stream> OpenBinaryStream()
+        {
+            var result = new ClientResult<Stream>();
+            Context.Queue(() => { Item(); result.Value = new MemoryStream(System.IO.File.ReadAllBytes(FilePath)); });
+            return result;
+        }
+
+        public static FileInformation OpenBinaryDirect(ClientContext context, string serverRelativeUrl)
+        {
+            var path = Store.PathOf(serverRelativeUrl);
+            if (!System.IO.File.Exists(path)) throw Store.HttpError("The remote server returned an error: (404) Not Found.");
+            return new FileInformation { Stream = new MemoryStream(System.IO.File.ReadAllBytes(path)) };
+        }
+
+        /// <summary>Writes at once; the folder must exist, and a file checked out by another user is locked.</summary>
+        public static void SaveBinaryDirect(ClientContext context, string serverRelativeUrl, Stream stream, bool overwriteIfExists)
+        {
+            var path = Store.PathOf(serverRelativeUrl);
+            var user = (string)context.CurrentUser().Attribute("LoginName");
+            if (!Directory.Exists(Path.GetDirectoryName(path)) || Store.ListDirOf(path) == null)
+                throw Store.HttpError("The remote server returned an error: (409) Conflict.");
+            var item = Store.Load(path + Store.ItemSuffix, "Item");
+            if (System.IO.File.Exists(path))
+            {
+                var owner = (string)item.Attribute("CheckedOutBy");
+                if (!overwriteIfExists || (!string.IsNullOrEmpty(owner) && !owner.Equals(user, StringComparison.OrdinalIgnoreCase)))
+                    throw Store.HttpError("The remote server returned an error: (423) Locked.");
+            }
+            else
+            {
+                item = new XElement("Item", new XAttribute("Version", "0.1"), ListItem.FieldElement("Created_x0020_By", user));
+            }
+            using (var target = System.IO.File.Create(path)) stream.CopyTo(target);
+            item.Save(path + Store.ItemSuffix);
+        }
+    }
+
+    public class ListItem : ClientObject
+    {
+        private readonly string path;
+        private readonly Dictionary<string, object> changes = new Dictionary<string, object>();
+
+        public ListItem(ClientRuntimeContext context, ObjectPath objectPath) : base(context)
+        {
+            FieldValues = new Dictionary<string, object>();
+            ContentType = new ContentType(context, () => Refresh(false));
+        }
+
+        internal ListItem(ClientRuntimeContext context, string path) : this(context, (ObjectPath)null) { this.path = path; }
+
+        public Dictionary<string, object> FieldValues { get; private set; }
+        public ContentType ContentType { get; private set; }
+        public List ParentList { get; private set; }
+        public File File { get { return new File(Context, Store.UrlOf(path)); } }
+
+        public object this[string fieldName]
+        {
+            get { return FieldValues[fieldName]; }
+            set { FieldValues[fieldName] = changes[fieldName] = value; }
+        }
+
+        internal static XElement FieldElement(string name, object value)
+        {
+            return new XElement("Field", new XAttribute("Name", name), Convert.ToString(value, CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>Writes the fields set through the indexer on ExecuteQuery.</summary>
+        public void Update()
+        {
+            var set = changes.ToList();
+            changes.Clear();
+            Context.Queue(() =>
+            {
+                if (!System.IO.File.Exists(path)) throw Store.NotFound(Store.UrlOf(path));
+                var item = Store.Load(path + Store.ItemSuffix, "Item");
+                foreach (var change in set)
+                {
+                    item.Elements("Field").Where(f => (string)f.Attribute("Name") == change.Key).Remove();
+                    item.Add(FieldElement(change.Key, change.Value));
+                }
+                item.Save(path + Store.ItemSuffix);
+            });
+        }
+
+        /// <summary>Field values as stored, user fields as FieldUserValue, URL fields as FieldUrlValue, plus the built-in fields.</summary>
+        internal override void Refresh(bool existsOnly)
+        {
+            if (path == null || !System.IO.File.Exists(path)) throw Store.NotFound(path == null ? "item" : Store.UrlOf(path));
+            var list = List.Read(Context, Store.ListDirOf(path));
+            var item = Store.Load(path + Store.ItemSuffix, "Item");
+            var url = Store.UrlOf(path);
+            FieldValues.Clear();
+            FieldValues["FileRef"] = url;
+            FieldValues["FileLeafRef"] = Path.GetFileName(path);
+            FieldValues["FileDirRef"] = url.Substring(0, url.LastIndexOf('/'));
+            FieldValues["Modified"] = System.IO.File.GetLastWriteTimeUtc(path);
+            FieldValues["_UIVersionString"] = (string)item.Attribute("Version");
+            FieldValues["CheckoutUser"] = (string)item.Attribute("CheckedOutBy");
+            foreach (var field in item.Elements("Field"))
+            {
+                var name = (string)field.Attribute("Name");
+                var type = list.Fields.Where(f => f.StaticName == name).Select(f => f.TypeAsString).FirstOrDefault();
+                if (type == "User")
+                {
+                    var user = Store.FindUser(field.Value);
+                    FieldValues[name] = new FieldUserValue { LookupValue = user == null ? field.Value : (string)user.Attribute("Title") };
+                }
+                else if (type == "URL") FieldValues[name] = new FieldUrlValue { Url = field.Value };
+                else FieldValues[name] = field.Value;
+            }
+            var type0 = list.ContentTypes.FirstOrDefault(c => FieldValues.ContainsKey("ContentTypeId") && c.Id.StringValue == (string)FieldValues["ContentTypeId"])
+                        ?? list.ContentTypes.FirstOrDefault();
+            ContentType.Name = type0 == null ? null : type0.Name;
+            ContentType.Id = type0 == null ? null : type0.Id;
+            ParentList = list;
+        }
+    }
+
+    public class ListItemCollection : ClientObjectCollection<ListItem>
+    {
+        internal ListItemCollection(ClientRuntimeContext context, Func<IEnumerable<ListItem>> source) : base(context, source) { }
+    }
+}

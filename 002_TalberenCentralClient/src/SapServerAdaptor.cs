@@ -41,10 +41,6 @@ namespace Talberen.Central.Client
 
             if (response != null)
             {
-                // Maps are registered on the static AutoMapper configuration on every call, so the
-                // shape of these mappings is shared with every other caller in the process.
-                // The DC's server type goes into an interface-typed member, and AutoMapper cannot
-                // create an interface, so the concrete ServerTypeMaster is supplied here.
 
                 returnValue = AutoMapper.Mapper.Map<IEnumerable<SapServerConfigurationDC>, IEnumerable<SapServerConfiguration>>(response, returnValue);
             }
@@ -95,8 +91,6 @@ namespace Talberen.Central.Client
             // with default values.
             if (sapServerConfiguration != null)
             {
-                // The nested server type must be mapped too, or mapping the configuration fails on
-                // that member.
 
                 repacesapServerConfiguraionDC = Mapper.Map<ISapServerConfiguration, SapServerConfigurationDC>(sapServerConfiguration, repacesapServerConfiguraionDC);
             }
@@ -140,8 +134,6 @@ namespace Talberen.Central.Client
 
             if (sapCredential != null)
             {
-                // A credential holds a server configuration, which in turn holds a server type, so
-                // all three maps are needed for the nested graph.
 
                 repacesapCredentialDC = Mapper.Map<ISapCredential, SapCredentialDC>(sapCredential, repacesapCredentialDC);
             }
@@ -192,8 +184,6 @@ namespace Talberen.Central.Client
 
             if (returnValue != null)
             {
-                // Interface-typed nested members need concrete constructors; without them
-                // AutoMapper cannot build the server configuration or the server type.
 
                 returnValue = AutoMapper.Mapper.Map<IEnumerable<SapCredentialDC>, IEnumerable<SapCredential>>(response, returnValue);
             }

@@ -48,9 +48,9 @@ namespace Talberen.Central.Client
             TClient client = (TClient)typeof(TClient).GetConstructor(new Type[] { typeof(BasicHttpBinding), typeof(EndpointAddress) }).Invoke(new object[] { BasicHttpBindinginstance, endpointAddress });
             ClientBase<TInterface> clientBase = client as ClientBase<TInterface>;
             clientBase.ClientCredentials.Windows.ClientCredential = this.ClientCredentials;
-            // The user name credential carries the same account for HTTP stacks that take the
-            // Windows credential only from there.
-            clientBase.ClientCredentials.UserName.UserName = this.ClientCredentials.UserName;
+            // The user name credential carries the same account (the current one for default
+            // credentials) for HTTP stacks that take the Windows credential only from there.
+            clientBase.ClientCredentials.UserName.UserName = string.IsNullOrEmpty(this.ClientCredentials.UserName) ? Environment.UserName : this.ClientCredentials.UserName;
             clientBase.ClientCredentials.UserName.Password = this.ClientCredentials.Password;
             return client;
         }

@@ -372,6 +372,7 @@ namespace OnlineTemplateClient
                         else if (lbytDownloadedFile.Length == 0)
                         {
                             MessageBox.Show(OnlineTemplateClientResources.IDS_EmptyDirectTemplate, OnlineTemplateClientResources.IDC_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
 
                         string lstrStatusMessage = string.Format(OnlineTemplateClientResources.IDS_OpeningScript, WinOnlineTemplateService.CommonenumProductId.Direct.ToString().ToUpper());

@@ -485,7 +485,7 @@ namespace OnlineTemplateClient
                         if (objTemplateFile == null)
                         {
                             //show error message 
-                            UpdateMessageStatus(string.Empty);
+                            UpdateStatus(string.Empty);
                             MessageBox.Show(OnlineTemplateClientResources.IDM_NoScriptFound + Environment.NewLine + mobjTemplateInfo.ErrorMessage,
                                 OnlineTemplateClientResources.IDC_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -518,6 +518,7 @@ namespace OnlineTemplateClient
                         objStreamReader.Dispose();
                         objStreamReader = null;
                     }
+                    ExitButton.Enabled = true;
                     EnableControls(false);
                     this.Enabled = true;
                 }
@@ -705,7 +706,7 @@ namespace OnlineTemplateClient
                     if (bytfile == null)
                     {
                         //show error message                
-                        UpdateMessageStatus(string.Empty);
+                        UpdateStatus(string.Empty);
                         MessageBox.Show(OnlineTemplateClientResources.IDM_NoScriptFound + Environment.NewLine + mobjTemplateInfo.ErrorMessage,
                         OnlineTemplateClientResources.IDC_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

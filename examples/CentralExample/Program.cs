@@ -4,10 +4,15 @@
 // the server holds afterwards.
 // Usage: CentralExample [siteUrl] [domain\user] [password]
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
+using ICSharpCode.SharpZipLib.Zip;
 using Talberen.Client.Central;
 using Talberen.Client.Central.Components;
+using Talberen.Client.Central.Utilities;
 
 namespace CentralExample
 {
@@ -40,6 +45,73 @@ namespace CentralExample
             Show("SetProductInfo", () => { central.SetProductInfo("TRANSACTIONSHUTTLE", EnuCallingApp.transactionSHUTTLE, "1.0"); return central.CallingProductInfo.ProductName + " " + central.CallingProductInfo.ProductId; });
             Show("Login", () => { central.Login(conn, false); return central.LoggedIn + " at " + central.SiteURL + " (" + central.AuthenticationType + ")"; });
             Show("GetUserRolesDefaultsAndTasks", () => { central.GetUserRolesDefaultsAndTasks(); return "runner " + Roles.CurrentUersRoles.Runner + ", data files default " + central.UserDefaultsInstance.DataFilesPath.Path; });
+            string work = Path.Combine(Path.GetTempPath(), "CentralExample");
+            Directory.CreateDirectory(work);
+            Func<string, string, string> local = (name, text) => { string path = Path.Combine(work, name); File.WriteAllText(path, text); return path; };
+            Func<string, string> server = x => UtilityFunctions.CombineUrl(central.SiteURL, x);
+            Func<string, string, string> prop = (url, key) => central.GetDocumentPropertiesByKey(url, key);
+            Show("InitializeCurrentInstanceDraft", () => { DocLib.InitializeCurrentInstanceDraft(work); return DocLib.InstanceDraftFolderPath; });
+
+            // The documents go to the server the way the cloud sign-in publishes them, one upload each.
+            var template = new TxTemplateDoc { FileName = local("Orders.xltx", "orders template"), FileDestination = server("DataFiles/Orders.xltx"), Title = "Orders template", ShuttleFilePath = server("ShuttleFiles/Orders.TxR") };
+            var dataFile = new TxDataFileDoc { FileName = local("Orders.xlsx", "orders, first run"), FileDestination = server("DataFiles/Orders.xlsx"), Title = "Orders", ShuttleFilePath = server("ShuttleFiles/Orders.TxR"), Comments = "month end" };
+            var queryTemplate = new QsTemplateDoc11 { FileName = local("Stock.qst", "stock template"), FileDestination = server("QueryTemplates/Stock.qst") };
+            var dictionary = new QsDataDictionaryDoc11 { FileName = local("Stock.dd", "<dictionary/>"), FileDestination = server("DataDictionaries/Stock.dd"), Title = "Stock dictionary" };
+            var multiple = local("Orders.TxR(multi)", "");
+            new DataTable("Files") { Columns = { "FileName", "FilePath" }, Rows = { { "Orders.TxR", server("ShuttleFiles/Orders.TxR") } } }.WriteXml(multiple, XmlWriteMode.WriteSchema);
+            var multiDoc = new MultiplralneDorFileDoc { FileName = multiple, FileDestination = server("MultiplralneDorFiles/Orders.TxR(multi)"), Title = "Orders scripts" };
+            foreach (Document doc in new Document[] { template, dataFile, queryTemplate, dictionary, multiDoc })
+                Show("UploadDoconOffice365 " + doc.GetType().Name, () => { doc.UploadDoconOffice365(); return doc.FileDestination + " title " + prop(doc.FileDestination, "Title"); });
+            Show("QueryInputFiles upload", () =>
+            {
+                var inputs = new QsInputFileDocs11 { ServerFilePaths = new DataTable { Columns = { "LocalPath", "ServerPath" } } };
+                inputs.ServerFilePaths.Rows.Add(local("Plants.txt", "1000 2000"), server("QueryInputFiles/Stock/Plants.txt"));
+                inputs.UploadDoconOffice365();
+                return server("QueryInputFiles/Stock/Plants.txt") + " title " + prop(server("QueryInputFiles/Stock/Plants.txt"), "Title");
+            });
+
+            Show("GetDocumentPropertiesByKey", () => "Comments=" + prop(dataFile.FileDestination, "Comments") + ", version " + prop(dataFile.FileDestination, "_UIVersionString"));
+            Show("GetMultiplralneDorFilePath", () => central.GetMultiplralneDorFilePath(multiDoc.FileDestination));
+            Show("DownloadFileToDraftsFolder", () => { string path = DocLib.DownloadFileToDraftsFolder(dataFile.FileDestination); return path + ": " + File.ReadAllText(path); });
+            Show("GetFileForMultipleScrips", () => new StreamReader(DocLib.GetFileForMultipleScrips(template.FileDestination)).ReadToEnd());
+
+            Show("Open TxDataFileDoc", () => { var doc = new TxDataFileDoc(); var props = new Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } }; doc.Open(props); return doc.Title + ", comments " + doc.Comments + ", shuttle " + doc.ShuttleFilePath + ", stream " + props.ContainsKey("DataStream"); });
+            Show("Open TxTemplateDoc", () => { var doc = new TxTemplateDoc(); var props = new Dictionary<string, object> { { "DataTemplateURL", template.FileDestination } }; doc.Open(props); return doc.Title + ", version " + doc.Version + ", shuttle " + doc.ShuttleFilePath; });
+            Show("Open QsTemplateDoc11", () => { var doc = new QsTemplateDoc11(); doc.Open(new Dictionary<string, object> { { "FILEURL", queryTemplate.FileDestination } }); return doc.FileName + ", created by " + doc.CreatedBy + ", version " + doc.Version; });
+            Show("Open QsDataFileDoc11", () => { var doc = new QsDataFileDoc11(); doc.Open(new Dictionary<string, object> { { "FILEURL", dataFile.FileDestination } }); return doc.FileName + ", title " + doc.Title; });
+            Show("Open QsInputFileDocs11", () => { var doc = new QsInputFileDocs11(); doc.Open(new Dictionary<string, object> { { "FILEURL", server("QueryInputFiles/Stock") } }); return string.Join(", ", doc.ServerFilePaths.Rows.Cast<DataRow>().Select(r => r["ServerPath"] + " -> " + r["LocalPath"])); });
+            Show("QsDataDictionaryDoc11", () => { var doc = new QsDataDictionaryDoc11 { FilePath = dictionary.FileDestination, Name = "Stock.dd" }; return "server version " + doc.GetLatestVersionFromServer() + ", next " + doc.GetNextUploadVersion() + ", downloaded " + doc.DownloadLatest(); });
+
+            Show("CentralZipDoc upload", () =>
+            {
+                var zip = new CentralZipDoc();
+                zip.Open(null);
+                zip.CreateXMLForUpload(new List<Document> { dataFile, template });
+                zip.ZipFiles(new Hashtable { { dataFile.FileDestination, dataFile.FileName }, { template.FileDestination, template.FileName } });
+                zip.UploadDoc();
+                var zips = central.objContext.GetItems(new Uri(server("CENTRALZipFiles"))).ItemList;
+                var entries = new ZipFile(central.objContext.GetDocument(new Uri(server(zips.Last().Properties["ows_FileRef"].ToString().Split('/').Last().Insert(0, "CENTRALZipFiles/")))).FileStream).Cast<ZipEntry>().Select(e => e.Name);
+                return zips.Count + " zip(s) on the server, entries " + string.Join(", ", entries);
+            });
+
+            Show("UploadDocAfterRun", () =>
+            {
+                var run = new TxDataFileDoc { FileLocalPath = local("Orders-run.xlsx", "orders, after the run"), FileDestination = dataFile.FileDestination, Title = "Orders", Comments = "run done" };
+                run.UploadDocAfterRun();
+                return "server file: " + new StreamReader(central.objContext.GetDocument(new Uri(dataFile.FileDestination)).FileStream).ReadToEnd() + ", comments " + prop(dataFile.FileDestination, "Comments") + ", version " + prop(dataFile.FileDestination, "_UIVersionString");
+            });
+            Show("UploadDocAfterRun, refused", () =>
+            {
+                var run = new TxDataFileDoc { FileLocalPath = local("Lost.xlsx", "lost"), FileDestination = server("NoSuchLibrary/Lost.xlsx"), Title = "Lost" };
+                try { run.UploadDocAfterRun(); } catch (Exception ex) { Console.WriteLine("  " + ex.Message); }
+                var cache = new CachedDataFileUpload();
+                cache.ReadXml();
+                return "cached: " + string.Join(", ", cache.FileDocument.Root.Elements("FILEDETAIL").Select(x => x.Element("LOCALDATAFILENAME").Value + " -> " + x.Element("FILEDESTINATION").Value));
+            });
+
+            Show("CentralControlledFeatures", () => new CentralControlledFeatures().GetFeature("IDDD_BackupSAPData"));
+            Show("GetLMSUrl", () => central.GetLMSUrl(conn));
+            Show("DeleteCurrentInstanceDraft", () => { DocLib.DeleteCurrentInstanceDraft(); return Directory.Exists(DocLib.InstanceDraftFolderPath) ? "still there" : "deleted"; });
             Show("LogOut", () => { central.LogOut(); return central.LoggedIn; });
             return 0;
         }

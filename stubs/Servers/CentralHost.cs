@@ -28,6 +28,11 @@ namespace Servers
     {
         static partial void StartCentral(string[] args)
         {
+            if (!Directory.Exists(Store.Root))
+            {
+                Console.WriteLine("Central services: no store at " + Store.Root + " (set SHAREPOINT_STORE)");
+                return;
+            }
             foreach (var host in CentralHost.Start(CentralHost.DefaultAddress))
                 Console.WriteLine("Central service: " + host.Description.Endpoints[0].Address);
         }

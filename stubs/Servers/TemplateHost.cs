@@ -24,6 +24,7 @@ namespace Servers
         }
     }
 
+    // Mono passes a fault's reason to the client only with IncludeExceptionDetailInFaults.
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
     public class TemplateHost : IWinOnlineTemplateService
     {
@@ -40,7 +41,8 @@ namespace Servers
         public static ServiceHost Start(string folder, string address)
         {
             ServiceHost host = new ServiceHost(new TemplateHost(folder));
-            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max };
+            // Exact host name matching: Mono then listens on 127.0.0.1 only, not on every address.
+            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max, HostNameComparisonMode = HostNameComparisonMode.Exact };
             host.AddServiceEndpoint(typeof(IWinOnlineTemplateService), binding, address);
             host.Open();
             return host;

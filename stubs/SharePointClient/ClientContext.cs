@@ -153,14 +153,12 @@ namespace Microsoft.SharePoint.Client
     public class FieldUserValue
     {
         public string LookupValue { get; set; }
-        public int LookupId { get; set; }
         public override string ToString() { return LookupValue; }
     }
 
     public class FieldUrlValue
     {
         public string Url { get; set; }
-        public string Description { get; set; }
         public override string ToString() { return Url; }
     }
 

@@ -26,10 +26,7 @@ namespace Microsoft.SharePoint.Client
         private string FilePath { get { return Store.PathOf(url); } }
 
         public bool Exists { get; private set; }
-        public string Name { get { return Path.GetFileName(url); } }
-        public string ServerRelativeUrl { get { return url; } }
         public CheckOutType CheckOutType { get; private set; }
-        public string UIVersionLabel { get; private set; }
         public ListItem ListItemAllFields { get; private set; }
 
         internal override void Refresh(bool existsOnly)
@@ -38,7 +35,6 @@ namespace Microsoft.SharePoint.Client
             if (!Exists && existsOnly) return;
             var item = Item();
             CheckOutType = string.IsNullOrEmpty((string)item.Attribute("CheckedOutBy")) ? CheckOutType.None : CheckOutType.Online;
-            UIVersionLabel = (string)item.Attribute("Version");
             ListItemAllFields.Refresh(false);
         }
 

@@ -157,13 +157,11 @@ namespace Microsoft.SharePoint.Client
     {
         internal Field(ClientRuntimeContext context, string name, string type) : base(context)
         {
-            StaticName = InternalName = Title = name;
+            StaticName = name;
             TypeAsString = type;
         }
 
         public string StaticName { get; private set; }
-        public string InternalName { get; private set; }
-        public string Title { get; private set; }
         public string TypeAsString { get; private set; }
 
         internal override void Refresh(bool existsOnly) { }

@@ -109,10 +109,11 @@ namespace Talberen.Central.Client.Tests
         }
 
         [Fact]
-        public void Login_is_refused_for_a_user_the_site_does_not_know()
+        public void Failed_login_leaves_the_context_signed_out()
         {
-            var error = Assert.Throws<BusinessException>(() => New<ICentralContext>("CentralContext").Login(Windows("mallory")));
-            Assert.Contains("401", error.Message);
+            var context = New<ICentralContext>("CentralContext");
+            Assert.Contains("401", Assert.Throws<BusinessException>(() => context.Login(Windows("mallory"))).Message);
+            Assert.Equal("InvalidAuthentication", Assert.Throws<BusinessException>(() => context.GetItems(new Uri(Site + "/ShuttleFiles"))).Message);
         }
 
         [Theory]
@@ -127,11 +128,6 @@ namespace Talberen.Central.Client.Tests
             Assert.Equal(key, Assert.Throws<BusinessException>(() => New<ICentralContext>("CentralContext").Login(login)).Message);
         }
 
-        [Fact]
-        public void Calls_before_login_are_refused()
-        {
-            Assert.Equal("InvalidAuthentication", Assert.Throws<BusinessException>(() => New<ICentralContext>("CentralContext").GetItems(new Uri(Site + "/ShuttleFiles"))).Message);
-        }
 
         [Theory]
         [InlineData("TokenAuthentication", "http://h/s", "/_vti_bin/Talberen.Central/WSRoles.svc")]
@@ -302,7 +298,7 @@ namespace Talberen.Central.Client.Tests
             Assert.Equal(2, context.GetItemTask(orders).Count());
             var both = context.GetItemWorkflowAndTasks(orders);
             Assert.Equal(2, both.TaskCollection.Count());
-            Assert.Null(context.GetItemWorkflowAndTasks(Site + "/DataFiles/Prices.xlsx").WorkFlow.WorkFlowHistory);
+            Assert.Null(context.GetItemWorkflowAndTasks(Site + "/SupportingFiles/None.txt").WorkFlow);
         }
     }
 }

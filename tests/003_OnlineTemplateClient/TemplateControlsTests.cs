@@ -12,12 +12,33 @@ using Xunit;
 
 namespace OnlineTemplateClient.Tests
 {
-    /// <summary>The stand-in template service over the sample folder of stubs/Servers, at the address the client's setting names.</summary>
+    /// <summary>
+    /// The stand-in template service, at the address the client's setting names, over a copy of the sample
+    /// folder of stubs/Servers with an empty direct template added.
+    /// </summary>
     public class TemplateServer : IDisposable
     {
-        public static readonly string Folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates");
-        readonly ServiceHost host = TemplateHost.Start(Folder, TemplateHost.Address);
-        public void Dispose() { host.Close(); }
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "templates-" + Guid.NewGuid().ToString("N"));
+        readonly ServiceHost host;
+
+        public TemplateServer()
+        {
+            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates");
+            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
+            {
+                string copy = Folder + file.Substring(sample.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            File.WriteAllBytes(Path.Combine(Folder, "direct", "Empty.wbd"), new byte[0]);
+            host = TemplateHost.Start(Folder, TemplateHost.Address);
+        }
+
+        public void Dispose()
+        {
+            host.Close();
+            Directory.Delete(Folder, true);
+        }
     }
 
     public class TemplateControlsTests : IClassFixture<TemplateServer>
@@ -162,12 +183,10 @@ namespace OnlineTemplateClient.Tests
         }
 
         [Fact]
-        public void LocalFileMustBeAnExistingNonEmptyWbd()
+        public void EmptyWrongOrMissingDirectTemplatesAreRefused()
         {
-            string empty = Path.Combine(Path.GetTempPath(), "empty.wbd");
-            string wrong = Path.Combine(Path.GetTempPath(), "wrong.txt");
-            File.WriteAllBytes(empty, new byte[0]);
-            File.WriteAllText(wrong, "x");
+            string empty = Path.Combine(TemplateServer.Folder, "direct", "Empty.wbd");
+            string wrong = Path.Combine(TemplateServer.Folder, "Finance", "Post invoice.txr");
             int opened = 0;
             var boxes = new System.Collections.Generic.List<string>();
             BapiTemplateControl control = new BapiTemplateControl(Path.GetTempPath());
@@ -179,6 +198,11 @@ namespace OnlineTemplateClient.Tests
                 closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
                     .ForEach(box => { boxes.Add(box.Text); box.Close(); });
                 closer.Start();
+                DataGridView grid = Get<DataGridView>(control, "BapiTemplateDetailGrid");
+                Call(control, "RefreshPicture_Click", null, EventArgs.Empty);
+                grid.Rows[1].Selected = true;
+                Assert.Equal("Empty.wbd", grid[0, 1].Value);
+                Call(control, "BapiTemplateDetailGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 1));
                 foreach (string file in new[] { empty, wrong, empty + ".missing.wbd" })
                 {
                     Get<TextBox>(control, "BapiTemplateTextBox").Text = file;
@@ -186,7 +210,7 @@ namespace OnlineTemplateClient.Tests
                 }
             }
             Assert.Equal(0, opened);
-            Assert.Equal(new[] { "Error", "Error", "Error" }, boxes);
+            Assert.Equal(new[] { "Error", "Error", "Error", "Error" }, boxes);
         }
 
         [Fact]

@@ -32,8 +32,10 @@ namespace Talberen.Central.Client.Helpers
                     cfg.CreateMap<SP.List, Common.DocumentLibrary>()
                         .ForMember(d => d.Id, o => o.MapFrom(s => s.Id.ToString()))
                         .ForMember(d => d.ServerRelativeUrl, o => o.MapFrom(s => s.RootFolder.ServerRelativeUrl));
+                    // A missing document (null item) maps to null.
                     cfg.CreateMap<SP.ListItem, IItem>().ConvertUsing((s, d, c) =>
                     {
+                        if (s == null) return null;
                         d = d ?? new Common.Impl.Item();
                         d.Properties = s.FieldValues;
                         d.contentType = c.Mapper.Map<SP.ContentType, IContentType>(s.ContentType);
@@ -41,6 +43,7 @@ namespace Talberen.Central.Client.Helpers
                     });
                     cfg.CreateMap<SP.ListItem, IFile>().ConvertUsing((s, d, c) =>
                     {
+                        if (s == null) return null;
                         d = d ?? new Common.Impl.File();
                         d.DocumentProps = s.FieldValues;
                         d.contentType = c.Mapper.Map<SP.ContentType, IContentType>(s.ContentType);

@@ -36,6 +36,7 @@ namespace CentralExample
             string site = args.Length > 0 ? args[0] : "http://127.0.0.1:8731/sites/central";
             string user = args.Length > 1 ? args[1] : "TALBEREN\\alice";
             string password = args.Length > 2 ? args[2] : "secret";
+            if (Environment.GetEnvironmentVariable("EXAMPLE_LOG") != null) log4net.Config.BasicConfigurator.Configure();
             var central = CentralController.Instance;
             var conn = new Dictionary<string, object>
             {

@@ -54,7 +54,7 @@ namespace CentralExample
             Show("InitializeCurrentInstanceDraft", () => { DocLib.InitializeCurrentInstanceDraft(work); return DocLib.InstanceDraftFolderPath; });
 
             // The documents go to the server the way the cloud sign-in publishes them, one upload each.
-            var template = new TxTemplateDoc { FileName = local("Orders.xltx", "orders template"), FileDestination = server("DataFiles/Orders.xltx"), Title = "Orders template", ShuttleFilePath = server("ShuttleFiles/Orders.TxR") };
+            var template = new TxTemplateDoc { FileName = local("Orders.xltx", "orders template"), FileDestination = server("Data Templates/Orders.xltx"), Title = "Orders template", ShuttleFilePath = server("ShuttleFiles/Orders.TxR") };
             var dataFile = new TxDataFileDoc { FileName = local("Orders.xlsx", "orders, first run"), FileDestination = server("DataFiles/Orders.xlsx"), Title = "Orders", ShuttleFilePath = server("ShuttleFiles/Orders.TxR"), Comments = "month end" };
             var queryTemplate = new QsTemplateDoc11 { FileName = local("Stock.qst", "stock template"), FileDestination = server("QueryTemplates/Stock.qst") };
             var dictionary = new QsDataDictionaryDoc11 { FileName = local("Stock.dd", "<dictionary/>"), FileDestination = server("DataDictionaries/Stock.dd"), Title = "Stock dictionary" };

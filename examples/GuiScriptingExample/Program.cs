@@ -40,7 +40,7 @@ namespace GuiScriptingExample
             }, guid);
 
             Console.WriteLine("CloseGuiChanel: " + service.CloseGuiChanel(guid));
-            ((IClientChannel)service).Close();
+            // Closing the factory closes its channel (IClientChannel.Close of a net.tcp duplex session times out on Mono).
             factory.Close();
             GuiScriptingChannel.StopLicServer();
             Console.WriteLine("Helper processes named GuiScriptingServer after StopLicServer: " + Process.GetProcessesByName("GuiScriptingServer").Length);

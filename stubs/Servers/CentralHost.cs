@@ -64,7 +64,7 @@ namespace Servers
                 foreach (var contract in new[] { typeof(IWSPolicy), typeof(IWSRoles), typeof(IWSSapServer), typeof(IWSSiteConfiguration), typeof(IWSWorkflow) })
                 {
                     var host = new ServiceHost(server);
-                    host.AddServiceEndpoint(contract, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue },
+                    host.AddServiceEndpoint(contract, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, HostNameComparisonMode = HostNameComparisonMode.Exact },
                         address + "/_vti_bin/Talberen.Central/" + contract.Name.Substring(1) + ".svc/WCFService");
                     host.Open();
                     hosts.Add(host);

@@ -57,11 +57,10 @@ namespace CentralExample
             var template = new TxTemplateDoc { FileName = local("Orders.xltx", "orders template"), FileDestination = server("Data Templates/Orders.xltx"), Title = "Orders template", ShuttleFilePath = server("ShuttleFiles/Orders.TxR") };
             var dataFile = new TxDataFileDoc { FileName = local("Orders.xlsx", "orders, first run"), FileDestination = server("DataFiles/Orders.xlsx"), Title = "Orders", ShuttleFilePath = server("ShuttleFiles/Orders.TxR"), Comments = "month end" };
             var queryTemplate = new QsTemplateDoc11 { FileName = local("Stock.qst", "stock template"), FileDestination = server("QueryTemplates/Stock.qst") };
-            var dictionary = new QsDataDictionaryDoc11 { FileName = local("Stock.dd", "<dictionary/>"), FileDestination = server("DataDictionaries/Stock.dd"), Title = "Stock dictionary" };
             var multiple = local("Orders.TxR(multi)", "");
             new DataTable("Files") { Columns = { "FileName", "FilePath" }, Rows = { { "Orders.TxR", server("ShuttleFiles/Orders.TxR") } } }.WriteXml(multiple, XmlWriteMode.WriteSchema);
             var multiDoc = new MultiplralneDorFileDoc { FileName = multiple, FileDestination = server("MultiplralneDorFiles/Orders.TxR(multi)"), Title = "Orders scripts" };
-            foreach (Document doc in new Document[] { template, dataFile, queryTemplate, dictionary, multiDoc })
+            foreach (Document doc in new Document[] { template, dataFile, queryTemplate, multiDoc })
                 Show("UploadDoconOffice365 " + doc.GetType().Name, () => { doc.UploadDoconOffice365(); return doc.FileDestination + " title " + prop(doc.FileDestination, "Title"); });
             Show("QueryInputFiles upload", () =>
             {
@@ -81,7 +80,14 @@ namespace CentralExample
             Show("Open QsTemplateDoc11", () => { var doc = new QsTemplateDoc11(); doc.Open(new Dictionary<string, object> { { "FILEURL", queryTemplate.FileDestination } }); return doc.FileName + ", created by " + doc.CreatedBy + ", version " + doc.Version; });
             Show("Open QsDataFileDoc11", () => { var doc = new QsDataFileDoc11(); doc.Open(new Dictionary<string, object> { { "FILEURL", dataFile.FileDestination } }); return doc.FileName + ", title " + doc.Title; });
             Show("Open QsInputFileDocs11", () => { var doc = new QsInputFileDocs11(); doc.Open(new Dictionary<string, object> { { "FILEURL", server("QueryInputFiles/Stock") } }); return string.Join(", ", doc.ServerFilePaths.Rows.Cast<DataRow>().Select(r => r["ServerPath"] + " -> " + r["LocalPath"])); });
-            Show("QsDataDictionaryDoc11", () => { var doc = new QsDataDictionaryDoc11 { FilePath = dictionary.FileDestination, Name = "Stock.dd" }; return "server version " + doc.GetLatestVersionFromServer() + ", next " + doc.GetNextUploadVersion() + ", downloaded " + doc.DownloadLatest(); });
+            Show("QsDataDictionaryDoc11", () =>
+            {
+                File.WriteAllText(DocLib.InstanceDraftFolderPath + "Stock.dd", "<dictionary/>");
+                var dictionary = new QsDataDictionaryDoc11 { Name = "Stock.dd", SAPSystemID = "PRD", SAPClient = "100" };
+                dictionary.UploadDoconOffice365();
+                var latest = new QsDataDictionaryDoc11 { Name = "Stock.dd" };
+                return "server version " + latest.GetLatestVersionFromServer() + ", next " + latest.GetNextUploadVersion() + ", system " + latest.SAPSystemID + ", newer than local " + latest.DownloadLatest() + ", zip upload " + latest.UploadDataDictionary();
+            });
 
             Show("CentralZipDoc upload", () =>
             {

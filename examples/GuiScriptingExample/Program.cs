@@ -5,6 +5,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Diagnostics;
+using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using Talberen.GuiScriptingInterface;
@@ -27,14 +28,14 @@ namespace GuiScriptingExample
             IGuiScript64bitService service = Connect(factory);
             Console.WriteLine("Ping: answered");
 
-            RecordingResult recording = service.Record(new RecordingParameters { StrTcode = tcode, StrLocale = "EN", Connstring = "ASHOST=127.0.0.1;SYSNR=00;CLIENT=800" }, guid);
+            RecordingResult recording = service.Record(new RecordingParameters { StrTcode = tcode, StrLocale = "EN", Connstring = "ASHOST=appserver;SYSNR=00;CLIENT=800" }, guid);
             Console.WriteLine("Record " + tcode + ": ErrNum " + recording.ErrNum + " " + recording.ShortErrDesc + ", Result " + recording.Result);
             Show(recording.RecordTable);
 
             service.RunTxr(new ServiceRunOptions
             {
-                TxrCommandlist = "VA01 order 1001\nVA01 order 1002\nVA01 order 1003\nVA01 order 1004\nVA01 order 1005",
-                StrConnectString = "ASHOST=127.0.0.1;SYSNR=00;CLIENT=800",
+                TxrCommandlist = string.Join("\n", Enumerable.Range(1001, 5).Select(n => tcode + " document " + n)),
+                StrConnectString = "ASHOST=appserver;SYSNR=00;CLIENT=800",
                 BlnLicEval = true,
                 IntMaxNumberOfRecords = limit
             }, guid);

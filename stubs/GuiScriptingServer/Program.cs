@@ -17,8 +17,12 @@ namespace GuiScriptingServer
     {
         public static void Main(string[] args)
         {
-            // The address: first argument, else GuiScriptingAddress in the config file beside this program.
-            var map = new ExeConfigurationFileMap { ExeConfigFilename = Environment.GetCommandLineArgs()[0] + ".config" };
+            // The address: first argument, else GuiScriptingAddress in the config file beside this program
+            // (bundled by mkbundle, the program is its own main module; run by mono, it is the assembly).
+            string exe = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+            if (!exe.EndsWith(".exe"))
+                exe = typeof(Program).Assembly.Location;
+            var map = new ExeConfigurationFileMap { ExeConfigFilename = exe + ".config" };
             var setting = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings["GuiScriptingAddress"];
             string address = args.Length > 0 ? args[0] : setting != null ? setting.Value : "net.tcp://127.0.0.1:8736/GuiScriptingServer";
 

@@ -60,7 +60,11 @@ namespace Talberen.GuiScriptingInterface.Tests
             }
         }
 
-        static ServiceRunOptions Run(string commands) { return new ServiceRunOptions { TxrCommandlist = commands, StrConnectString = "ASHOST=appserver;CLIENT=800" }; }
+        // Every run is an evaluation run with a limit of 3 records: no licence is made here.
+        static ServiceRunOptions Run(string commands)
+        {
+            return new ServiceRunOptions { TxrCommandlist = commands, StrConnectString = "ASHOST=appserver;CLIENT=800", BlnLicEval = true, IntMaxNumberOfRecords = 3 };
+        }
 
         [Fact]
         public void StartFindsOrLaunchesOneHelperAndStopEndsIt()
@@ -103,12 +107,9 @@ namespace Talberen.GuiScriptingInterface.Tests
         [Fact]
         public void EvaluationRunStopsAtTheRecordLimit()
         {
-            ServiceRunOptions options = Run("a\nb\nc\nd");
-            options.BlnLicEval = true;
-            options.IntMaxNumberOfRecords = 2;
-            Connect().RunTxr(options, "app");
-            Assert.Equal(3, status.Messages.Count);
-            Assert.Equal("Evaluation version: the run stops at 2 records. 2 of 4 records processed.", status.Messages[2]);
+            Connect().RunTxr(Run("a\nb\nc\nd"), "app");
+            Assert.Equal(4, status.Messages.Count);
+            Assert.Equal("Evaluation version: the run stops at 3 records. 3 of 4 records processed.", status.Messages[3]);
         }
     }
 }

@@ -72,7 +72,10 @@ namespace Servers
                 System.ServiceModel.Channels.Binding binding = ws
                     ? (System.ServiceModel.Channels.Binding)new WSHttpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }
                     : new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
-                host.AddServiceEndpoint(contract, binding, server.baseAddress + "/" + path);
+                // Exact host name matching keeps the listener on 127.0.0.1 alone.
+                System.ServiceModel.Channels.CustomBinding custom = new System.ServiceModel.Channels.CustomBinding(binding);
+                custom.Elements.Find<System.ServiceModel.Channels.HttpTransportBindingElement>().HostNameComparisonMode = HostNameComparisonMode.Exact;
+                host.AddServiceEndpoint(contract, custom, server.baseAddress + "/" + path);
                 host.Open();
                 hosts.Add(host);
             };

@@ -1,7 +1,7 @@
 // Example of the Central controller and documents (007): does the calling program's part against
 // the stand-in servers: registers the product, signs in, loads roles, defaults and libraries
-// (with the progress dialog), then runs the controller's and the documents' jobs and prints what
-// the server holds afterwards.
+// (with the progress dialog), puts documents on the server through their own uploads, then runs
+// the controller's and the documents' jobs and prints what the server holds afterwards.
 // Usage: CentralExample [siteUrl] [domain\user] [password]
 using System;
 using System.Collections;
@@ -36,7 +36,6 @@ namespace CentralExample
             string site = args.Length > 0 ? args[0] : "http://127.0.0.1:8731/sites/central";
             string user = args.Length > 1 ? args[1] : "TALBEREN\\alice";
             string password = args.Length > 2 ? args[2] : "secret";
-            if (Environment.GetEnvironmentVariable("EXAMPLE_LOG") != null) log4net.Config.BasicConfigurator.Configure();
             var central = CentralController.Instance;
             var conn = new Dictionary<string, object>
             {
@@ -60,7 +59,8 @@ namespace CentralExample
             var multiple = local("Orders.TxR(multi)", "");
             new DataTable("Files") { Columns = { "FileName", "FilePath" }, Rows = { { "Orders.TxR", server("ShuttleFiles/Orders.TxR") } } }.WriteXml(multiple, XmlWriteMode.WriteSchema);
             var multiDoc = new MultiplralneDorFileDoc { FileName = multiple, FileDestination = server("MultiplralneDorFiles/Orders.TxR(multi)"), Title = "Orders scripts" };
-            foreach (Document doc in new Document[] { template, dataFile, queryTemplate, multiDoc })
+            var script = new ShuttleFileDoc { FileName = local("Orders.TxR", "orders script"), FileDestination = server("ShuttleFiles/Orders.TxR"), Title = "Orders script", AutoPost = true, MetaInfoFilePath = multiDoc.FileDestination };
+            foreach (Document doc in new Document[] { template, dataFile, queryTemplate, multiDoc, script })
                 Show("UploadDoconOffice365 " + doc.GetType().Name, () => { doc.UploadDoconOffice365(); return doc.FileDestination + " title " + prop(doc.FileDestination, "Title"); });
             Show("QueryInputFiles upload", () =>
             {
@@ -76,6 +76,7 @@ namespace CentralExample
             Show("GetFileForMultipleScrips", () => new StreamReader(DocLib.GetFileForMultipleScrips(template.FileDestination)).ReadToEnd());
 
             Show("Open TxDataFileDoc", () => { var doc = new TxDataFileDoc(); var props = new Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } }; doc.Open(props); return doc.Title + ", comments " + doc.Comments + ", shuttle " + doc.ShuttleFilePath + ", stream " + props.ContainsKey("DataStream"); });
+            Show("Open ShuttleFileDoc", () => { var doc = new ShuttleFileDoc(); doc.Open(new Dictionary<string, object> { { "FILEURL", script.FileDestination } }); doc.GetGrantedAction(dataFile); return doc.Title + ", auto post " + doc.AutoPost + ", scripts of its multiple script: " + string.Join(", ", doc.DtMetaInfo.Rows.Cast<DataRow>().Select(r => r["FileName"])) + ", may submit " + doc.FileActions.Submit; });
             Show("Open TxTemplateDoc", () => { var doc = new TxTemplateDoc(); var props = new Dictionary<string, object> { { "DataTemplateURL", template.FileDestination } }; doc.Open(props); return doc.Title + ", version " + doc.Version + ", shuttle " + doc.ShuttleFilePath; });
             Show("Open QsTemplateDoc11", () => { var doc = new QsTemplateDoc11(); doc.Open(new Dictionary<string, object> { { "FILEURL", queryTemplate.FileDestination } }); return doc.FileName + ", created by " + doc.CreatedBy + ", version " + doc.Version; });
             Show("Open QsDataFileDoc11", () => { var doc = new QsDataFileDoc11(); doc.Open(new Dictionary<string, object> { { "FILEURL", dataFile.FileDestination } }); return doc.FileName + ", title " + doc.Title; });
@@ -107,13 +108,13 @@ namespace CentralExample
                 run.UploadDocAfterRun();
                 return "server file: " + new StreamReader(central.objContext.GetDocument(new Uri(dataFile.FileDestination)).FileStream).ReadToEnd() + ", comments " + prop(dataFile.FileDestination, "Comments") + ", version " + prop(dataFile.FileDestination, "_UIVersionString");
             });
-            Show("UploadDocAfterRun, refused", () =>
+            Show("UploadDocAfterRun to a library the server lacks", () =>
             {
                 var run = new TxDataFileDoc { FileLocalPath = local("Lost.xlsx", "lost"), FileDestination = server("NoSuchLibrary/Lost.xlsx"), Title = "Lost" };
-                try { run.UploadDocAfterRun(); } catch (Exception ex) { Console.WriteLine("  " + ex.Message); }
+                try { run.UploadDocAfterRun(); } catch (Exception ex) { Console.WriteLine("  upload failed: " + ex.Message); }
                 var cache = new CachedDataFileUpload();
                 cache.ReadXml();
-                return "cached: " + string.Join(", ", cache.FileDocument.Root.Elements("FILEDETAIL").Select(x => x.Element("LOCALDATAFILENAME").Value + " -> " + x.Element("FILEDESTINATION").Value));
+                return "cached: " + string.Join(", ", cache.FileDocument.Root.Elements("FILEDETAIL").Where(x => x.Element("SITE").Value == central.SiteURL).Select(x => x.Element("LOCALDATAFILENAME").Value + " -> " + x.Element("FILEDESTINATION").Value));
             });
 
             Show("CentralControlledFeatures", () => new CentralControlledFeatures().GetFeature("IDDD_BackupSAPData"));

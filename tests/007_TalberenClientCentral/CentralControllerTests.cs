@@ -78,7 +78,7 @@ namespace Talberen.Client.Central.Tests
             Assert.StartsWith(Site + "DataFiles", central.UserDefaultsInstance.DataFilesPath.Path);
             Assert.NotEqual("", UtilityFunctions.GetParentDocLibId(Site + "DataFiles/x.xlsx"));
             DataRow logon = new UserShuttleXml().GetShuttleUserWithDomainName("alice").Rows[0];
-            Assert.Equal(new object[] { "alice", "TALBEREN\\alice", Site }, new[] { logon["WindowUserName"], logon["SpUserName"], logon["SpSiteUrl"] });
+            Assert.Equal(new object[] { "alice", "TALBEREN\\alice", CentralStore.Site }, new[] { logon["WindowUserName"], logon["SpUserName"], logon["SpSiteUrl"] });
         }
 
         [Fact]
@@ -97,6 +97,15 @@ namespace Talberen.Client.Central.Tests
             var openedTemplate = new TxTemplateDoc();
             openedTemplate.Open(new Dictionary<string, object> { { "DataTemplateURL", template.FileDestination } });
             Assert.Equal(new[] { "T", "s" }, new[] { openedTemplate.Title, openedTemplate.ShuttleFilePath });
+
+            string list = Local("open.TxR(multi)", "");
+            new DataTable("Files") { Columns = { "FileName", "FilePath" }, Rows = { { "open.TxR", Site + "ShuttleFiles/open.TxR" } } }.WriteXml(list, XmlWriteMode.WriteSchema);
+            new MultiplralneDorFileDoc { FileName = list, FileDestination = Site + "MultiplralneDorFiles/open.TxR(multi)" }.UploadDoconOffice365();
+            new ShuttleFileDoc { FileName = Local("open.TxR", "script"), FileDestination = Site + "ShuttleFiles/open.TxR", Title = "S", AutoPost = true, DataSourceName = "XMLForms", MetaInfoFilePath = Site + "MultiplralneDorFiles/open.TxR(multi)" }.UploadDoconOffice365();
+            var script = new ShuttleFileDoc();
+            script.Open(new Dictionary<string, object> { { "FILEURL", Site + "ShuttleFiles/open.TxR" } });
+            Assert.Equal(new object[] { "S", true, false, "XMLForms", true }, new object[] { script.Title, script.AutoPost, script.SystemPost, script.DataSourceName, script.IsMultiple });
+            Assert.Equal(Site + "ShuttleFiles/open.TxR", script.DtMetaInfo.Rows[0]["FilePath"]);
         }
 
         [Fact]

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using Talberen.Central.Client.Common;
+using Talberen.Client.Central.Utilities;
 
 namespace Talberen.Client.Central.Components
 {
@@ -26,6 +29,50 @@ namespace Talberen.Client.Central.Components
         {
             bool blnValue;
             return bool.TryParse(Text(pdicProperties, pstrKey), out blnValue) && blnValue;
+        }
+
+        /// <summary>
+        /// Server properties of the document that fileProperties names (FILEURL, optional FILEID
+        /// and PARENTGUID): read by library and file id, else by URL, with the stream handed back
+        /// in fileProperties["DataStream"]; on reopen the properties alone.
+        /// </summary>
+        internal static Dictionary<string, object> Fetch(Dictionary<string, object> fileProperties, bool pblnReopen)
+        {
+            ICentralContext objContext = CentralController.Instance.objContext;
+            string strFileName = fileProperties["FILEURL"].ToString();
+            if (pblnReopen)
+                return objContext.GetDocumentProperties(new Uri(strFileName)).Properties;
+            IFile objFile = null;
+            string strFileId = Text(fileProperties, "FILEID");
+            string strParentId = Text(fileProperties, "PARENTGUID");
+            if (strParentId.Length == 0)
+                strParentId = UtilityFunctions.GetParentDocLibId(strFileName);
+            try
+            {
+                if (strFileId.Length > 0 && strParentId.Length > 0)
+                    objFile = objContext.GetDocument(new Guid(strParentId), new Guid(strFileId));
+            }
+            catch (Exception)
+            {
+                // Falls back to the URL below.
+            }
+            if (objFile == null)
+                objFile = objContext.GetDocument(new Uri(strFileName));
+            if (objFile == null)
+                throw new Exception("File could not be downloaded");
+            fileProperties["DataStream"] = objFile.FileStream;
+            return objFile.DocumentProps;
+        }
+
+        /// <summary>
+        /// Uploads a local file to its destination with the given properties (cloud sign-in)
+        /// </summary>
+        internal static void Upload(string pstrLocalPath, string pstrDestination, Dictionary<string, object> pdicProperties)
+        {
+            using (FileStream fileStream = new FileStream(pstrLocalPath, FileMode.Open))
+            {
+                CentralController.Instance.objContext.UploadDocument(pstrDestination, fileStream, pdicProperties, new Guid(UtilityFunctions.GetParentDocLibId(pstrDestination)));
+            }
         }
 
         /// <summary>

@@ -23,14 +23,14 @@ namespace Talberen.Client.Central.Components
             ParentLib.Path = UtilityFunctions.CombineUrl(CentralController.Instance.objLoginDetails.ApplicationUrl.ToString(), "ShuttleFiles/");
         }
 
-        public string Title { get; set; }
-        public string Comments { get; set; }
-        public string Reviewer { get; set; }
-        public string DataReviewProcess { get; set; }
-        public string DataTemplatePath { get; set; }
-        public string DataTemplateVersion { get; set; }
-        public string SupportingDocuments { get; set; }
-        public string SupportingDocumentsList { get; set; }
+        public string Title { get; set; } = string.Empty;
+        public string Comments { get; set; } = string.Empty;
+        public string Reviewer { get; set; } = string.Empty;
+        public string DataReviewProcess { get; set; } = string.Empty;
+        public string DataTemplatePath { get; set; } = string.Empty;
+        public string DataTemplateVersion { get; set; } = string.Empty;
+        public string SupportingDocuments { get; set; } = string.Empty;
+        public string SupportingDocumentsList { get; set; } = string.Empty;
 
         public override EnuStepToDoAfterPublish Publish()
         {
@@ -50,10 +50,7 @@ namespace Talberen.Client.Central.Components
         {
             try
             {
-                using (FileStream fileStream = new FileStream(FileName, FileMode.Open))
-                {
-                    CentralController.Instance.objContext.UploadDocument(FileDestination, fileStream, GetDocumentMetaInfo(), new Guid(UtilityFunctions.GetParentDocLibId(FileDestination)));
-                }
+                DocumentProperties.Upload(FileName, FileDestination, GetDocumentMetaInfo());
             }
             catch (Exception ex)
             {

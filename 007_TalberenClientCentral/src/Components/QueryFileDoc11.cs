@@ -27,33 +27,28 @@ namespace Talberen.Client.Central.Components
         {
             ParentLib.Title = "QUERY scripts";
             ParentLib.Path = UtilityFunctions.CombineUrl(CentralController.Instance.SiteURL, "QueryFiles/");
-            Version = "V1.0";
-            CreatedBy = Title = Status = DataSource = FilePath = LocalPath = string.Empty;
-            InputDocuments = InputFilesFolderPath = MetaInfoFilePath = QueryTemplatePath = QueryTemplateVersion = string.Empty;
-            SupportingDocuments = SupportingDocumentsList = TablesUsed = UploadSourcePath = string.Empty;
-            HstMultipleUploadPath = new Hashtable();
         }
 
-        public string CreatedBy { get; set; }
-        public string Title { get; set; }
-        public string Version { get; set; }
-        public string Status { get; set; }
-        public string DataSource { get; set; }
-        public string FilePath { get; set; }
-        public string LocalPath { get; set; }
-        public string InputDocuments { get; set; }
-        public string InputFilesFolderPath { get; set; }
-        public string MetaInfoFilePath { get; set; }
-        public string QueryTemplatePath { get; set; }
-        public string QueryTemplateVersion { get; set; }
-        public string SupportingDocuments { get; set; }
-        public string SupportingDocumentsList { get; set; }
-        public string TablesUsed { get; set; }
+        public string CreatedBy { get; set; } = string.Empty;
+        public string Title { get; set; } = string.Empty;
+        public string Version { get; set; } = "V1.0";
+        public string Status { get; set; } = string.Empty;
+        public string DataSource { get; set; } = string.Empty;
+        public string FilePath { get; set; } = string.Empty;
+        public string LocalPath { get; set; } = string.Empty;
+        public string InputDocuments { get; set; } = string.Empty;
+        public string InputFilesFolderPath { get; set; } = string.Empty;
+        public string MetaInfoFilePath { get; set; } = string.Empty;
+        public string QueryTemplatePath { get; set; } = string.Empty;
+        public string QueryTemplateVersion { get; set; } = string.Empty;
+        public string SupportingDocuments { get; set; } = string.Empty;
+        public string SupportingDocumentsList { get; set; } = string.Empty;
+        public string TablesUsed { get; set; } = string.Empty;
 
         /// <summary>
         /// Local file uploaded in place of the script, as the host reports it
         /// </summary>
-        public string UploadSourcePath { get; set; }
+        public string UploadSourcePath { get; set; } = string.Empty;
 
         public bool IsMultiple { get; set; }
         public bool IsPublishAsWebServiceSupported { get; set; }
@@ -73,7 +68,7 @@ namespace Talberen.Client.Central.Components
         /// <summary>
         /// Local path of each script of a multiple script to the file uploaded for it
         /// </summary>
-        public Hashtable HstMultipleUploadPath { get; set; }
+        public Hashtable HstMultipleUploadPath { get; set; } = new Hashtable();
 
         /// <summary>
         /// Scripts of the multiple script (FileName, FilePath), when IsMultiple
@@ -111,35 +106,7 @@ namespace Talberen.Client.Central.Components
                 return;
             try
             {
-                Dictionary<string, object> docMetaInfo;
-                if (Reopen)
-                {
-                    docMetaInfo = CentralController.Instance.objContext.GetDocumentProperties(new Uri(FileName)).Properties;
-                }
-                else
-                {
-                    IFile objFile = null;
-                    string strFileId = DocumentProperties.Text(fileProperties, "FILEID");
-                    string strParentId = DocumentProperties.Text(fileProperties, "PARENTGUID");
-                    if (strParentId.Length == 0)
-                        strParentId = UtilityFunctions.GetParentDocLibId(FileName);
-                    try
-                    {
-                        if (strFileId.Length > 0 && strParentId.Length > 0)
-                            objFile = CentralController.Instance.objContext.GetDocument(new Guid(strParentId), new Guid(strFileId));
-                    }
-                    catch (Exception ex)
-                    {
-                        objLog.Debug("CENTRAL: " + ex.Message);
-                    }
-                    if (objFile == null)
-                        objFile = CentralController.Instance.objContext.GetDocument(new Uri(FileName));
-                    if (objFile == null)
-                        throw new Exception("File could not be downloaded");
-                    fileProperties["DataStream"] = objFile.FileStream;
-                    docMetaInfo = objFile.DocumentProps;
-                }
-                ReadMetaInfo(docMetaInfo);
+                ReadMetaInfo(DocumentProperties.Fetch(fileProperties, Reopen));
             }
             catch (Exception ex)
             {
@@ -153,7 +120,7 @@ namespace Talberen.Client.Central.Components
             if (docMetaInfo == null || docMetaInfo.Count <= 1)
                 return;
             CreatedBy = UtilityFunctions.RemoveEscSeqs(DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Vti_author));
-            Title = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Vti_title);
+            Title = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Title);
             Version = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Vti_sourcecontrolversion);
             Status = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Status);
             DataSource = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.DataSourceName);
@@ -223,10 +190,7 @@ namespace Talberen.Client.Central.Components
         {
             try
             {
-                using (FileStream fileStream = new FileStream(string.IsNullOrEmpty(UploadSourcePath) ? FileName : UploadSourcePath, FileMode.Open))
-                {
-                    CentralController.Instance.objContext.UploadDocument(FileDestination, fileStream, GetDocumentMetaInfo(), new Guid(UtilityFunctions.GetParentDocLibId(FileDestination)));
-                }
+                DocumentProperties.Upload(string.IsNullOrEmpty(UploadSourcePath) ? FileName : UploadSourcePath, FileDestination, GetDocumentMetaInfo());
             }
             catch (Exception ex)
             {

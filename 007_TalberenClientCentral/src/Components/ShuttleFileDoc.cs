@@ -24,10 +24,6 @@ namespace Talberen.Client.Central.Components
         {
             ParentLib.Title = "TRANSACTION Scripts";
             ParentLib.Path = UtilityFunctions.CombineUrl(CentralController.Instance.objLoginDetails.ApplicationUrl.ToString(), "ShuttleFiles/");
-            DataSourceName = string.Empty;
-            DataTemplatePath = string.Empty;
-            MetaInfoFilePath = string.Empty;
-            Title = string.Empty;
         }
 
         public bool Runable { get; set; }
@@ -41,16 +37,16 @@ namespace Talberen.Client.Central.Components
         /// </summary>
         public bool reopen { get; set; }
 
-        public string CreatedBy { get; set; }
-        public string Title { get; set; }
-        public string Version { get; set; }
-        public string Status { get; set; }
-        public string DataReviewProcess { get; set; }
-        public string DataSourceName { get; set; }
-        public string DataTemplatePath { get; set; }
-        public string MetaInfoFilePath { get; set; }
-        public string SupportingDocuments { get; set; }
-        public string SupportingDocumentsList { get; set; }
+        public string CreatedBy { get; set; } = string.Empty;
+        public string Title { get; set; } = string.Empty;
+        public string Version { get; set; } = string.Empty;
+        public string Status { get; set; } = string.Empty;
+        public string DataReviewProcess { get; set; } = string.Empty;
+        public string DataSourceName { get; set; } = string.Empty;
+        public string DataTemplatePath { get; set; } = string.Empty;
+        public string MetaInfoFilePath { get; set; } = string.Empty;
+        public string SupportingDocuments { get; set; } = string.Empty;
+        public string SupportingDocumentsList { get; set; } = string.Empty;
 
         /// <summary>
         /// Scripts of the multiple script (FileName, FilePath), when IsMultiple
@@ -80,35 +76,7 @@ namespace Talberen.Client.Central.Components
                 return;
             try
             {
-                Dictionary<string, object> docMetaInfo;
-                if (reopen)
-                {
-                    docMetaInfo = CentralController.Instance.objContext.GetDocumentProperties(new Uri(FileName)).Properties;
-                }
-                else
-                {
-                    IFile objFile = null;
-                    string strFileId = DocumentProperties.Text(fileProperties, "FILEID");
-                    string strParentId = DocumentProperties.Text(fileProperties, "PARENTGUID");
-                    if (strParentId.Length == 0)
-                        strParentId = UtilityFunctions.GetParentDocLibId(FileName);
-                    try
-                    {
-                        if (strFileId.Length > 0 && strParentId.Length > 0)
-                            objFile = CentralController.Instance.objContext.GetDocument(new Guid(strParentId), new Guid(strFileId));
-                    }
-                    catch (Exception ex)
-                    {
-                        objLog.Debug("CENTRAL: " + ex.Message);
-                    }
-                    if (objFile == null)
-                        objFile = CentralController.Instance.objContext.GetDocument(new Uri(FileName));
-                    if (objFile == null)
-                        throw new Exception("File could not be downloaded");
-                    fileProperties["DataStream"] = objFile.FileStream;
-                    docMetaInfo = objFile.DocumentProps;
-                }
-                ReadMetaInfo(docMetaInfo);
+                ReadMetaInfo(DocumentProperties.Fetch(fileProperties, reopen));
             }
             catch (Exception ex)
             {
@@ -122,7 +90,7 @@ namespace Talberen.Client.Central.Components
             if (docMetaInfo == null || docMetaInfo.Count <= 1)
                 return;
             CreatedBy = UtilityFunctions.RemoveEscSeqs(DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Vti_author));
-            Title = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Vti_title);
+            Title = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Title);
             Version = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Vti_sourcecontrolversion);
             Status = DocumentProperties.Text(docMetaInfo, DocLib.MetaInfoColumns.Status);
             Runable = DocumentProperties.Flag(docMetaInfo, DocLib.MetaInfoColumns.Runable);
@@ -172,10 +140,7 @@ namespace Talberen.Client.Central.Components
         {
             try
             {
-                using (FileStream fileStream = new FileStream(FileName, FileMode.Open))
-                {
-                    CentralController.Instance.objContext.UploadDocument(FileDestination, fileStream, GetDocumentMetaInfo(), new Guid(UtilityFunctions.GetParentDocLibId(FileDestination)));
-                }
+                DocumentProperties.Upload(FileName, FileDestination, GetDocumentMetaInfo());
             }
             catch (Exception ex)
             {

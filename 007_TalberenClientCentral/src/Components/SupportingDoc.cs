@@ -101,10 +101,7 @@ namespace Talberen.Client.Central.Components
             {
                 try
                 {
-                    using (FileStream fileStream = new FileStream(objFile.FilePath, FileMode.Open))
-                    {
-                        CentralController.Instance.objContext.UploadDocument(GetDestination(objFile), fileStream, GetDocumentMetaInfo(objFile), new Guid(UtilityFunctions.GetParentDocLibId(ParentLib.Path)));
-                    }
+                    DocumentProperties.Upload(objFile.FilePath, GetDestination(objFile), GetDocumentMetaInfo(objFile));
                 }
                 catch (Exception ex)
                 {

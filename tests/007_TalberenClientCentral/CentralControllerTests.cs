@@ -79,6 +79,7 @@ namespace Talberen.Client.Central.Tests
             Assert.NotEqual("", UtilityFunctions.GetParentDocLibId(Site + "DataFiles/x.xlsx"));
             DataRow logon = new UserShuttleXml().GetShuttleUserWithDomainName("alice").Rows[0];
             Assert.Equal(new object[] { "alice", "TALBEREN\\alice", CentralStore.Site }, new[] { logon["WindowUserName"], logon["SpUserName"], logon["SpSiteUrl"] });
+            Assert.Null(new UserShuttleXml().GetShuttleUserWithDomainName("bob"));
         }
 
         [Fact]

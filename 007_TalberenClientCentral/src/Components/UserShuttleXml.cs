@@ -168,7 +168,7 @@ namespace Talberen.Client.Central.Components
             {
                 objLog.Debug("CENTRAL: Getting ShuttleUser With DomainName :Started , parameter pstrWindowUserName: " + pstrWindowUserName);
 
-                if (_windowUserName.Trim().ToUpper() == WindowUserName.Trim().ToUpper())
+                if (_windowUserName.Trim().ToUpper() == pstrWindowUserName.Trim().ToUpper())
                 {
                     objLog.Debug("CENTRAL: Getting ShuttleUser With DomainName :Success");
                     return (mdtblLastLogon);

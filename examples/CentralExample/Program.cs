@@ -33,6 +33,9 @@ namespace CentralExample
         [STAThread]
         static int Main(string[] args)
         {
+            if (args.Length > 0 && args[0] == "controls") return ControlsCommand.Run(args);
+            if (args.Length > 0 && args[0] == "dialogs") return DialogsCommand.Run(args);
+            if (args.Length > 0 && args[0] == "wizards") return WizardsCommand.Run(args);
             string site = args.Length > 0 ? args[0] : "http://127.0.0.1:8731/sites/central";
             string user = args.Length > 1 ? args[1] : "TALBEREN\\alice";
             string password = args.Length > 2 ? args[2] : "secret";
@@ -92,14 +95,16 @@ namespace CentralExample
 
             Show("CentralZipDoc upload", () =>
             {
+                Func<List<string>> zips = () => central.objContext.GetItems(new Uri(server("CENTRALZipFiles"))).ItemList.Select(i => i.Properties["ows_FileRef"].ToString().Split('/').Last()).ToList();
+                var before = zips();
                 var zip = new CentralZipDoc();
                 zip.Open(null);
                 zip.CreateXMLForUpload(new List<Document> { dataFile, template });
                 zip.ZipFiles(new Hashtable { { dataFile.FileDestination, dataFile.FileName }, { template.FileDestination, template.FileName } });
                 zip.UploadDoc();
-                var zips = central.objContext.GetItems(new Uri(server("CENTRALZipFiles"))).ItemList;
-                var entries = new ZipFile(central.objContext.GetDocument(new Uri(server(zips.Last().Properties["ows_FileRef"].ToString().Split('/').Last().Insert(0, "CENTRALZipFiles/")))).FileStream).Cast<ZipEntry>().Select(e => e.Name);
-                return zips.Count + " zip(s) on the server, entries " + string.Join(", ", entries);
+                string added = zips().Except(before).Single();
+                var entries = new ZipFile(central.objContext.GetDocument(new Uri(server("CENTRALZipFiles/" + added))).FileStream).Cast<ZipEntry>().Select(e => e.Name);
+                return "CENTRALZipFiles/" + added + " holds " + string.Join(", ", entries);
             });
 
             Show("UploadDocAfterRun", () =>

@@ -121,21 +121,29 @@ namespace Talberen.Client.Central.Tests
         public void Zip_upload_holds_the_metadata_table_and_each_file_under_its_encoded_destination()
         {
             var dataFile = new TxDataFileDoc { FileName = Local("zip.xlsx", "zipped"), FileDestination = Site + "DataFiles/zip.xlsx", Title = "Z" };
+            var supporting = new SupportingDoc();
+            string note = Local("note.txt", "note");
+            supporting.SupportingDocumentsPath.Add(note, new FileIdDetails { FilePath = note, FileId = "n1" });
+            Hashtable files = supporting.GetFilesPath(false);
+            files.Add(dataFile.FileDestination, dataFile.FileName);
+            var context = CentralController.Instance.objContext;
+            Func<IEnumerable<string>> zips = () => context.GetItems(new Uri(Site + "CENTRALZipFiles")).ItemList.Select(i => i.Properties["ows_FileRef"].ToString().Split('/').Last()).ToList();
+            var before = zips();
             var zip = new CentralZipDoc();
             zip.Open(null);
-            zip.CreateXMLForUpload(new List<Document> { dataFile });
-            zip.ZipFiles(new Hashtable { { dataFile.FileDestination, dataFile.FileName } });
+            zip.CreateXMLForUpload(new List<Document> { supporting, dataFile });
+            zip.ZipFiles(files);
             zip.UploadDoc();
 
-            var context = CentralController.Instance.objContext;
-            var item = context.GetItems(new Uri(Site + "CENTRALZipFiles")).ItemList.Last();
-            var archive = new ZipFile(context.GetDocument(new Uri(Site + "CENTRALZipFiles/" + item.Properties["ows_FileRef"].ToString().Split('/').Last())).FileStream);
-            string encoded = Convert.ToBase64String(Encoding.UTF8.GetBytes(dataFile.FileDestination));
-            Assert.Equal(new[] { "XML.XML", encoded }, archive.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n != "XML.XML"));
+            var archive = new ZipFile(context.GetDocument(new Uri(Site + "CENTRALZipFiles/" + zips().Except(before).Single())).FileStream);
+            Func<string, string> encoded = url => Convert.ToBase64String(Encoding.UTF8.GetBytes(url));
+            Assert.Equal(new[] { "XML.XML", encoded(dataFile.FileDestination), encoded(Site + "SupportingFiles/note.txt") }.OrderBy(n => n),
+                archive.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n));
             var meta = new DataSet();
             meta.ReadXml(archive.GetInputStream(archive.GetEntry("XML.XML")));
-            Assert.Equal(dataFile.FileDestination, meta.Tables[0].Rows[0]["Url"]);
-            Assert.Equal("zipped", Read(archive.GetInputStream(archive.GetEntry(encoded))));
+            Assert.Equal(new object[] { Site + "SupportingFiles/note.txt", "n1", dataFile.FileDestination },
+                new[] { meta.Tables["SupportingFiles"].Rows[0]["Url"], meta.Tables["SupportingFiles"].Rows[0]["FileId"], meta.Tables[1].Rows[0]["Url"] });
+            Assert.Equal("zipped", Read(archive.GetInputStream(archive.GetEntry(encoded(dataFile.FileDestination)))));
         }
 
         [Fact]

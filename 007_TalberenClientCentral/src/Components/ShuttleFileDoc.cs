@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Reflection;
 using log4net;
-using Talberen.Central.Client.Common;
 using Talberen.Client.Central.Utilities;
 
 namespace Talberen.Client.Central.Components

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using log4net;
@@ -84,14 +85,9 @@ namespace Talberen.Client.Central.Components
         /// </summary>
         public DataTable GetFileMetaInfo()
         {
-            DataTable dtMetaInfo = new DataTable("SupportingFiles");
-            foreach (string strColumn in new[] { DocLib.MetaInfoColumns.Title, DocLib.MetaInfoColumns.Vti_title, DocLib.MetaInfoColumns.ContentType, DocLib.MetaInfoColumns.Url, DocLib.MetaInfoColumns.Guid })
-                dtMetaInfo.Columns.Add(strColumn, typeof(string));
+            DataTable dtMetaInfo = DocumentProperties.Table("SupportingFiles", GetDocumentMetaInfo(new FileIdDetails { FilePath = string.Empty })).Clone();
             foreach (FileIdDetails objFile in _supportingDocumentsPath.Values)
-            {
-                Dictionary<string, object> metaInfo = GetDocumentMetaInfo(objFile);
-                dtMetaInfo.Rows.Add(metaInfo[DocLib.MetaInfoColumns.Title], metaInfo[DocLib.MetaInfoColumns.Vti_title], metaInfo[DocLib.MetaInfoColumns.ContentType], metaInfo[DocLib.MetaInfoColumns.Url], metaInfo[DocLib.MetaInfoColumns.Guid]);
-            }
+                dtMetaInfo.Rows.Add(GetDocumentMetaInfo(objFile).Values.Select(Convert.ToString).ToArray());
             return dtMetaInfo;
         }
 

@@ -1189,7 +1189,7 @@ namespace Talberen.Client.Central.Components
                 map = new Dictionary<string, object>();
 
                 var xitem = CentralController.Instance.objContext.GetDocumentProperties(new Uri(FileDestination));
-                map = xitem.Properties;
+                map = xitem != null ? xitem.Properties : map;
                 //set property for checkin has to be done once only
                 if (xitem != null && map.Count > 1)
                 {

@@ -723,7 +723,7 @@ namespace Talberen.Client.Central.Dialogs
 
         /// <summary>
         /// With isSearch the full, unpaged list is filtered by the search box. Otherwise the
-        /// current page is shown. The wrapper collection adds directly to lvwFiles.
+        /// current page is shown.
         /// </summary>
         private void FillListViewWithFiles(bool isSearch)
         {
@@ -736,7 +736,7 @@ namespace Talberen.Client.Central.Dialogs
             string author = string.Empty;
             string objectType = string.Empty;
             string extension = string.Empty;
-            ListView.ListViewItemCollection listItems = new ListView.ListViewItemCollection(lvwFiles);
+            ListView.ListViewItemCollection listItems = lvwFiles.Items;
             List<IItem> items;
 
             if (isSearch)
@@ -1269,9 +1269,7 @@ namespace Talberen.Client.Central.Dialogs
                 {
                     try
                     {
-                        // The parent library id is derived from the file id here; the query
-                        // variant derives it from the file URL.
-                        linkFile = CentralController.Instance.objContext.GetDocument(new Guid(UtilityFunctions.GetParentDocLibId(FileId)), new Guid(FileId));
+                        linkFile = CentralController.Instance.objContext.GetDocument(new Guid(UtilityFunctions.GetParentDocLibId(_fileName)), new Guid(FileId));
                     }
                     catch
                     {
@@ -1450,10 +1448,10 @@ namespace Talberen.Client.Central.Dialogs
                     {
                         // itemCollection is written by the background task, and the continuation
                         // reads it after that task ends.
-                        objAllItemList = itemCollection.ItemList;
-                        totalCountofFiles = itemCollection.TotalCount;
-                        if (!tempTask.IsCanceled)
+                        if (!tempTask.IsCanceled && !cToken.IsCancellationRequested)
                         {
+                            objAllItemList = itemCollection.ItemList;
+                            totalCountofFiles = itemCollection.TotalCount;
                             FillFilteredListView();
                         }
                     }, TaskScheduler.FromCurrentSynchronizationContext());
@@ -1514,7 +1512,7 @@ namespace Talberen.Client.Central.Dialogs
             lvwFiles.Items.Clear();
             EnableDisableUpButton();
             lvwFiles.SmallImageList = imgFileIcons;
-            if (objItemList != null || objItemList.Count >= 0)
+            if (objAllItemList != null && objAllItemList.Count >= 0)
             {
                 FillListViewWithFiles(true);
             }

@@ -1,0 +1,127 @@
+// The "wizards" command of the 007 example: the calling program's part of publishing. It hands a
+// local data file to TxDataFileDoc.Publish and a local query script to QueryFileDoc11.Publish;
+// each opens its publish wizard, which the user goes through. The command answers the host
+// callbacks the wizards raise, as the spreadsheet add-in would, then lists what landed in the
+// store and opens the published documents again from it.
+// Usage: CentralExample wizards [siteUrl] [domain\user] [password] [appmodel]
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using ICSharpCode.SharpZipLib.Zip;
+using Talberen.Client.Central;
+using Talberen.Client.Central.Components;
+using Talberen.Client.Central.Utilities;
+
+namespace CentralExample
+{
+    static class WizardsCommand
+    {
+        static string work = Path.Combine(Path.GetTempPath(), "CentralWizards");
+        // What the add-in knows of its open query script
+        static string script, template, inputs;
+
+        static string Local(string name, string text)
+        {
+            string path = Path.Combine(work, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        [STAThread]
+        public static int Run(string[] args)
+        {
+            var central = SignIn.Run(args);
+            // The stand-in Central services have no app-model binding: the app-model upload path
+            // (a document at a time, with its metadata) is taken after the on-premise sign-in.
+            if (args.Length > 4 && args[4] == "appmodel")
+                central.AuthenticationType = Constants.Authtype.OnPremiseAppModel;
+            Directory.CreateDirectory(work);
+            DocLib.InitializeCurrentInstanceDraft(work);
+            Local("Orders plan.txt", "how the orders are posted");
+            string site = central.SiteURL;
+            int zips = Count(site + "CENTRALZipFiles");
+
+            string data = Local("Orders.xlsx", "orders of the month");
+            var dataFile = new TxDataFileDoc { FileName = data, FilePath = data, FileDescription = "Orders of the month", NotifyAction = Host };
+            Console.WriteLine("Data file wizard: " + dataFile.Publish() + ", published to " + dataFile.FileDestination);
+
+            inputs = Local("Plants.txt", "1000\n2000") + ";";
+            template = Local("Stock.xlsx", "stock template");
+            script = Local("Stock.qsq", "SELECT MATNR FROM MARA WHERE WERKS IN '" + inputs.TrimEnd(';') + "'");
+            var query = new QueryFileDoc11 { FileName = script, FilePath = script, LocalPath = script, NotifyAction = Host };
+            Console.WriteLine("Query file wizard: " + query.Publish() + ", published to " + query.FileDestination);
+
+            var context = central.objContext;
+            foreach (var item in context.GetItems(new Uri(site + "CENTRALZipFiles")).ItemList.Skip(zips))
+            {
+                string zip = site + "CENTRALZipFiles/" + item.Properties["ows_FileRef"].ToString().Split('/').Last();
+                var archive = new ZipFile(context.GetDocument(new Uri(zip)).FileStream);
+                Console.WriteLine("Zip " + zip + ":");
+                foreach (ZipEntry entry in archive)
+                    Console.WriteLine("  " + (entry.Name == "XML.XML" ? entry.Name + ": " + string.Join(", ", ReadTables(archive.GetInputStream(entry))) : System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(entry.Name))));
+            }
+            if (central.AuthenticationType != Constants.Authtype.OnPremise)
+            {
+                var opened = new TxDataFileDoc();
+                opened.Open(new System.Collections.Generic.Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } });
+                Console.WriteLine("Open " + dataFile.FileDestination + ": title " + opened.Title + ", description " + opened.FileDescription + ", supporting " + opened.SupportingDocumentsList);
+                var openedQuery = new QueryFileDoc11();
+                openedQuery.Open(new System.Collections.Generic.Dictionary<string, object> { { "FILEURL", query.FileDestination } });
+                Console.WriteLine("Open " + query.FileDestination + ": title " + openedQuery.Title + ", template " + openedQuery.QueryTemplatePath + ", input files " + openedQuery.InputFilesFolderPath + ", usage " + openedQuery.SystemUsageLevel);
+                foreach (string folder in new[] { "QueryTemplates", "QueryInputFiles", "SupportingFiles" })
+                    Console.WriteLine(folder + ": " + string.Join(", ", context.GetItems(new Uri(site + folder)).ItemList.Select(i => i.Properties["ows_FileRef"])));
+            }
+            return 0;
+        }
+
+        static int Count(string library)
+        {
+            return CentralController.Instance.objContext.GetItems(new Uri(library)).ItemList.Count;
+        }
+
+        static string[] ReadTables(Stream xml)
+        {
+            var set = new DataSet();
+            set.ReadXml(xml);
+            return set.Tables.Cast<DataTable>().Select(t => t.TableName + "(" + t.Rows.Count + ")").ToArray();
+        }
+
+        // The add-in's answers; it fills row 0 of the out table.
+        static void Host(object sender, NotifyActionEventArgs e)
+        {
+            DataTable outTable = e.OutTable;
+            DataRow row = outTable.Rows.Count > 0 ? outTable.Rows[0] : outTable.Rows.Add();
+            row["Exception"] = string.Empty;
+            switch ((Document.EnuAction)sender)
+            {
+                case Document.EnuAction.CloseWorkBook:
+                    row["RunReason"] = "Month end";
+                    break;
+                case Document.EnuAction.ReadQueryFileInfo:
+                    row["QueryFileName"] = script;
+                    row["QueryFileDescription"] = "Stock by plant";
+                    row["ResultWriterType"] = "Excel";
+                    row["ResultWriterPath"] = template;
+                    row["InputFilesList"] = inputs;
+                    row["TablesUsed"] = "MARA";
+                    row["IsPublishSupported"] = false;
+                    row["LinkedQueryFile"] = string.Empty;
+                    row["IsTemplateRequired"] = false;
+                    break;
+                case Document.EnuAction.CheckDescExists:
+                    row["ReturnValue"] = false;
+                    break;
+                case Document.EnuAction.MakeInputFileChanges:
+                    // The script as published reads its input files from their server paths.
+                    string text = File.ReadAllText(script);
+                    foreach (DataRow file in e.Args.Rows)
+                        text = text.Replace(file["LocalPath"].ToString(), file["ServerPath"].ToString());
+                    row["UploadSourcePath"] = Local("Stock published.qsq", text);
+                    row["LocalQueryPath"] = script;
+                    break;
+            }
+            Console.WriteLine("Host " + (Document.EnuAction)sender + ": " + string.Join(", ", outTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName + "=" + row[c])));
+        }
+    }
+}

@@ -20,7 +20,7 @@ namespace CentralExample
         {
             var central = SignIn.Run(args);
             central.SetProductInfo("QUERYSHUTTLE", EnuCallingApp.querySHUTTLE, "1.0");
-            var form = new Form { Text = "Central controls (query product)", ClientSize = new Size(880, 500) };
+            var form = new Form { Text = "Central controls (query product)", ClientSize = new Size(880, 620) };
 
             // The script the product has open, read from the server (sample store: QueryFiles/Materials.qsq).
             var script = new QueryFileDoc11();
@@ -39,8 +39,8 @@ namespace CentralExample
                 Console.WriteLine("NotifyAction: " + s);
                 if (Equals(s, Document.EnuAction.Refresh)) status.FillData_Qs();
             };
-            var tasks = new UcTaskList { Location = new Point(10, 260), Size = new Size(420, 204) };
-            var files = new UcSyncFiles { Location = new Point(450, 260), Size = new Size(420, 200) };
+            var tasks = new UcTaskList { Location = new Point(10, 200), Size = new Size(860, 204) };
+            var files = new UcSyncFiles { Location = new Point(10, 420), Size = new Size(860, 190) };
             form.Controls.AddRange(new Control[] { user, status, tasks, files });
             form.Load += (s, e) => { status.FillData_Qs(); tasks.RefreshTaskList(); };
             Application.Run(form);

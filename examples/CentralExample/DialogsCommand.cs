@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Talberen.Client.Central;
 using Talberen.Client.Central.Components;
@@ -31,6 +32,11 @@ namespace CentralExample
 
         public static int Run(string[] args)
         {
+            // Under Mono a WCF call made on the window thread deadlocks once the window system's
+            // synchronization context is installed (the call's I/O continuations wait for the
+            // blocked thread), so the dialogs run under the default context.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             var central = SignIn.Run(args);
             string site = central.SiteURL, work = Path.Combine(Path.GetTempPath(), "CentralExample");
             Directory.CreateDirectory(work);

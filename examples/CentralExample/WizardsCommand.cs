@@ -5,6 +5,7 @@
 // store and opens the published documents again from it.
 // Usage: CentralExample wizards [siteUrl] [domain\user] [password] [appmodel]
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -64,10 +65,11 @@ namespace CentralExample
             if (central.AuthenticationType != Constants.Authtype.OnPremise)
             {
                 var opened = new TxDataFileDoc();
-                opened.Open(new System.Collections.Generic.Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } });
-                Console.WriteLine("Open " + dataFile.FileDestination + ": title " + opened.Title + ", description " + opened.FileDescription + ", supporting " + opened.SupportingDocumentsList);
+                var props = new Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } };
+                opened.Open(props);
+                Console.WriteLine("Open " + dataFile.FileDestination + ": \"" + new StreamReader((Stream)props["DataStream"]).ReadToEnd() + "\", version " + opened.Version + " (wizard " + dataFile.Version + "), supporting documents " + opened.SupportingDocumentsList);
                 var openedQuery = new QueryFileDoc11();
-                openedQuery.Open(new System.Collections.Generic.Dictionary<string, object> { { "FILEURL", query.FileDestination } });
+                openedQuery.Open(new Dictionary<string, object> { { "FILEURL", query.FileDestination } });
                 Console.WriteLine("Open " + query.FileDestination + ": title " + openedQuery.Title + ", template " + openedQuery.QueryTemplatePath + ", input files " + openedQuery.InputFilesFolderPath + ", usage " + openedQuery.SystemUsageLevel);
                 foreach (string folder in new[] { "QueryTemplates", "QueryInputFiles", "SupportingFiles" })
                     Console.WriteLine(folder + ": " + string.Join(", ", context.GetItems(new Uri(site + folder)).ItemList.Select(i => i.Properties["ows_FileRef"])));

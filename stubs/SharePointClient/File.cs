@@ -116,6 +116,33 @@ namespace Microsoft.SharePoint.Client
             }
             using (var target = System.IO.File.Create(path)) stream.CopyTo(target);
             item.Save(path + Store.ItemSuffix);
+            if (Path.GetFileName(Store.ListDirOf(path)).Equals("CENTRALZipFiles", StringComparison.OrdinalIgnoreCase))
+                Unpack(context, path);
+        }
+
+        /// <summary>
+        /// What the Central server does with a zip put into its zip library: each row of its XML.XML
+        /// (a table per library) is a document saved at the row's Url, from the entry named by that
+        /// Url in base64, with the row's other columns as its fields.
+        /// </summary>
+        static void Unpack(ClientContext context, string zipPath)
+        {
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(zipPath))
+            {
+                var data = new System.Data.DataSet();
+                using (var xml = zip.GetEntry("XML.XML").Open()) data.ReadXml(xml);
+                foreach (var row in data.Tables.Cast<System.Data.DataTable>().SelectMany(t => t.Rows.Cast<System.Data.DataRow>()))
+                {
+                    var url = new Uri((string)row["Url"]).AbsolutePath;
+                    using (var content = zip.GetEntry(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes((string)row["Url"]))).Open())
+                        SaveBinaryDirect(context, url, content, true);
+                    var item = XElement.Load(Store.PathOf(url) + Store.ItemSuffix);
+                    foreach (System.Data.DataColumn column in row.Table.Columns)
+                        item.Elements("Field").Where(f => (string)f.Attribute("Name") == column.ColumnName).Remove();
+                    item.Add(row.Table.Columns.Cast<System.Data.DataColumn>().Where(c => row[c].ToString() != "").Select(c => ListItem.FieldElement(c.ColumnName, row[c])));
+                    item.Save(Store.PathOf(url) + Store.ItemSuffix);
+                }
+            }
         }
     }
 

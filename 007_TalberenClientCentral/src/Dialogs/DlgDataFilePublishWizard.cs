@@ -273,8 +273,8 @@ namespace Talberen.Client.Central.Dialogs
                                     }
                                     else
                                     {
-                                        // Only the version number is stored here; it is not sent
-                                        // anywhere in this method.
+                                        // Only the version number is stored here; PopulateDataFile
+                                        // puts it on the document.
                                         string pstrVersion = objDocument.Properties["_UIVersionString"].ToString();
                                         pstrVersion = UtilityFunctions.IncrementVersion(pstrVersion);
                                         _dataFileVersion = pstrVersion;
@@ -847,6 +847,7 @@ namespace Talberen.Client.Central.Dialogs
                 mobjDataFileDoc.Title = txtFileName.Text;
                 mobjDataFileDoc.FileDescription = txtDescription.Text;
                 mobjDataFileDoc.FileDestination = pstrshuttlefilepath;
+                mobjDataFileDoc.Version = _dataFileVersion;
 
                 // Supporting documents > Collects all File Ids
                 string pstrSuppDocids = GetSupportingDocsString();

@@ -335,8 +335,7 @@ namespace Talberen.Client.Central.UserControls
             this.lblMultipleTxR.Location = new System.Drawing.Point(215, 0);
             this.btnOpenMultiplralnedorFile.Location = new System.Drawing.Point(360, 18);
             this.cboMultipleTxr.Location = new System.Drawing.Point(230, 18);
-            // Each call narrows the combo box by another 20 pixels.
-            this.cboMultipleTxr.Size = new System.Drawing.Size(this.cboMultipleTxr.Size.Width - 20, this.cboMultipleTxr.Size.Height);
+            this.cboMultipleTxr.Size = new System.Drawing.Size(125, this.cboMultipleTxr.Size.Height);
             this.llblSupportingDocs.Location = new System.Drawing.Point(325, 0);
             this.BackgroundImage = Properties.Resources.panel2;
             this.BackgroundImageLayout = ImageLayout.Stretch;

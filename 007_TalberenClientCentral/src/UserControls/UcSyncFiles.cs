@@ -34,6 +34,7 @@ namespace Talberen.Client.Central.UserControls
         /// </summary>
         private int _rowCount = 0;
         private System.ComponentModel.IContainer components = null;
+        private static readonly Bitmap DisabledIcon = Properties.Resources.icon_webservice_disable;
         private static readonly log4net.ILog ObjLog = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         public UcSyncFiles()
@@ -53,7 +54,7 @@ namespace Talberen.Client.Central.UserControls
 
         /// <summary>
         /// Runs the same path as the Load event, so each call makes a new cache reader and adds a
-        /// further Refresh subscription and four more columns.
+        /// further Refresh subscription.
         /// </summary>
         public void LoadFiles()
         {
@@ -127,7 +128,7 @@ namespace Talberen.Client.Central.UserControls
                         {
                             // A file already in the scheduled tasks, keyed by its full path, shows
                             // the disabled icon so it reads as submitted.
-                            dgvTasks.Rows[iTaskListCount].Cells[2].Value = (cachedFileList.ScheduledTasks.ContainsKey(FileName)) ? Properties.Resources.icon_webservice_disable : Properties.Resources.icon_webservice;
+                            dgvTasks.Rows[iTaskListCount].Cells[2].Value = (cachedFileList.ScheduledTasks.ContainsKey(FileName)) ? DisabledIcon : Properties.Resources.icon_webservice;
                         }
                     }
                 }
@@ -145,6 +146,7 @@ namespace Talberen.Client.Central.UserControls
 
         private void AddColumns()
         {
+            dgvTasks.Columns.Clear();
             dgvTasks.Columns.Add(new DataGridViewColumn(new DataGridViewTextBoxCell()));
             dgvTasks.Columns.Add(new DataGridViewColumn(new DataGridViewTextBoxCell()));
             // The column image is the default a row shows when its cell value was never set.
@@ -253,14 +255,13 @@ namespace Talberen.Client.Central.UserControls
                     if (e.ColumnIndex == 2)
                     {
                         DataGridViewImageCell imgCell = dgvTasks.Rows[e.RowIndex].Cells[2] as DataGridViewImageCell;
-                        // Compares by reference against the resource image, so the check only
-                        // matches when the cell holds the very instance returned by this property.
-                        if (imgCell.Value != Properties.Resources.icon_webservice_disable)
+                        // Compares by reference against the one disabled image that the cells get.
+                        if (imgCell.Value != DisabledIcon)
                         {
                             // The icon is switched before the upload call, so a second click on
                             // the same row is turned away by the check above even while the upload
                             // is still running.
-                            imgCell.Value = Properties.Resources.icon_webservice_disable;
+                            imgCell.Value = DisabledIcon;
                             if (imgCell != null)
                             {
                                 filePath = dgvTasks.Rows[e.RowIndex].Cells[3].Value.ToString();

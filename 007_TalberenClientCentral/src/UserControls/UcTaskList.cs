@@ -137,7 +137,7 @@ namespace Talberen.Client.Central.UserControls
                 // Clearing objTasks makes the next fetch go to the server instead of reusing the
                 // current page.
                 objTasks = null;
-                Task.Factory.StartNew(() => ShowTaskList(), CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default);
+                Task.Factory.StartNew(() => ShowTaskList(), CancellationToken.None, TaskCreationOptions.None, UIThread);
                 ObjLog.Debug("CENTRAL: Refresh Task List Success");
             }
             catch (Exception exception)
@@ -212,8 +212,8 @@ namespace Talberen.Client.Central.UserControls
                 this.ProgressPanel.Visible = false;
                 this.NextButton.Visible = true;
                 // A null task collection, such as after a failed fetch, is treated the same as an
-                // empty list.
-                this.lblNoItems_Tasks.Visible = objTasks != null ? objTasks.TaskList.Count() == 0 : true;
+                // empty list; otherwise the rows shown after the product filter count.
+                this.lblNoItems_Tasks.Visible = objTasks != null ? this.dgvTasks.Rows.Count == 0 : true;
                 this.picRefresh.Visible = true;
                 // Next stays disabled when the server returned no continuation query.
                 this.NextButton.Enabled = !string.IsNullOrEmpty(objPagination.nextQueryString);
@@ -342,6 +342,7 @@ namespace Talberen.Client.Central.UserControls
                 }
                 // RowEnter must be attached after DataSource is assigned, so that binding rows
                 // does not set _fileLink or raise Task_StatusText.
+                this.dgvTasks.RowEnter -= RowEnter;
                 this.dgvTasks.RowEnter += RowEnter;
 
                 // Hosts are told after the grid is bound and RowCount has been updated.
@@ -939,7 +940,7 @@ namespace Talberen.Client.Central.UserControls
                 // The fetch runs asynchronously, so the finally block restores the cursor as soon
                 // as the work is queued.
                 this.Cursor = Cursors.WaitCursor;
-                Task.Factory.StartNew(() => ShowTaskList(), CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default);
+                Task.Factory.StartNew(() => ShowTaskList(), CancellationToken.None, TaskCreationOptions.None, UIThread);
             }
             catch (Exception exception)
             {
@@ -955,7 +956,7 @@ namespace Talberen.Client.Central.UserControls
 
         private void NextButton_Click(object sender, EventArgs e)
         {
-            this.objPagination.StartIndex = this.objPagination.StartIndex + this.objPagination.PageRecordCount + 1;
+            this.objPagination.StartIndex = this.objPagination.StartIndex + this.objPagination.PageRecordCount;
             RefreshTaskList();
         }
         #endregion

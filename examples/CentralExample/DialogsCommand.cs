@@ -18,6 +18,31 @@ namespace CentralExample
     // Usage: CentralExample dialogs [siteUrl] [domain\user] [password]
     static class DialogsCommand
     {
+        /// <summary>
+        /// Under Mono a WCF call made on the window thread deadlocks under the window system's
+        /// synchronization context: the call's own I/O continuations are posted to the blocked
+        /// thread. This context posts to the window thread as that one does, and runs what the
+        /// window thread doesn't take within 100 ms on a worker.
+        /// </summary>
+        class WindowOrWorkerContext : SynchronizationContext
+        {
+            readonly Control window = new Control();
+
+            public WindowOrWorkerContext() { window.CreateControl(); }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                int taken = 0;
+                Action run = () => { if (Interlocked.Exchange(ref taken, 1) == 0) d(state); };
+                window.BeginInvoke(run);
+                ThreadPool.QueueUserWorkItem(_ => { Thread.Sleep(100); run(); });
+            }
+
+            public override void Send(SendOrPostCallback d, object state) { window.Invoke(d, state); }
+
+            public override SynchronizationContext CreateCopy() { return this; }
+        }
+
         static void Show(string job, Func<object> run)
         {
             try
@@ -32,11 +57,8 @@ namespace CentralExample
 
         public static int Run(string[] args)
         {
-            // Under Mono a WCF call made on the window thread deadlocks once the window system's
-            // synchronization context is installed (the call's I/O continuations wait for the
-            // blocked thread), so the dialogs run under the default context.
             WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new WindowOrWorkerContext());
             var central = SignIn.Run(args);
             string site = central.SiteURL, work = Path.Combine(Path.GetTempPath(), "CentralExample");
             Directory.CreateDirectory(work);
@@ -46,6 +68,7 @@ namespace CentralExample
                 new TxDataFileDoc { FileName = local(Path.GetFileName(name)), FileDestination = UtilityFunctions.CombineUrl(site, "DataFiles/" + name), Title = name, ShuttleFilePath = UtilityFunctions.CombineUrl(site, "ShuttleFiles/Orders.TxR") }.UploadDoconOffice365();
             Console.WriteLine("Data files on the server: Budget, Orders, Stock (.xlsx), Notes.txt, 2026/March.xlsx");
 
+            if (Environment.GetEnvironmentVariable("DLG_DEV") == null) {
             Show("LaunchSubSites (pick a site)", () =>
             {
                 bool cancelled;
@@ -76,16 +99,19 @@ namespace CentralExample
                 bool saved = doc.TrackFile();
                 return "saved " + saved + (saved ? ": " + doc.FileDestination + ", title on the server " + central.GetDocumentPropertiesByKey(doc.FileDestination, "Title") : "");
             });
+            }
             Show("DlgSystemUsageLevelSettings (from the query panel's usage link)", () =>
             {
-                var query = new QueryFileDoc11 { SystemUsageLevel = Document.EnuQuerySystemUsageLevel.Medium, MaxResultRows = 0, TimeOut = 300 };
+                var query = new QueryFileDoc11 { FileName = local("Stock.qsq"), QueryTemplatePath = "Stock.qst", SystemUsageLevel = Document.EnuQuerySystemUsageLevel.Medium };
                 var panel = new UcES_Tx { CallingApp = EnuCallingApp.querySHUTTLE, RalnedorStructureQs = new CentralQueryStructure { QueryFileDoc = query } };
-                using (var host = new Form { Text = "Query panel", ClientSize = new System.Drawing.Size(460, 120) })
+                using (var host = new Form { Text = "Query panel", ClientSize = new System.Drawing.Size(460, 150) })
                 {
                     host.Controls.Add(panel);
+                    host.Controls.Add(new Button { Text = "Close", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom });
+                    panel.FillData_Qs();
                     host.ShowDialog();
                 }
-                return "closed";
+                return "usage level " + query.SystemUsageLevel + ", rows " + query.MaxResultRows + ", time out " + query.TimeOut;
             });
             Show("DlgRalneDorInfo (message with the user profile link)", () =>
             {

@@ -68,7 +68,6 @@ namespace CentralExample
                 new TxDataFileDoc { FileName = local(Path.GetFileName(name)), FileDestination = UtilityFunctions.CombineUrl(site, "DataFiles/" + name), Title = name, ShuttleFilePath = UtilityFunctions.CombineUrl(site, "ShuttleFiles/Orders.TxR") }.UploadDoconOffice365();
             Console.WriteLine("Data files on the server: Budget, Orders, Stock (.xlsx), Notes.txt, 2026/March.xlsx");
 
-            if (Environment.GetEnvironmentVariable("DLG_DEV") == null) {
             Show("LaunchSubSites (pick a site)", () =>
             {
                 bool cancelled;
@@ -99,7 +98,6 @@ namespace CentralExample
                 bool saved = doc.TrackFile();
                 return "saved " + saved + (saved ? ": " + doc.FileDestination + ", title on the server " + central.GetDocumentPropertiesByKey(doc.FileDestination, "Title") : "");
             });
-            }
             Show("DlgSystemUsageLevelSettings (from the query panel's usage link)", () =>
             {
                 var query = new QueryFileDoc11 { FileName = local("Stock.qsq"), QueryTemplatePath = "Stock.qst", SystemUsageLevel = Document.EnuQuerySystemUsageLevel.Medium };

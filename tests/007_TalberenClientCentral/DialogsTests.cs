@@ -19,12 +19,13 @@ namespace Talberen.Client.Central.Tests.Dialogs
     /// stand-ins of the "Central store" fixture, on a library the other tests leave alone.
     /// </summary>
     [Collection("Central store")]
-    public class DialogsTests
+    public class DialogsTests : IDisposable
     {
         const string Site = CentralStore.Site + "/", Lib = Site + "RunCompletedDataFiles/";
         static readonly object sync = new object();
         static bool uploaded;
         readonly CentralStore store;
+        readonly SynchronizationContext previous = SynchronizationContext.Current;
 
         /// <summary>
         /// Under Mono a WCF call made on the window thread deadlocks under the window system's
@@ -58,16 +59,22 @@ namespace Talberen.Client.Central.Tests.Dialogs
             lock (sync)
             {
                 if (uploaded) return;
-                string work = Path.Combine(Path.GetTempPath(), "dialogs-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(work);
+                // The library's files, written into the store as the server keeps them.
                 foreach (string name in new[] { "a.xlsx", "b.xlsx", "c.xlsx", "d.txt", "sub/e.xlsx" })
                 {
-                    string local = Path.Combine(work, Path.GetFileName(name));
-                    File.WriteAllText(local, name);
-                    new TxDataFileDoc { FileName = local, FileDestination = Lib + name, Title = name, ShuttleFilePath = Site + "ShuttleFiles/a.TxR" }.UploadDoconOffice365();
+                    string path = Path.Combine(store.Root, "sites", "central", "RunCompletedDataFiles", name);
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    File.WriteAllText(path, name);
+                    File.WriteAllText(path + ".item.xml", "<Item Version=\"1.0\"><Field Name=\"Title\">" + name + "</Field><Field Name=\"FileId\">" + Guid.NewGuid() + "</Field></Item>");
                 }
-                uploaded = true; File.AppendAllText("/tmp/dlg-names.txt", string.Join("|", Directory.GetFileSystemEntries(Path.Combine(store.Root, "sites", "central", "RunCompletedDataFiles"))) + "\n");
+                uploaded = true;
             }
+        }
+
+        public void Dispose()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            SynchronizationContext.SetSynchronizationContext(previous);
         }
 
         static T Get<T>(object owner, string field)
@@ -82,7 +89,7 @@ namespace Talberen.Client.Central.Tests.Dialogs
 
         static string[] Names(Form dialog)
         {
-            var n = Get<ListView>(dialog, "lvwFiles").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray(); File.AppendAllText("/tmp/dlg-names.txt", string.Join("|", n) + "\n"); return n;
+            return Get<ListView>(dialog, "lvwFiles").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
         /// <summary>
@@ -104,7 +111,7 @@ namespace Talberen.Client.Central.Tests.Dialogs
                     busy = true;
                     try
                     {
-                        if (++ticks > 200) throw new TimeoutException("step " + next + string.Join("|", Application.OpenForms.Cast<Form>().Select(x => x.Name + ":" + x.Text + ":" + string.Join(",", x.Controls.Cast<Control>().Select(c => c.Text)))));
+                        if (++ticks > 200) throw new TimeoutException("step " + next);
                         if (steps[next](shown)) next++;
                     }
                     catch (Exception ex)

@@ -29,12 +29,12 @@ namespace Talberen.Client.Central.Tests.Wizards
         public WizardsTests(CentralStore store)
         {
             this.store = store;
+            SynchronizationContext.SetSynchronizationContext(null);
             lock (typeof(CentralController))
             {
                 var central = CentralController.Instance;
                 Directory.CreateDirectory(work);
                 if (central.LoggedIn) return;
-                SynchronizationContext.SetSynchronizationContext(null);
                 central.SetProductInfo("TRANSACTIONSHUTTLE", EnuCallingApp.transactionSHUTTLE, "1.0");
                 central.Login(new Dictionary<string, object> { { "EnterpriseLicType", "CENTRALONPREMISE" }, { "CentralURL", CentralStore.Site },
                     { "Credentials", "Network" }, { "UserName", "alice" }, { "Password", "pw" }, { "Domain", "TALBEREN" } }, false);
@@ -59,23 +59,23 @@ namespace Talberen.Client.Central.Tests.Wizards
 
         static void Click(Form wizard, string button) { ((Button)Find(wizard, button)).PerformClick(); }
 
-        /// <summary>Runs the document's Publish; each tick does the next step on the shown wizard and closes any message box (a question closed counts as yes).</summary>
+        /// <summary>Runs the document's Publish; one timer does the next step on the shown wizard each tick (closing it after the last),
+        /// another closes the message boxes that the steps raise (a question closed counts as yes). Returns how many there were.</summary>
         static int Drive<T>(Action publish, params Action<T>[] steps) where T : Form
         {
             int next = 0, boxes = 0;
-            bool busy = false;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+            using (var stepper = new System.Windows.Forms.Timer { Interval = 300 })
+            using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
             {
-                timer.Tick += (s, e) =>
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => { boxes++; f.Close(); });
+                stepper.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { boxes++; box.Close(); }
                     T wizard = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (busy || wizard == null) return;
-                    busy = true;
+                    if (wizard == null) return;
                     if (next < steps.Length) steps[next++](wizard); else wizard.Close();
-                    busy = false;
                 };
-                timer.Start();
+                stepper.Start();
+                closer.Start();
                 publish();
             }
             return boxes;
@@ -145,7 +145,7 @@ namespace Talberen.Client.Central.Tests.Wizards
                 },
                 w => Click(w, "btnSubmit"));
 
-            Assert.Equal(new[] { Document.EnuAction.CloseWorkBook }, asked);
+            Assert.Equal("CloseWorkBook", string.Join(",", asked));
             Assert.Equal(Site + "DataFiles/Orders March.xlsx", doc.FileDestination);
             ZipFile zip = LastZip();
             Assert.Equal(new[] { "XML.XML", Entry(doc.FileDestination), Entry(Site + "SupportingFiles/note.txt") }.OrderBy(n => n), zip.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n));
@@ -172,8 +172,7 @@ namespace Talberen.Client.Central.Tests.Wizards
                 },
                 w => Click(w, "btnSubmit"));
 
-            Assert.Equal(Document.EnuStepToDoAfterPublish.OpenFileFromServer, step);
-            Assert.Equal(new[] { Document.EnuAction.ReadQueryFileInfo, Document.EnuAction.CheckDescExists, Document.EnuAction.PublishToDataFile, Document.EnuAction.MakeInputFileChanges }, asked);
+            Assert.Equal("ReadQueryFileInfo,CheckDescExists,PublishToDataFile,MakeInputFileChanges", string.Join(",", asked));
             string input = Site + "QueryInputFiles/Stock/V1.0/Plants.txt";
             ZipFile zip = LastZip();
             Assert.Equal(new[] { "XML.XML", Entry(Site + "QueryFiles/Stock.qsq"), Entry(Site + "QueryTemplates/Stock.xlsx"), Entry(input) }.OrderBy(n => n), zip.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n));
@@ -181,6 +180,7 @@ namespace Talberen.Client.Central.Tests.Wizards
             DataRow row = Meta(zip).Tables["QueryFiles_Stock"].Rows[0];
             Assert.Equal(new object[] { "Stock", "High", Site + "QueryTemplates/Stock.xlsx", Site + "QueryInputFiles/Stock/V1.0", Site + "SupportingFiles/guide.pdf;" },
                 new[] { row["Title"], row["SystemUsageLevel"], row["QueryTemplatePath"], row["InputFilesFolderPath"], row["SupportingDocumentsList"] });
+            Assert.Equal(Document.EnuStepToDoAfterPublish.OpenFileFromServer, step);
         }
 
         [Fact]

@@ -116,8 +116,9 @@ namespace Microsoft.SharePoint.Client
             }
             using (var target = System.IO.File.Create(path)) stream.CopyTo(target);
             item.Save(path + Store.ItemSuffix);
+            // The server's receiver runs after the upload: the uploader sees none of its failures.
             if (Path.GetFileName(Store.ListDirOf(path)).Equals("CENTRALZipFiles", StringComparison.OrdinalIgnoreCase))
-                Unpack(context, path);
+                try { Unpack(context, path); } catch (Exception) { }
         }
 
         /// <summary>
@@ -134,6 +135,7 @@ namespace Microsoft.SharePoint.Client
                 foreach (var row in data.Tables.Cast<System.Data.DataTable>().SelectMany(t => t.Rows.Cast<System.Data.DataRow>()))
                 {
                     var url = new Uri((string)row["Url"]).AbsolutePath;
+                    Directory.CreateDirectory(Path.GetDirectoryName(Store.PathOf(url)));
                     using (var content = zip.GetEntry(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes((string)row["Url"]))).Open())
                         SaveBinaryDirect(context, url, content, true);
                     var item = XElement.Load(Store.PathOf(url) + Store.ItemSuffix);

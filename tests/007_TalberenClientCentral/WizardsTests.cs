@@ -64,6 +64,7 @@ namespace Talberen.Client.Central.Tests.Wizards
         static int Drive<T>(Action publish, params Action<T>[] steps) where T : Form
         {
             int next = 0, boxes = 0;
+            bool busy = false;
             using (var stepper = new System.Windows.Forms.Timer { Interval = 300 })
             using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
             {
@@ -71,8 +72,10 @@ namespace Talberen.Client.Central.Tests.Wizards
                 stepper.Tick += (s, e) =>
                 {
                     T wizard = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (wizard == null) return;
+                    if (busy || wizard == null) return;
+                    busy = true;
                     if (next < steps.Length) steps[next++](wizard); else wizard.Close();
+                    busy = false;
                 };
                 stepper.Start();
                 closer.Start();
@@ -160,7 +163,7 @@ namespace Talberen.Client.Central.Tests.Wizards
             string script = Local("Stock.qsq", "select");
             var doc = new QueryFileDoc11 { FileName = script, FilePath = script, LocalPath = script, NotifyAction = Host };
             Document.EnuStepToDoAfterPublish step = Document.EnuStepToDoAfterPublish.None;
-            Drive<DlgQueryFilePublishWizard>(() => step = doc.Publish(),
+            int boxes = Drive<DlgQueryFilePublishWizard>(() => step = doc.Publish(),
                 w => { ((ComboBox)Find(w, "cboSystemUsageLevels")).SelectedIndex = 2; Click(w, "btnNext_ShuttleInfo"); },
                 w => Click(w, "btnNext_InputDocs"),
                 w => { Find(w, "txtDataTempDesc").Text = "stock sheet"; Click(w, "btnNext_DataSheetInfo"); },
@@ -172,6 +175,7 @@ namespace Talberen.Client.Central.Tests.Wizards
                 },
                 w => Click(w, "btnSubmit"));
 
+            Assert.Equal(1, boxes);
             Assert.Equal("ReadQueryFileInfo,CheckDescExists,PublishToDataFile,MakeInputFileChanges", string.Join(",", asked));
             string input = Site + "QueryInputFiles/Stock/V1.0/Plants.txt";
             ZipFile zip = LastZip();

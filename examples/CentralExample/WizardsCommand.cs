@@ -41,7 +41,7 @@ namespace CentralExample
             DocLib.InitializeCurrentInstanceDraft(work);
             Local("Orders plan.txt", "how the orders are posted");
             string site = central.SiteURL;
-            int zips = Count(site + "CENTRALZipFiles");
+            long start = DateTime.Now.Ticks;
 
             string data = Local("Orders.xlsx", "orders of the month");
             var dataFile = new TxDataFileDoc { FileName = data, FilePath = data, FileDescription = "Orders of the month", NotifyAction = Host };
@@ -54,32 +54,23 @@ namespace CentralExample
             Console.WriteLine("Query file wizard: " + query.Publish() + ", published to " + query.FileDestination);
 
             var context = central.objContext;
-            foreach (var item in context.GetItems(new Uri(site + "CENTRALZipFiles")).ItemList.Skip(zips))
+            foreach (string name in context.GetItems(new Uri(site + "CENTRALZipFiles")).ItemList.Select(i => i.Properties["ows_FileRef"].ToString().Split('/').Last()).Where(n => long.Parse(Path.GetFileNameWithoutExtension(n)) > start))
             {
-                string zip = site + "CENTRALZipFiles/" + item.Properties["ows_FileRef"].ToString().Split('/').Last();
+                string zip = site + "CENTRALZipFiles/" + name;
                 var archive = new ZipFile(context.GetDocument(new Uri(zip)).FileStream);
                 Console.WriteLine("Zip " + zip + ":");
                 foreach (ZipEntry entry in archive)
                     Console.WriteLine("  " + (entry.Name == "XML.XML" ? entry.Name + ": " + string.Join(", ", ReadTables(archive.GetInputStream(entry))) : System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(entry.Name))));
             }
-            if (central.AuthenticationType != Constants.Authtype.OnPremise)
-            {
-                var opened = new TxDataFileDoc();
-                var props = new Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } };
-                opened.Open(props);
-                Console.WriteLine("Open " + dataFile.FileDestination + ": \"" + new StreamReader((Stream)props["DataStream"]).ReadToEnd() + "\", version " + opened.Version + " (wizard " + dataFile.Version + "), supporting documents " + opened.SupportingDocumentsList);
-                var openedQuery = new QueryFileDoc11();
-                openedQuery.Open(new Dictionary<string, object> { { "FILEURL", query.FileDestination } });
-                Console.WriteLine("Open " + query.FileDestination + ": title " + openedQuery.Title + ", template " + openedQuery.QueryTemplatePath + ", input files " + openedQuery.InputFilesFolderPath + ", usage " + openedQuery.SystemUsageLevel);
-                foreach (string folder in new[] { "QueryTemplates", "QueryInputFiles", "SupportingFiles" })
-                    Console.WriteLine(folder + ": " + string.Join(", ", context.GetItems(new Uri(site + folder)).ItemList.Select(i => i.Properties["ows_FileRef"])));
-            }
+            // The documents open again from the store (on premise, once the server has unpacked the zip).
+            var opened = new TxDataFileDoc();
+            var props = new Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } };
+            opened.Open(props);
+            Console.WriteLine("Open " + dataFile.FileDestination + ": \"" + new StreamReader((Stream)props["DataStream"]).ReadToEnd() + "\", version " + opened.Version + " (wizard " + dataFile.Version + "), supporting documents " + opened.SupportingDocumentsList);
+            var openedQuery = new QueryFileDoc11();
+            openedQuery.Open(new Dictionary<string, object> { { "FILEURL", query.FileDestination } });
+            Console.WriteLine("Open " + query.FileDestination + ": title " + openedQuery.Title + ", template " + openedQuery.QueryTemplatePath + ", input files " + openedQuery.InputFilesFolderPath + ", usage " + openedQuery.SystemUsageLevel);
             return 0;
-        }
-
-        static int Count(string library)
-        {
-            return CentralController.Instance.objContext.GetItems(new Uri(library)).ItemList.Count;
         }
 
         static string[] ReadTables(Stream xml)

@@ -73,6 +73,7 @@ namespace OnlineTemplateClient
             {
                 T lobjResult = pobjOperation(lobjClient);
                 lobjClient.Close();
+                ErrorMessage = string.Empty;
                 return lobjResult;
             }
             catch (Exception objException)

@@ -68,9 +68,13 @@ namespace CentralClientExample
             Show("J25 getServiceUrl", () => context.getServiceUrl());
             Show("J24 GetAuthorizationHeader", () => "\"" + context.GetAuthorizationHeader() + "\" (none for Windows sign-in)");
 
-            var libraries = context.GetDocumentLibraries().ToList();
-            Show("J12 GetDocumentLibraries", () => libraries.Count + " libraries: " + string.Join("; ", libraries.Select(l => l.Title + " (" + l.ServerRelativeUrl + ", " + l.ContentTypes[0].Name + ")")));
-            var scripts = libraries.First(l => l.ServerRelativeUrl.EndsWith("/ShuttleFiles"));
+            var libraries = new List<IDocumentLibrary>();
+            Show("J12 GetDocumentLibraries", () =>
+            {
+                libraries = context.GetDocumentLibraries().ToList();
+                return libraries.Count + " libraries: " + string.Join("; ", libraries.Select(l => l.Title + " (" + l.ServerRelativeUrl + ", " + l.ContentTypes[0].Name + ")"));
+            });
+            var scripts = libraries.FirstOrDefault(l => l.ServerRelativeUrl.EndsWith("/ShuttleFiles"));
 
             string fileUrl = site + "/ShuttleFiles/2026/Orders.xlsx";
             Guid fileId = Guid.NewGuid();

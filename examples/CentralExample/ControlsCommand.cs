@@ -1,7 +1,7 @@
 // The "controls" command of the Central example (007): a window that hosts 007's user controls as
 // the query product does: the signed-in user (UcSignInAsDiffUser), the status panel of the query
 // script open in the product (UcES_Tx), my tasks (UcTaskList) and the cached data files
-// (UcSyncFiles). It answers the controls' events (NotifyAction, RefreshTask) and no more.
+// (UcSyncFiles). It answers the controls' events (NotifyAction, RefreshTask, Task_DoubleClick) and no more.
 // Usage: CentralExample controls [siteUrl] [domain\user] [password]
 using System;
 using System.Collections.Generic;
@@ -40,6 +40,8 @@ namespace CentralExample
                 if (Equals(s, Document.EnuAction.Refresh)) status.FillData_Qs();
             };
             var tasks = new UcTaskList { Location = new Point(10, 200), Size = new Size(860, 204) };
+            // "Open" in a task's details: the host opens the file the list hands over in FileLink.
+            tasks.Task_DoubleClick = (s, e) => Console.WriteLine("Task_DoubleClick: open " + tasks.FileLink);
             var files = new UcSyncFiles { Location = new Point(10, 420), Size = new Size(860, 190) };
             form.Controls.AddRange(new Control[] { user, status, tasks, files });
             form.Load += (s, e) => { status.FillData_Qs(); tasks.RefreshTaskList(); };

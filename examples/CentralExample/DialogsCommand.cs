@@ -68,13 +68,6 @@ namespace CentralExample
                 new TxDataFileDoc { FileName = local(Path.GetFileName(name)), FileDestination = UtilityFunctions.CombineUrl(site, "DataFiles/" + name), Title = name, ShuttleFilePath = UtilityFunctions.CombineUrl(site, "ShuttleFiles/Orders.TxR") }.UploadDoconOffice365();
             Console.WriteLine("Data files on the server: Budget, Orders, Stock (.xlsx), Notes.txt, 2026/March.xlsx");
 
-            Show("LaunchSubSites (pick a site)", () =>
-            {
-                bool cancelled;
-                var conn = new Dictionary<string, object> { { "Credentials", "Network" }, { "UserName", (args.Length > 2 ? args[2] : "TALBEREN\\alice").Split('\\')[1] }, { "Password", args.Length > 3 ? args[3] : "secret" }, { "Domain", (args.Length > 2 ? args[2] : "TALBEREN\\alice").Split('\\')[0] } };
-                bool loggedIn = central.LaunchSubSites(conn, new[] { "<Site><Urls>" + site.TrimEnd('/') + "</Urls><AuthMode>ONPREMISEWSP</AuthMode></Site>" }, out cancelled);
-                return "logged in " + loggedIn + " at " + central.SiteURL + ", cancelled " + cancelled;
-            });
             Show("DocLib.ShowOpenFileDialog (open a data file)", () =>
             {
                 var lib = new DocLib();
@@ -118,6 +111,17 @@ namespace CentralExample
             });
             Show("LaunchAttachmentLink", () => { central.LaunchAttachmentLink(UtilityFunctions.CombineUrl(site, "_layouts/Talberen.Central/SupportingDocs.aspx?ItemId=1")); return "closed"; });
             Show("UtilityFunctions.ShowError", () => { UtilityFunctions.ShowError("The server refused the file.", null); return "closed"; });
+            // Last, as the user badge's "ChangeSite" does in the host: log out, pick a site, sign in there.
+            Show("LaunchSubSites (pick a site)", () =>
+            {
+                bool cancelled;
+                var conn = new Dictionary<string, object> { { "Credentials", "Network" }, { "UserName", (args.Length > 2 ? args[2] : "TALBEREN\\alice").Split('\\')[1] }, { "Password", args.Length > 3 ? args[3] : "secret" }, { "Domain", (args.Length > 2 ? args[2] : "TALBEREN\\alice").Split('\\')[0] } };
+                central.LogOut();
+                bool loggedIn = central.LaunchSubSites(conn, new[] { "<Site><Urls>" + site.TrimEnd('/') + "</Urls><AuthMode>ONPREMISEWSP</AuthMode></Site>" }, out cancelled);
+                if (!loggedIn) return "logged in False, cancelled " + cancelled;
+                central.GetUserRolesDefaultsAndTasks();
+                return "logged in at " + central.SiteURL + ", data files default " + central.UserDefaultsInstance.DataFilesPath.Path;
+            });
             central.LogOut();
             return 0;
         }

@@ -34,9 +34,13 @@ namespace CentralExample
         {
             var central = SignIn.Run(args);
             // The stand-in Central services have no app-model binding: the app-model upload path
-            // (a document at a time, with its metadata) is taken after the on-premise sign-in.
+            // (a document at a time, with its metadata) is taken after the on-premise sign-in,
+            // with the service URL that the app-model sign-in sets.
             if (args.Length > 4 && args[4] == "appmodel")
+            {
                 central.AuthenticationType = Constants.Authtype.OnPremiseAppModel;
+                central.ServiceURL = central.objContext.getServiceUrl();
+            }
             Directory.CreateDirectory(work);
             DocLib.InitializeCurrentInstanceDraft(work);
             Local("Orders plan.txt", "how the orders are posted");
@@ -45,13 +49,14 @@ namespace CentralExample
 
             string data = Local("Orders.xlsx", "orders of the month");
             var dataFile = new TxDataFileDoc { FileName = data, FilePath = data, FileDescription = "Orders of the month", NotifyAction = Host };
-            Console.WriteLine("Data file wizard: " + dataFile.Publish() + ", published to " + dataFile.FileDestination);
+            // After a publish, Publish opens the data file again from the server.
+            Console.WriteLine("Data file wizard: " + dataFile.Publish() + ", " + Published(dataFile) + (dataFile.FileDestination.Length == 0 ? "" : ", version " + dataFile.Version));
 
             inputs = Local("Plants.txt", "1000\n2000") + ";";
             template = Local("Stock.xlsx", "stock template");
             script = Local("Stock.qsq", "SELECT MATNR FROM MARA WHERE WERKS IN '" + inputs.TrimEnd(';') + "'");
             var query = new QueryFileDoc11 { FileName = script, FilePath = script, LocalPath = script, NotifyAction = Host };
-            Console.WriteLine("Query file wizard: " + query.Publish() + ", published to " + query.FileDestination);
+            Console.WriteLine("Query file wizard: " + query.Publish() + ", " + Published(query));
 
             var context = central.objContext;
             foreach (string name in context.GetItems(new Uri(site + "CENTRALZipFiles")).ItemList.Select(i => i.Properties["ows_FileRef"].ToString().Split('/').Last()).Where(n => long.Parse(Path.GetFileNameWithoutExtension(n)) > start))
@@ -63,14 +68,26 @@ namespace CentralExample
                     Console.WriteLine("  " + (entry.Name == "XML.XML" ? entry.Name + ": " + string.Join(", ", ReadTables(archive.GetInputStream(entry))) : System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(entry.Name))));
             }
             // The documents open again from the store (on premise, once the server has unpacked the zip).
-            var opened = new TxDataFileDoc();
-            var props = new Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } };
-            opened.Open(props);
-            Console.WriteLine("Open " + dataFile.FileDestination + ": \"" + new StreamReader((Stream)props["DataStream"]).ReadToEnd() + "\", version " + opened.Version + " (wizard " + dataFile.Version + "), supporting documents " + opened.SupportingDocumentsList);
-            var openedQuery = new QueryFileDoc11();
-            openedQuery.Open(new Dictionary<string, object> { { "FILEURL", query.FileDestination } });
-            Console.WriteLine("Open " + query.FileDestination + ": title " + openedQuery.Title + ", template " + openedQuery.QueryTemplatePath + ", input files " + openedQuery.InputFilesFolderPath + ", usage " + openedQuery.SystemUsageLevel);
+            if (dataFile.FileDestination.Length > 0)
+            {
+                var opened = new TxDataFileDoc();
+                var props = new Dictionary<string, object> { { "DataFileURL", dataFile.FileDestination } };
+                opened.Open(props);
+                Console.WriteLine("Open " + dataFile.FileDestination + ": \"" + new StreamReader((Stream)props["DataStream"]).ReadToEnd() + "\", version " + opened.Version + ", supporting documents " + opened.SupportingDocumentsList + " (" + opened.SupportingDocuments + ")");
+            }
+            if (query.FileDestination.Length > 0)
+            {
+                var openedQuery = new QueryFileDoc11();
+                openedQuery.Open(new Dictionary<string, object> { { "FILEURL", query.FileDestination } });
+                Console.WriteLine("Open " + query.FileDestination + ": title " + openedQuery.Title + ", description " + central.GetDocumentPropertiesByKey(query.FileDestination, "Description") + ", template " + openedQuery.QueryTemplatePath + ", input files " + openedQuery.InputFilesFolderPath + ", usage " + openedQuery.SystemUsageLevel);
+            }
             return 0;
+        }
+
+        // A cancelled wizard leaves the document without a destination.
+        static string Published(Document doc)
+        {
+            return doc.FileDestination.Length == 0 ? "not published" : "published to " + doc.FileDestination;
         }
 
         static string[] ReadTables(Stream xml)

@@ -21,12 +21,12 @@ namespace GuiScriptingExample
             string guid = Guid.NewGuid().ToString();
 
             GuiScriptingChannel.StartguiScriptingServer();
-            Console.WriteLine("Helper processes named GuiScriptingServer: " + Process.GetProcessesByName("GuiScriptingServer").Length);
 
             var factory = new DuplexChannelFactory<IGuiScript64bitService>(new InstanceContext(new RunStatus()), Binding(),
                 ConfigurationManager.AppSettings["GuiScriptingAddress"] ?? "net.tcp://127.0.0.1:8736/GuiScriptingServer");
             IGuiScript64bitService service = Connect(factory);
             Console.WriteLine("Ping: answered");
+            Console.WriteLine("Helper processes named GuiScriptingServer: " + Process.GetProcessesByName("GuiScriptingServer").Length);
 
             RecordingResult recording = service.Record(new RecordingParameters { StrTcode = tcode, StrLocale = "EN", Connstring = "ASHOST=appserver;SYSNR=00;CLIENT=800" }, guid);
             Console.WriteLine("Record " + tcode + ": ErrNum " + recording.ErrNum + " " + recording.ShortErrDesc + ", Result " + recording.Result);

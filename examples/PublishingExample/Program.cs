@@ -123,6 +123,7 @@ namespace PublishingExample
             AutoPostService oldAutoPost = new AutoPostService(Config(ServiceVersion.V3));
             string oldRun = oldAutoPost.Execute(new ServerRunnerParameters { ScriptName = "ChangeOrder.txr", TxRFile = script, DataSourceName = "changes.csv", SheetName = "changes" });
             Console.WriteLine("Run on 10.1 " + oldRun + ": " + oldAutoPost.CheckDataPosted(oldRun).Message);
+            Console.WriteLine("Delete ChangeOrder: " + meta.DeletePublishedService("ChangeOrder", ProductEnum.TRANSACTION, "jdoe"));
         }
     }
 }

@@ -28,6 +28,7 @@ namespace Talberen.Client.Central.Tests
             lock (sync)
             {
                 var central = CentralController.Instance;
+                Directory.CreateDirectory(work);
                 if (central.LoggedIn) return;
                 // The progress dialog is closed through the window system's context, as in the host.
                 SynchronizationContext.SetSynchronizationContext(null);
@@ -35,7 +36,6 @@ namespace Talberen.Client.Central.Tests
                 central.Login(new Dictionary<string, object> { { "EnterpriseLicType", "CENTRALONPREMISE" }, { "CentralURL", CentralStore.Site },
                     { "Credentials", "Network" }, { "UserName", "alice" }, { "Password", "pw" }, { "Domain", "TALBEREN" } }, false);
                 central.GetUserRolesDefaultsAndTasks();
-                Directory.CreateDirectory(work);
                 DocLib.InitializeCurrentInstanceDraft(work);
             }
         }

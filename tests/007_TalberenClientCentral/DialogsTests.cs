@@ -212,23 +212,33 @@ namespace Talberen.Client.Central.Tests.Dialogs
         }
 
         [Fact]
-        public void Site_dialog_lists_sub_sites_and_logs_in_to_the_picked_site()
+        public void Change_of_site_lists_sub_sites_and_signs_in_to_the_picked_one()
         {
+            var central = CentralController.Instance;
             bool cancelled = true, loggedIn = false;
             var conn = new Dictionary<string, object> { { "Credentials", "Network" }, { "UserName", "alice" }, { "Password", "pw" }, { "Domain", "TALBEREN" } };
-            Drive("CentralSubsitesDialog", () => loggedIn = CentralController.Instance.LaunchSubSites(conn, new[] { "<Site><Urls>" + CentralStore.Site + "</Urls><AuthMode>ONPREMISEWSP</AuthMode></Site>" }, out cancelled),
-                f =>
-                {
-                    var tree = Get<TreeView>(f, "CentralSitesTreeView");
-                    tree.Nodes[0].Expand();
-                    Assert.Equal(new[] { Site + "finance" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-                    tree.SelectedNode = tree.Nodes[0];
-                    Get<Button>(f, "OkButton").PerformClick();
-                    return true;
-                });
-            Assert.True(loggedIn);
-            Assert.False(cancelled);
-            Assert.Equal(Site, CentralController.Instance.SiteURL);
+            central.LogOut(); // as the host does on the user badge's "ChangeSite"
+            try
+            {
+                Drive("CentralSubsitesDialog", () => loggedIn = central.LaunchSubSites(conn, new[] { "<Site><Urls>" + CentralStore.Site + "</Urls><AuthMode>ONPREMISEWSP</AuthMode></Site>" }, out cancelled),
+                    f =>
+                    {
+                        var tree = Get<TreeView>(f, "CentralSitesTreeView");
+                        tree.Nodes[0].Expand();
+                        Assert.Equal(new[] { Site + "finance" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                        tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                        Get<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+                Assert.True(loggedIn);
+                Assert.False(cancelled);
+                Assert.Equal(Site + "finance/DataFiles", new DocLib(DocLib.EnuFileType.DataFile).Path);
+            }
+            finally
+            {
+                central.LogOut();
+                new CentralControllerTests(); // back on the top site for the other tests
+            }
         }
 
         [Fact]

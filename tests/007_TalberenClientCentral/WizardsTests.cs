@@ -155,6 +155,8 @@ namespace Talberen.Client.Central.Tests.Wizards
             DataRow row = Meta(zip).Tables["DataFiles"].Rows[0];
             Assert.Equal(new object[] { "Orders March", "Orders of the month", "month end", "n1;" }, new[] { row["Title"], row["Description"], row["RunReason"], row["SupportingDocumentsList"] });
             Assert.StartsWith(Site + "_layouts/Talberen.Central/SupportingDocs.aspx?ListID=", row["SupportingDocuments"].ToString());
+            // Publish opened the published file again from the server
+            Assert.Equal(CentralController.Instance.GetDocumentPropertiesByKey(doc.FileDestination, "_UIVersionString"), doc.Version);
         }
 
         [Fact]
@@ -164,7 +166,7 @@ namespace Talberen.Client.Central.Tests.Wizards
             var doc = new QueryFileDoc11 { FileName = script, FilePath = script, LocalPath = script, NotifyAction = Host };
             Document.EnuStepToDoAfterPublish step = Document.EnuStepToDoAfterPublish.None;
             int boxes = Drive<DlgQueryFilePublishWizard>(() => step = doc.Publish(),
-                w => { ((ComboBox)Find(w, "cboSystemUsageLevels")).SelectedIndex = 2; Click(w, "btnNext_ShuttleInfo"); },
+                w => { Find(w, "txtDescription").Text = "stock of each plant"; ((ComboBox)Find(w, "cboSystemUsageLevels")).SelectedIndex = 2; Click(w, "btnNext_ShuttleInfo"); },
                 w => Click(w, "btnNext_InputDocs"),
                 w => { Find(w, "txtDataTempDesc").Text = "stock sheet"; Click(w, "btnNext_DataSheetInfo"); },
                 w =>
@@ -182,8 +184,8 @@ namespace Talberen.Client.Central.Tests.Wizards
             Assert.Equal(new[] { "XML.XML", Entry(Site + "QueryFiles/Stock.qsq"), Entry(Site + "QueryTemplates/Stock.xlsx"), Entry(input) }.OrderBy(n => n), zip.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n));
             Assert.Equal("select from " + input, new StreamReader(zip.GetInputStream(zip.GetEntry(Entry(Site + "QueryFiles/Stock.qsq")))).ReadToEnd());
             DataRow row = Meta(zip).Tables["QueryFiles_Stock"].Rows[0];
-            Assert.Equal(new object[] { "Stock", "High", Site + "QueryTemplates/Stock.xlsx", Site + "QueryInputFiles/Stock/V1.0", Site + "SupportingFiles/guide.pdf;" },
-                new[] { row["Title"], row["SystemUsageLevel"], row["QueryTemplatePath"], row["InputFilesFolderPath"], row["SupportingDocumentsList"] });
+            Assert.Equal(new object[] { "Stock", "stock of each plant", "High", Site + "QueryTemplates/Stock.xlsx", Site + "QueryInputFiles/Stock/V1.0", Site + "SupportingFiles/guide.pdf;" },
+                new[] { row["Title"], row["Description"], row["SystemUsageLevel"], row["QueryTemplatePath"], row["InputFilesFolderPath"], row["SupportingDocumentsList"] });
             Assert.Equal(Document.EnuStepToDoAfterPublish.OpenFileFromServer, step);
         }
 
@@ -195,9 +197,11 @@ namespace Talberen.Client.Central.Tests.Wizards
             existing.UploadDoconOffice365();
             string version = CentralController.Instance.GetDocumentPropertiesByKey(existing.FileDestination, "_UIVersionString");
             var doc = DataFile("Versioned.xlsx");
-            int boxes = Drive<DlgDataFilePublishWizard>(() => doc.Publish(), w => Click(w, "btnNext_DataInfo"), w => Click(w, "btnNext_SuppDoc"), w => Click(w, "btnSubmit"));
+            string published = null;
+            int boxes = Drive<DlgDataFilePublishWizard>(() => doc.Publish(), w => Click(w, "btnNext_DataInfo"), w => Click(w, "btnNext_SuppDoc"),
+                w => { Click(w, "btnSubmit"); published = w.DataFileVersion; });
             Assert.Equal(2, boxes);
-            Assert.Equal(UtilityFunctions.IncrementVersion(version), doc.Version);
+            Assert.Equal(UtilityFunctions.IncrementVersion(version), published);
         }
 
         [Fact]

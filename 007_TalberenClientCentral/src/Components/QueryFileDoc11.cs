@@ -204,6 +204,7 @@ namespace Talberen.Client.Central.Components
             {
                 { DocLib.MetaInfoColumns.Title, Title },
                 { DocLib.MetaInfoColumns.Vti_title, Title },
+                { DocLib.MetaInfoColumns.Description, FileDescription },
                 { DocLib.MetaInfoColumns.LinkFileName, Path.GetFileName(FileName) },
                 { DocLib.MetaInfoColumns.DataSourceName, DataSource },
                 { DocLib.MetaInfoColumns.TablesUsed, TablesUsed },

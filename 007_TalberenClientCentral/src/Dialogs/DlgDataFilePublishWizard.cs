@@ -745,6 +745,7 @@ namespace Talberen.Client.Central.Dialogs
                     if (mblnSubmitSuccess)
                     {
                         MessageBox.Show(CentralResource.IDM_SubmitRequestSent, CentralResource.IDC_Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        DialogResult = DialogResult.Yes;
                     }
                     // Closes on both success and failure; errors were already reported by
                     // SubmitComplete.

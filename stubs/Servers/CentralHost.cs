@@ -1,7 +1,7 @@
 // Stand-in for the Central document server's web services: for every site of the SharePoint
 // stand-in's folder store (SHAREPOINT_STORE), the five services of the Central client (002) at
-// <site>/_vti_bin/Talberen.Central/WS<Name>.svc/WCFService on 127.0.0.1, with plain
-// BasicHttpBinding (no authentication: calls act for the store's first user in users.xml).
+// <site>/_vti_bin/Talberen.Central/WS<Name>.svc/WCFService on 127.0.0.1, with BasicHttpBinding
+// asking for the caller's account over HTTP basic authentication: calls act for that user of users.xml.
 // It answers from <site>/_central.xml (roles, policies, server types, site and server
 // configuration, tasks, workflows; kept SAP servers, credentials and user settings) and from
 // _central.xml at the store's root (farm configuration), and reads and writes the site's files.
@@ -10,8 +10,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 using ListItem = Microsoft.SharePoint.Client.ListItem;
@@ -64,9 +67,16 @@ namespace Servers
                 foreach (var contract in new[] { typeof(IWSPolicy), typeof(IWSRoles), typeof(IWSSapServer), typeof(IWSSiteConfiguration), typeof(IWSWorkflow) })
                 {
                     var host = new ServiceHost(server);
-                    host.AddServiceEndpoint(contract, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, HostNameComparisonMode = HostNameComparisonMode.Exact },
-                        address + "/_vti_bin/Talberen.Central/" + contract.Name.Substring(1) + ".svc/WCFService");
-                    host.Open();
+                    // The caller's account comes over HTTP basic authentication.
+                    var binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly) { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, HostNameComparisonMode = HostNameComparisonMode.Exact };
+                    binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+                    host.AddServiceEndpoint(contract, binding, address + "/_vti_bin/Talberen.Central/" + contract.Name.Substring(1) + ".svc/WCFService");
+                    // Mono leaves host.Credentials out of the behaviors, so the host gets its own.
+                    var credentials = new System.ServiceModel.Description.ServiceCredentials();
+                    credentials.UserNameAuthentication.UserNamePasswordValidationMode = System.ServiceModel.Security.UserNamePasswordValidationMode.Custom;
+                    credentials.UserNameAuthentication.CustomUserNamePasswordValidator = new Accounts();
+                    host.Description.Behaviors.Add(credentials);
+                    Program.Open(host);
                     hosts.Add(host);
                 }
             }
@@ -75,8 +85,27 @@ namespace Servers
 
         // ---- store access
 
-        static XElement User { get { return Store.Users().FirstOrDefault() ?? new XElement("User"); } }
+        /// <summary>The user who signed in: the account of the call's basic authorization, looked up in users.xml.</summary>
+        static XElement User
+        {
+            get
+            {
+                var request = (HttpRequestMessageProperty)OperationContext.Current.IncomingMessageProperties[HttpRequestMessageProperty.Name];
+                var authorization = request.Headers[HttpRequestHeader.Authorization] ?? "";
+                var account = Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(authorization.IndexOf(' ') + 1))).Split(':')[0];
+                return Store.FindUser(account) ?? throw new FaultException("(401) Unauthorized: " + account);
+            }
+        }
         static string Login { get { return (string)User.Attribute("LoginName"); } }
+
+        /// <summary>Lets in the users of users.xml, whatever their password: sign-in is not rebuilt.</summary>
+        class Accounts : System.IdentityModel.Selectors.UserNamePasswordValidator
+        {
+            public override void Validate(string userName, string password)
+            {
+                if (Store.FindUser(userName) == null) throw new System.IdentityModel.Tokens.SecurityTokenValidationException("Unknown user " + userName);
+            }
+        }
 
         XElement Data(string dir = null)
         {
@@ -295,20 +324,25 @@ namespace Servers
 
         // ---- IWSWorkflow
 
+        /// <summary>A task; its file is given as a URL field value: "absolute URL, name".</summary>
         static TaskDC Task(XElement t)
         {
+            var file = Attr(t, "File") ?? "";
             return new TaskDC
             {
                 Id = Attr(t, "Id"), Title = Attr(t, "Title"), Status = Attr(t, "Status"), Priority = Attr(t, "Priority"),
                 PercentComplete = Attr(t, "PercentComplete"), CreatedDate = Attr(t, "Created"), WorkflowLink = Attr(t, "WorkflowLink"),
-                UniqueId = Attr(t, "Id"), FileName = Path.GetFileName(Attr(t, "File") ?? ""), FileId = Attr(t, "FileId")
+                UniqueId = Attr(t, "Id"), FileName = new Uri(OperationContext.Current.IncomingMessageHeaders.To, file) + ", " + Path.GetFileName(file), FileId = Attr(t, "FileId")
             };
         }
 
-        /// <summary>The user's tasks, a page at a time; nextQueryString ("p_Index=n") points at the next page.</summary>
+        /// <summary>The user's tasks of the product asked for (all without one), a page at a time; nextQueryString ("p_Index=n") points at the next page.</summary>
         public TaskCollectionDC GetUserTasks(PaginationDC paginationDC)
         {
-            var tasks = Data().Elements("Task").Where(t => string.Equals(Attr(t, "AssignedTo"), Login, StringComparison.OrdinalIgnoreCase)).Select(Task).ToList();
+            var product = paginationDC == null ? null : paginationDC.ProductName;
+            var tasks = Data().Elements("Task").Where(t => string.Equals(Attr(t, "AssignedTo"), Login, StringComparison.OrdinalIgnoreCase)
+                                                         && (string.IsNullOrEmpty(product) || string.Equals(Attr(t, "Product"), product, StringComparison.OrdinalIgnoreCase)))
+                .Select(Task).ToList();
             int start = 0, count = tasks.Count;
             if (paginationDC != null)
             {
@@ -367,7 +401,13 @@ namespace Servers
             var types = XElement.Load(Path.Combine(listDir, Store.ListFile)).Elements("ContentType").ToList();
             var items = new List<Dictionary<string, object>>();
             foreach (var sub in Directory.GetDirectories(dir))
-                items.Add(Entry(sub, "1", Directory.GetCreationTimeUtc(sub)));
+            {
+                // A folder has no item file: its UniqueId is made from its URL, so it stays the same.
+                var folder = Entry(sub, "1", Directory.GetCreationTimeUtc(sub));
+                using (var md5 = System.Security.Cryptography.MD5.Create())
+                    folder["UniqueId"] = new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(Store.UrlOf(sub)))).ToString();
+                items.Add(folder);
+            }
             foreach (var file in Directory.GetFiles(dir).Where(f => !f.EndsWith(Store.ItemSuffix) && !Path.GetFileName(f).StartsWith("_")))
             {
                 var entry = Entry(file, "0", File.GetCreationTimeUtc(file));
@@ -421,11 +461,7 @@ namespace Servers
             lock (sync)
             {
                 var item = Store.Load(path + Store.ItemSuffix, "Item");
-                foreach (var property in properties)
-                {
-                    item.Elements("Field").Where(f => Attr(f, "Name") == property.Key).Remove();
-                    item.Add(ListItem.FieldElement(property.Key, property.Value));
-                }
+                foreach (var property in properties) ListItem.SetField(item, property.Key, property.Value);
                 item.Save(path + Store.ItemSuffix);
             }
             return true;

@@ -76,7 +76,7 @@ namespace Servers
                 System.ServiceModel.Channels.CustomBinding custom = new System.ServiceModel.Channels.CustomBinding(binding);
                 custom.Elements.Find<System.ServiceModel.Channels.HttpTransportBindingElement>().HostNameComparisonMode = HostNameComparisonMode.Exact;
                 host.AddServiceEndpoint(contract, custom, server.baseAddress + "/" + path);
-                host.Open();
+                Program.Open(host);
                 hosts.Add(host);
             };
             add(typeof(IAutoPostService), false, "AutoPostService.svc");

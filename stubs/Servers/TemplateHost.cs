@@ -44,7 +44,7 @@ namespace Servers
             // Exact host name matching: Mono then listens on 127.0.0.1 only, not on every address.
             BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max, HostNameComparisonMode = HostNameComparisonMode.Exact };
             host.AddServiceEndpoint(typeof(IWinOnlineTemplateService), binding, address);
-            host.Open();
+            Program.Open(host);
             return host;
         }
 

@@ -140,8 +140,8 @@ namespace Microsoft.SharePoint.Client
                         SaveBinaryDirect(context, url, content, true);
                     var item = XElement.Load(Store.PathOf(url) + Store.ItemSuffix);
                     foreach (System.Data.DataColumn column in row.Table.Columns)
-                        item.Elements("Field").Where(f => (string)f.Attribute("Name") == column.ColumnName).Remove();
-                    item.Add(row.Table.Columns.Cast<System.Data.DataColumn>().Where(c => row[c].ToString() != "").Select(c => ListItem.FieldElement(c.ColumnName, row[c])));
+                        if (row[column].ToString() != "") ListItem.SetField(item, column.ColumnName, row[column]);
+                        else item.Elements("Field").Where(f => (string)f.Attribute("Name") == column.ColumnName).Remove();
                     item.Save(Store.PathOf(url) + Store.ItemSuffix);
                 }
             }
@@ -177,6 +177,14 @@ namespace Microsoft.SharePoint.Client
             return new XElement("Field", new XAttribute("Name", name), Convert.ToString(value, CultureInfo.InvariantCulture));
         }
 
+        /// <summary>Sets a field of a stored item; "vti_title", SharePoint's property of the title, is its Title.</summary>
+        internal static void SetField(XElement item, string name, object value)
+        {
+            if (name == "vti_title") name = "Title";
+            item.Elements("Field").Where(f => (string)f.Attribute("Name") == name).Remove();
+            item.Add(FieldElement(name, value));
+        }
+
         /// <summary>Writes the fields set through the indexer on ExecuteQuery.</summary>
         public void Update()
         {
@@ -186,11 +194,7 @@ namespace Microsoft.SharePoint.Client
             {
                 if (!System.IO.File.Exists(path)) throw Store.NotFound(Store.UrlOf(path));
                 var item = Store.Load(path + Store.ItemSuffix, "Item");
-                foreach (var change in set)
-                {
-                    item.Elements("Field").Where(f => (string)f.Attribute("Name") == change.Key).Remove();
-                    item.Add(FieldElement(change.Key, change.Value));
-                }
+                foreach (var change in set) SetField(item, change.Key, change.Value);
                 item.Save(path + Store.ItemSuffix);
             });
         }
@@ -221,6 +225,7 @@ namespace Microsoft.SharePoint.Client
                 else if (type == "URL") FieldValues[name] = new FieldUrlValue { Url = field.Value };
                 else FieldValues[name] = field.Value;
             }
+            if (FieldValues.ContainsKey("Title")) FieldValues["vti_title"] = FieldValues["Title"];
             var type0 = list.ContentTypes.FirstOrDefault(c => FieldValues.ContainsKey("ContentTypeId") && c.Id.StringValue == (string)FieldValues["ContentTypeId"])
                         ?? list.ContentTypes.FirstOrDefault();
             ContentType.Name = type0 == null ? null : type0.Name;

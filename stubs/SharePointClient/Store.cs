@@ -61,9 +61,11 @@ namespace Microsoft.SharePoint.Client
             return Load(Path.Combine(Root, "users.xml"), "Users").Elements("User");
         }
 
+        /// <summary>A user by login name (with or without its domain) or display name.</summary>
         internal static XElement FindUser(string name)
         {
             return Users().FirstOrDefault(u => string.Equals((string)u.Attribute("LoginName"), name, StringComparison.OrdinalIgnoreCase)
+                                            || ((string)u.Attribute("LoginName") ?? "").EndsWith("\\" + name, StringComparison.OrdinalIgnoreCase)
                                             || string.Equals((string)u.Attribute("Title"), name, StringComparison.OrdinalIgnoreCase));
         }
 

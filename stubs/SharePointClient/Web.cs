@@ -113,6 +113,8 @@ namespace Microsoft.SharePoint.Client
             RootFolder = new Folder(Context, Store.UrlOf(dir)) { ServerRelativeUrl = Store.UrlOf(dir) };
             var fields = ((string)Schema.Attribute("Fields") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(f => f.Trim().Split(':')).Select(f => new Field(Context, f[0], f.Length > 1 ? f[1] : "Text")).ToList();
+            // SharePoint's vti_title property is the item's Title (ListItem.SetField).
+            if (fields.Any(f => f.StaticName == "Title")) fields.Add(new Field(Context, "vti_title", "Text"));
             var types = Schema.Elements("ContentType").Select(c => new ContentType(Context, null) { Name = (string)c.Attribute("Name"), Id = new ContentTypeId((string)c.Attribute("Id")) }).ToList();
             Fields = new FieldCollection(Context, () => fields);
             ((ClientObject)Fields).Refresh(false);

@@ -288,7 +288,7 @@ namespace Talberen.Central.Client.Tests
             var context = SignedIn();
             var first = context.GetCurrentUserTasks(new Pagination { PageRecordCount = 2 });
             Assert.Equal(2, first.TaskList.Count());
-            var last = context.GetCurrentUserTasks(new Pagination { PageRecordCount = 4, nextQueryString = first.nextQueryString });
+            var last = context.GetCurrentUserTasks(new Pagination { PageRecordCount = 7, nextQueryString = first.nextQueryString });
             Assert.Equal("Review Prices.xlsx", last.TaskList.First().Title);
             Assert.Equal("", last.nextQueryString);
             string orders = Site + "/ShuttleFiles/2026/Orders.xlsx";

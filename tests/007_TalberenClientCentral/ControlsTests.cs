@@ -87,12 +87,11 @@ namespace Talberen.Client.Central.Tests.Controls
             Hosted(() => new UcTaskList(), tasks =>
             {
                 Load(tasks, tasks.RefreshTaskList);
-                // The server's first page of five holds three spreadsheet tasks, which the query product leaves out.
-                Assert.Equal(new[] { "Review Materials.qsq", "Approve Materials.qsq" }, Titles(tasks));
+                Assert.Equal(new[] { "Review Materials.qsq", "Approve Materials.qsq", "Review Stock.qsq", "Approve Stock.qsq", "Review Vendors.qsq" }, Titles(tasks));
                 var next = Field<PictureBox>(tasks, "NextButton");
                 Assert.True(next.Enabled);
                 Load(tasks, () => Raise(next, typeof(Control), "OnClick", EventArgs.Empty));
-                Assert.Equal(new[] { "Review Stock.qsq" }, Titles(tasks));
+                Assert.Equal(new[] { "Approve Vendors.qsq" }, Titles(tasks));
                 Assert.False(next.Enabled);
                 Assert.False(Field<Label>(tasks, "lblNoItems_Tasks").Visible);
             });

@@ -39,10 +39,10 @@ namespace Servers
 
     /// <summary>
     /// Answers each call with "Connection: close", so that the client's next call opens a new
-    /// connection. On a kept-alive connection Mono's HttpWebRequest may hand out the request stream
-    /// at once, so the WCF channel asks for the response on the calling thread, and Mono then waits
-    /// for it on that thread's synchronization context: a WinForms thread, blocked in its synchronous
-    /// call, never runs that continuation, and the call waits out its send timeout.
+    /// connection. When Mono's HttpWebRequest hands out the request stream at once, as it mostly
+    /// does on a kept-alive connection, the WCF channel asks for the response on the calling thread
+    /// and Mono awaits it on that thread's synchronization context: a window thread, blocked in its
+    /// synchronous call, never runs that continuation, and the call waits out its send timeout.
     /// </summary>
     class CloseConnection : IEndpointBehavior, IDispatchMessageInspector
     {

@@ -54,7 +54,7 @@ namespace Servers
 
         public void BeforeSendReply(ref Message reply, object correlationState)
         {
-            if (reply == null || Environment.GetEnvironmentVariable("NOCLOSE") != null) return;
+            if (reply == null) return;
             object property;
             var http = reply.Properties.TryGetValue(HttpResponseMessageProperty.Name, out property) ? (HttpResponseMessageProperty)property : new HttpResponseMessageProperty();
             http.Headers[HttpResponseHeader.Connection] = "close";

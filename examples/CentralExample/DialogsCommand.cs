@@ -18,31 +18,6 @@ namespace CentralExample
     // Usage: CentralExample dialogs [siteUrl] [domain\user] [password]
     static class DialogsCommand
     {
-        /// <summary>
-        /// Under Mono a WCF call made on the window thread deadlocks under the window system's
-        /// synchronization context: the call's own I/O continuations are posted to the blocked
-        /// thread. This context posts to the window thread as that one does, and runs what the
-        /// window thread doesn't take within 100 ms on a worker.
-        /// </summary>
-        class WindowOrWorkerContext : SynchronizationContext
-        {
-            readonly Control window = new Control();
-
-            public WindowOrWorkerContext() { window.CreateControl(); }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                int taken = 0;
-                Action run = () => { if (Interlocked.Exchange(ref taken, 1) == 0) d(state); };
-                window.BeginInvoke(run);
-                ThreadPool.QueueUserWorkItem(_ => { Thread.Sleep(100); run(); });
-            }
-
-            public override void Send(SendOrPostCallback d, object state) { window.Invoke(d, state); }
-
-            public override SynchronizationContext CreateCopy() { return this; }
-        }
-
         static void Show(string job, Func<object> run)
         {
             try
@@ -57,8 +32,6 @@ namespace CentralExample
 
         public static int Run(string[] args)
         {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(new WindowOrWorkerContext());
             var central = SignIn.Run(args);
             string site = central.SiteURL, work = Path.Combine(Path.GetTempPath(), "CentralExample");
             Directory.CreateDirectory(work);

@@ -9,6 +9,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using Talberen.Client.Central;
 using Talberen.Client.Central.Components;
@@ -33,6 +35,8 @@ namespace CentralExample
         [STAThread]
         static int Main(string[] args)
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new WindowOrWorkerContext());
             if (args.Length > 0 && args[0] == "controls") return ControlsCommand.Run(args);
             if (args.Length > 0 && args[0] == "dialogs") return DialogsCommand.Run(args);
             if (args.Length > 0 && args[0] == "wizards") return WizardsCommand.Run(args);

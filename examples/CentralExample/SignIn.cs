@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
 using Talberen.Client.Central;
 using Talberen.Client.Central.Components;
 
@@ -23,5 +26,30 @@ namespace CentralExample
             central.GetUserRolesDefaultsAndTasks();
             return central;
         }
+    }
+
+    /// <summary>
+    /// Under Mono a WCF call made on the window thread deadlocks under the window system's
+    /// synchronization context: the call's own I/O continuations are posted to the blocked
+    /// thread. Every command installs this context: it posts to the window thread as that one
+    /// does, and runs what the window thread doesn't take within 100 ms on a worker.
+    /// </summary>
+    class WindowOrWorkerContext : SynchronizationContext
+    {
+        readonly Control window = new Control();
+
+        public WindowOrWorkerContext() { window.CreateControl(); }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            int taken = 0;
+            Action run = () => { if (Interlocked.Exchange(ref taken, 1) == 0) d(state); };
+            window.BeginInvoke(run);
+            ThreadPool.QueueUserWorkItem(_ => { Thread.Sleep(100); run(); });
+        }
+
+        public override void Send(SendOrPostCallback d, object state) { window.Invoke(d, state); }
+
+        public override SynchronizationContext CreateCopy() { return this; }
     }
 }

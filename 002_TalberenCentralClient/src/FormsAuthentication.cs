@@ -99,11 +99,16 @@ namespace Talberen.Central.Client
             ClientBase<TInterface> clientBase = client as ClientBase<TInterface>;
            
             CookieBehavior ccb = null;
-            // One behavior per cookie, each adding an inspector. An inspector leaves an existing
-            // Cookie header alone, so only the first cookie is actually sent.
+            // All cookies are joined into one Cookie header on a single behavior, because an
+            // inspector leaves an existing Cookie header alone.
+            string cookieHeader = string.Empty;
             foreach (Cookie c in CookieCollection)
             {
-                ccb = new CookieBehavior(c.ToString());
+                cookieHeader += (cookieHeader.Length > 0 ? "; " : string.Empty) + c.ToString();
+            }
+            if (cookieHeader.Length > 0)
+            {
+                ccb = new CookieBehavior(cookieHeader);
                 clientBase.Endpoint.Behaviors.Add(ccb);
                 ccb = null;
             }

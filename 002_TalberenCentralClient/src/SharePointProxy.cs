@@ -75,7 +75,7 @@ namespace Talberen.Central.Client
         /// <summary>
         /// Uploads a file into the list with the given id, creating up to three missing parent
         /// folders, checking out an existing file first, then writing matching metadata and doing a
-        /// major check-in. The check-in type argument is not read here.
+        /// check-in of the requested type.
         /// </summary>
         public void UploadFile(string fileURL, FileStream fileStream, Dictionary<string, object> documentProps, string pstrCheckinType,Guid pguidListID)
         {
@@ -184,9 +184,9 @@ namespace Talberen.Central.Client
                     {
                         MetaPropvalue = documentProps[fld.StaticName];
                         // Empty values are skipped so they do not clear existing data, except
-                        // QueryTemplatePath, which is written even when empty. A null value throws
-                        // on ToString.
-                        if (!string.IsNullOrEmpty(MetaPropvalue.ToString()) || fld.StaticName.Equals("QueryTemplatePath"))
+                        // QueryTemplatePath, which is written even when empty. A null value is
+                        // treated as empty.
+                        if ((MetaPropvalue != null && !string.IsNullOrEmpty(MetaPropvalue.ToString())) || fld.StaticName.Equals("QueryTemplatePath"))
                         {
                             item[fld.StaticName] = MetaPropvalue;
                         }
@@ -198,9 +198,12 @@ namespace Talberen.Central.Client
                 }
                 item.Update();
 
-                // The metadata update and this major check-in go to the server in the next
+                // The metadata update and this check-in go to the server in the next
                 // ExecuteQuery.
-                uploadedFile.CheckIn("nothing", CheckinType.MajorCheckIn);
+                if (isFileExist || oDocument.ForceCheckout)
+                {
+                    uploadedFile.CheckIn("nothing", GetCheckInType(pstrCheckinType));
+                }
                 log.Debug("CENTRAL: entering O365 call ");
                 oClientCtx.ExecuteQuery();
                 log.Debug("CENTRAL: entering O365 call ");

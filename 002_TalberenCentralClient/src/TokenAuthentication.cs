@@ -103,11 +103,15 @@ namespace Talberen.Central.Client
         public ClientContext GetClientContext()
         {
             ClientContext lctx = new ClientContext(ApplicationUrl);
-            // The context sends no credentials or cookies of its own; the only per-request change
-            // is the user agent.
+            // The context sends no credentials of its own; each request carries the token as its
+            // cookie header and sets the user agent.
             lctx.AuthenticationMode = ClientAuthenticationMode.Anonymous;
             lctx.ExecutingWebRequest += ((object sender, WebRequestEventArgs e) =>
             {
+                if (!string.IsNullOrEmpty(Token))
+                {
+                    e.WebRequestExecutor.WebRequest.Headers[HttpRequestHeader.Cookie] = Token;
+                }
                 e.WebRequestExecutor.WebRequest.UserAgent = "Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 6.1; WOW64; Trident/5.0)";
             });
             return lctx;

@@ -125,13 +125,14 @@ namespace Talberen.Central.Client
             ClientBase<TInterface> clientBase = client as ClientBase<TInterface>;
             // An empty user name means the supplied credential object is used as it stands, such
             // as the default or current-user credential. Otherwise a new credential is built from
-            // just the user name and password.
+            // the user name, password and domain.
             if (string.IsNullOrEmpty(this.ClientCredentials.UserName))
                 clientBase.ClientCredentials.Windows.ClientCredential = this.ClientCredentials;
             else
                 clientBase.ClientCredentials.Windows.ClientCredential = new System.Net.NetworkCredential(
                     this.ClientCredentials.UserName,
-                    this.ClientCredentials.Password);
+                    this.ClientCredentials.Password,
+                    this.ClientCredentials.Domain);
                 // Adds CentralEndPointBehaviour to every client, whichever credential branch ran.
                 clientBase.ChannelFactory.Endpoint.Behaviors.Add(new WINHELPER.CentralEndPointBehaviour(this));
 

@@ -182,7 +182,7 @@ namespace AldaDex {
 				lock(this) {
             	// Count is read before removal. count == 1 below therefore means the helper being
             	// removed is the last one of any event.
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	// Delegate Equals compares target and method, so a newly created delegate for
@@ -230,7 +230,7 @@ namespace AldaDex {
     /// </summary>
     public void remove_Activated(ISapSessionEvents_ActivatedEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_ActivatedDelegate != null && helper.m_ActivatedDelegate.Equals(EventSink)) {
@@ -261,7 +261,7 @@ namespace AldaDex {
 
     public void remove_AutomationFCode(ISapSessionEvents_AutomationFCodeEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_AutomationFCodeDelegate != null && helper.m_AutomationFCodeDelegate.Equals(EventSink)) {
@@ -292,7 +292,7 @@ namespace AldaDex {
 
     public void remove_ContextMenu(ISapSessionEvents_ContextMenuEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_ContextMenuDelegate != null && helper.m_ContextMenuDelegate.Equals(EventSink)) {
@@ -323,7 +323,7 @@ namespace AldaDex {
 
     public void remove_Hit(ISapSessionEvents_HitEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_HitDelegate != null && helper.m_HitDelegate.Equals(EventSink)) {
@@ -354,7 +354,7 @@ namespace AldaDex {
 
     public void remove_Error(ISapSessionEvents_ErrorEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_ErrorDelegate != null && helper.m_ErrorDelegate.Equals(EventSink)) {
@@ -385,7 +385,7 @@ namespace AldaDex {
 
     public void remove_Destroy(ISapSessionEvents_DestroyEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_DestroyDelegate != null && helper.m_DestroyDelegate.Equals(EventSink)) {
@@ -416,7 +416,7 @@ namespace AldaDex {
 
     public void remove_EndRequest(ISapSessionEvents_EndRequestEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_EndRequestDelegate != null && helper.m_EndRequestDelegate.Equals(EventSink)) {
@@ -447,7 +447,7 @@ namespace AldaDex {
 
     public void remove_StartRequest(ISapSessionEvents_StartRequestEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_StartRequestDelegate != null && helper.m_StartRequestDelegate.Equals(EventSink)) {
@@ -478,7 +478,7 @@ namespace AldaDex {
 
     public void remove_Change(ISapSessionEvents_ChangeEventHandler EventSink) {
 				lock(this) {
-            	int count = m_aEventSinkHelpers.Count;
+            	int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
             	for (int index = 0; index < count; index++) {
                  	ISapSessionEvents_SinkHelper helper = (ISapSessionEvents_SinkHelper)m_aEventSinkHelpers[index];
                  	if (helper.m_ChangeDelegate != null && helper.m_ChangeDelegate.Equals(EventSink)) {

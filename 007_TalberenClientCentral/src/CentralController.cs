@@ -587,10 +587,10 @@ namespace Talberen.Client.Central
         {
             objLog.Debug("Windows auth object being created for On Premise");
             IWindowsAuthentication windowsAuthentication = WindowsOnPremiseAuth(ConnectionDetails);
-            // The "Domain" and "UserName" keys are read unconditionally here, even when the
-            // "Default" credentials path was taken. A missing key throws KeyNotFoundException.
-            _connectionState.DomainName = ConnectionDetails["Domain"].ToString();
-            _connectionState.Username = ConnectionDetails["UserName"].ToString();
+            // The "Domain" and "UserName" keys are read when present. When a key is missing, the
+            // current Windows identity is recorded instead.
+            _connectionState.DomainName = ConnectionDetails.ContainsKey("Domain") ? ConnectionDetails["Domain"].ToString() : Environment.UserDomainName;
+            _connectionState.Username = ConnectionDetails.ContainsKey("UserName") ? ConnectionDetails["UserName"].ToString() : Environment.UserName;
 
             objLogin = (ILoginInfo)IOCContainer.Container["LoginInfo"];
             objLogin.CentralAuthentication = windowsAuthentication;
@@ -611,6 +611,8 @@ namespace Talberen.Client.Central
         {
             objLog.Debug("Windows Hosted auth object being created for On Premise");
             IWindowsAuthentication windowsAuthentication = WindowsOnPremiseAuth(ConnectionDetails);
+            _connectionState.DomainName = ConnectionDetails.ContainsKey("Domain") ? ConnectionDetails["Domain"].ToString() : Environment.UserDomainName;
+            _connectionState.Username = ConnectionDetails.ContainsKey("UserName") ? ConnectionDetails["UserName"].ToString() : Environment.UserName;
 
             IWindowsAuthenticationHosted centralWindowsAuthenticationHosted =
                 (IWindowsAuthenticationHosted)IOCContainer.Container["WindowsAuthenticationHosted"];

@@ -95,8 +95,10 @@ namespace Talberen.Client.Central.Components
                       
              try
             {
-                FileStream fs = new FileStream(_filePath, FileMode.Open);
-               CentralController.Instance.CentralContext.UploadDocument(fs);
+                using (FileStream fs = new FileStream(_filePath, FileMode.Open))
+                {
+                    CentralController.Instance.CentralContext.UploadDocument(fs);
+                }
 
             }
             catch (Exception exp)
@@ -215,6 +217,7 @@ namespace Talberen.Client.Central.Components
                 if (ZipBase.CheckZipFile(_filePath) == false)
                 {
                     System.Windows.Forms.MessageBox.Show("Invalid ziRp file");
+                    throw new InvalidDataException("Invalid zip file: " + _filePath);
                 }
                 objLog.Debug("CENTRAL :Zip files succeed.");
 

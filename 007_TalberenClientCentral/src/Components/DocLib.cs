@@ -473,9 +473,13 @@ namespace Talberen.Client.Central.Components
                 {
                     strDocumentLibtype = "QueryFiles/";
                 }
-                else if (penuFileType == DocLib.EnuFileType.QueryDataFile || penuFileType == DocLib.EnuFileType.QueryTemplate)
+                else if (penuFileType == DocLib.EnuFileType.QueryTemplate)
                 {
                     strDocumentLibtype = "QueryTemplates/";
+                }
+                else if (penuFileType == DocLib.EnuFileType.QueryDataFile)
+                {
+                    strDocumentLibtype = "QueryDataFiles/";
                 }
                 else if (penuFileType == DocLib.EnuFileType.ZipFile)
                 {

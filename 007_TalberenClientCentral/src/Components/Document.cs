@@ -241,6 +241,7 @@ namespace Talberen.Client.Central.Components
             catch (Exception ex)
             {
                 objLog.Error("CENTRAL :" + ex.Message, ex);
+                throw new BubbleUiException11(ex.Message, ex);
             }
             finally
             {

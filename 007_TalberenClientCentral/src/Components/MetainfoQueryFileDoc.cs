@@ -277,7 +277,7 @@ namespace Talberen.Client.Central.Components
                 // ContentType name and ContentTypeId must describe the same content type.
                 objProp.Add(DocLib.MetaInfoColumns.ContentType, DocLib.ContentTypes.MetaInfoQueryFileDoc);
                 objProp.Add(DocLib.MetaInfoColumns.ContentTypeId, DocLib.ContentTypeIDs.MetaInfoQueryFileDoc);
-                objProp.Add(DocLib.MetaInfoColumns.Description, Type.GetType("System.String"));
+                objProp.Add(DocLib.MetaInfoColumns.Description, FileDescription);
                 objProp.Add(DocLib.MetaInfoColumns.DataSourceName, DataSource);
             }
             catch (BusinessException e)
@@ -310,9 +310,9 @@ namespace Talberen.Client.Central.Components
             try
             {
                 Dictionary<string, object> dictionary = this.GetDocumentMetaInfo();
-                // This FileStream constructor asks for read-write access and shares only reading,
-                // so it fails if another process holds the file open for writing.
-                using (fileStream = new FileStream(this.FileName.ToString(), FileMode.Open))
+                // The file is opened for reading only and shares reading and writing, so another
+                // process may hold it open while it is uploaded.
+                using (fileStream = new FileStream(this.FileName.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     CentralController.Instance.objContext.UploadDocument(this.FileDestination.ToString(), fileStream, dictionary, new Guid(UtilityFunctions.GetParentDocLibId(this.FileDestination.ToString())));
                 }

@@ -186,8 +186,9 @@ namespace Talberen.Client.Central.Components
             {
 
                 // Any failure, such as a missing file or a library id that is not a Guid, is
-                // logged at Debug level and not rethrown.
-                objLog.Debug(ex.Message);
+                // logged and passed on to the caller.
+                objLog.Error("CENTRAL: " + ex.Message, ex);
+                throw new BubbleUiException11(ex.Message, ex);
 
             }
 

@@ -170,8 +170,8 @@ namespace Talberen.Client.Central.Components
 
 
         /// <summary>
-        /// Uploads the local file at FileName to FileDestination. Failures are logged at Debug
-        /// level and not rethrown.
+        /// Uploads the local file at FileName to FileDestination. Failures are logged and
+        /// rethrown.
         /// </summary>
         public override void UploadDoconOffice365()
         {
@@ -190,7 +190,8 @@ namespace Talberen.Client.Central.Components
             catch (Exception ex)
             {
 
-                objLog.Debug(ex.Message);
+                objLog.Error("CENTRAL: " + ex.Message, ex);
+                throw new BubbleUiException11(ex.Message, ex);
 
             }
 

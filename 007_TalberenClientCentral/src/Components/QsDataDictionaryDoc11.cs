@@ -150,9 +150,9 @@ namespace Talberen.Client.Central.Components
             catch (Exception ex)
             {
 
-                // Failures are logged at Debug level and not rethrown, so UploadDataDictionary
-                // still reports success.
-                objLog.Debug(ex.Message);
+                // Failures are logged and rethrown, so UploadDataDictionary reports failure.
+                objLog.Error("CENTRAL: " + ex.Message, ex);
+                throw new BubbleUiException11(ex.Message, ex);
 
             }
         }

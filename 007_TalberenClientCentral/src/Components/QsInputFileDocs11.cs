@@ -227,7 +227,7 @@ namespace Talberen.Client.Central.Components
         public override void UploadDoconOffice365()
         {
             // One try block wraps the whole loop, so a failing row stops the remaining uploads.
-            // The error is only logged at Debug level and never reaches the caller.
+            // The error is logged and rethrown to the caller as BubbleUiException11.
             FileStream fileStream = null;
             try
             {
@@ -249,7 +249,8 @@ namespace Talberen.Client.Central.Components
             }
             catch (Exception ex)
             {
-                objLog.Debug(ex.Message);
+                objLog.Error("Client CENTRAL: " + ex.Message, ex);
+                throw new BubbleUiException11(ex.Message, ex);
             }
         }
        

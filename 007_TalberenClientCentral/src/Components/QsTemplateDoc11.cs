@@ -331,8 +331,8 @@ namespace Talberen.Client.Central.Components
         public override void UploadDoconOffice365()
         {
             // Uploads the local FileName to FileDestination with the metadata from
-            // GetDocumentMetaInfo. FileMode.Open requires the file to exist. Failures are only
-            // logged at Debug level.
+            // GetDocumentMetaInfo. FileMode.Open requires the file to exist. Failures are logged
+            // and rethrown to the caller.
             FileStream fileStream = null; ;
             try
             {
@@ -345,7 +345,8 @@ namespace Talberen.Client.Central.Components
             }
             catch (Exception ex)
             {
-                objLog.Debug(ex.Message);
+                objLog.Error("CENTRAL: " + ex.Message, ex);
+                throw new BubbleUiException11(ex.Message, ex);
             }
         }
 

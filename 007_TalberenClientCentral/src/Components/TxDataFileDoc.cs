@@ -1183,7 +1183,7 @@ namespace Talberen.Client.Central.Components
 
             Dictionary<string, object> map = null;
             string strDestinationPath = FileDestination;
-            string strUserName = string.Empty;
+            string strUserName = CentralController.Instance.objLoginDetails.UserName;
             try
             {
                 map = new Dictionary<string, object>();

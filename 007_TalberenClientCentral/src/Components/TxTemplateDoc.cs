@@ -390,8 +390,8 @@ namespace Talberen.Client.Central.Components
 
         /// <summary>
         /// Uploads the local file FileName to FileDestination with GetDocumentMetaInfo. The library
-        /// id is derived from the destination. Errors are only logged at debug level and never
-        /// reach the caller.
+        /// id is derived from the destination. Errors are logged and then passed on to the
+        /// caller.
         /// </summary>
         public override void UploadDoconOffice365()
         {
@@ -412,7 +412,8 @@ namespace Talberen.Client.Central.Components
             }
             catch (Exception ex)
             {
-                objLog.Debug(ex.Message);
+                objLog.Error("CENTRAL :" + ex.Message, ex);
+                throw;
             }
             finally
             {

@@ -414,10 +414,10 @@ namespace Talberen.Client.Central.Components
                             DateTime dtTime = pr.TimeFrom;
                             // The schedule time goes through a string and back, then is converted
                             // to local time. It is shown as a short time in the current culture.
-                            stTimeS = GetTimeString(dtTime.ToString());
+                            stTimeS = GetTimeString(dtTime.ToString(CultureInfo.InvariantCulture));
                             objPolicileXml.Append("\t\t\t<TimeFrom>" + stTimeS + "</TimeFrom> " + strNewLine);
                             dtTime = pr.TimeTo;
-                            stTimeS = GetTimeString(dtTime.ToString());
+                            stTimeS = GetTimeString(dtTime.ToString(CultureInfo.InvariantCulture));
                             objPolicileXml.Append("\t\t\t<TimeTo>" + stTimeS + "</TimeTo> " + strNewLine);
 
                             objPolicileXml.Append("\t\t</DaysWiseAccess>" + strNewLine);

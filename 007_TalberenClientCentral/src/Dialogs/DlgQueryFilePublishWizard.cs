@@ -1638,7 +1638,20 @@ namespace Talberen.Client.Central.Dialogs
             // from the same rows in the same order; changing either order breaks the mapping.
             string strInputFiles = dtblFileInfo.Rows[cmbMultipleQuery.SelectedIndex]["InputFilesList"].ToString().Trim();
             string strQueryFileName = dtblFileInfo.Rows[cmbMultipleQuery.SelectedIndex]["QueryFileName"].ToString().Trim();
+            if (mintInputFilesIndex >= 0)
+            {
+                mdictInputFileNames[mintInputFilesIndex] = dgvInputFiles.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["File Name"].Value).ToArray();
+            }
             BindInputFiles(strInputFiles, strQueryFileName);
+            mintInputFilesIndex = cmbMultipleQuery.SelectedIndex;
+            string[] arrNames;
+            if (mdictInputFileNames.TryGetValue(mintInputFilesIndex, out arrNames) && arrNames.Length == dgvInputFiles.Rows.Count)
+            {
+                for (int i = 0; i < arrNames.Length; i++)
+                {
+                    dgvInputFiles.Rows[i].Cells["File Name"].Value = arrNames[i];
+                }
+            }
         }
 
         #region Summery link events
@@ -2016,9 +2029,13 @@ namespace Talberen.Client.Central.Dialogs
             if (mblnContainsTemplate)
             {
                 objLog.Debug("Client CENTRAL: Embedding Started.");
-                // When embedding fails, nothing is uploaded and no error reaches e.Result, so
-                // SubmitComplete treats the run as a success.
+                // When embedding fails, nothing is uploaded and the error is reported through
+                // e.Result.
                 blnSuccessfulTemplateEmbedding = ExecuteEventForPublishInQueryTemplate(dsetEmbeddingData);
+                if (!blnSuccessfulTemplateEmbedding)
+                {
+                    throw new Exception(CentralResource.IDM_ErrorPerformingAction);
+                }
                 objLog.Debug("Client CENTRAL: Embedding Successful.");
             }
 
@@ -2050,6 +2067,10 @@ namespace Talberen.Client.Central.Dialogs
                 // This call also fills HstMultipleUploadPath and UploadSourcePath on the query
                 // document, so it has to run before either branch below reads them.
                 blnChangePath = ChangeQueryFileForPublish();
+                if (!blnChangePath)
+                {
+                    throw new Exception(CentralResource.IDM_ErrorPerformingAction);
+                }
                 objLog.Debug("Client CENTRAL: Query file changed before submit.");
                 if (blnChangePath)
                 {
@@ -2078,9 +2099,9 @@ namespace Talberen.Client.Central.Dialogs
                             strFileLocalPath = dr["LocalPath"].ToString();
                             MultipleQueryFileDoc mobjMultipleQueryFileDoc = new MultipleQueryFileDoc();
                             mobjMultipleQueryFileDoc.UniqueID = new Guid(dr["FileId"].ToString());
-                            // If no upload path was recorded for this local file,
-                            // uploadFileLocalPath keeps the value from the previous row because it
-                            // is declared outside the loop.
+                            // If no upload path was recorded for this local file, the local file
+                            // itself is uploaded.
+                            uploadFileLocalPath = strFileLocalPath;
                             if (mobjQueryFileDoc.HstMultipleUploadPath.ContainsKey(strFileLocalPath))
                             {
                                 uploadFileLocalPath = mobjQueryFileDoc.HstMultipleUploadPath[strFileLocalPath].ToString();
@@ -2897,6 +2918,8 @@ namespace Talberen.Client.Central.Dialogs
             catch (System.Exception ex)
             {
                 objLog.Error("Client CENTRAL:" + ex.Message, ex);
+                MessageBox.Show(ex.Message, CentralResource.IDC_Error);
+                this.Close();
             }
             objLog.Debug("Client CENTRAL: Filling info panel Success");
         }
@@ -4003,6 +4026,12 @@ namespace Talberen.Client.Central.Dialogs
 
         // To Store File info
         private DataTable dtblFileInfo = null;
+
+        // Index of the linked file whose input files are shown in the grid
+        private int mintInputFilesIndex = -1;
+
+        // Input file names entered by the user, per linked file index
+        private Dictionary<int, string[]> mdictInputFileNames = new Dictionary<int, string[]>();
         /// <summary>
         /// Read once when the dialog is created, so it holds the site URL as it was at that moment.
         /// </summary>

@@ -309,15 +309,16 @@ namespace Talberen.Client.Central.Dialogs
                 string ret = string.Empty;
                 string serverRelUrl = string.Empty;
 
-                // A new DocLib replaces the default one from Load, and the picker fills it in.
-                // Track then uses it as the parent library even if the user picks nothing.
-                objDocLib = new DocLib();
-                UtilityFunctions.SelectFromDocLibrary(DocLib.EnuFileType.DataFile, true, true, ref ret, objDocLib, ref serverRelUrl);
+                // A new DocLib is filled in by the picker; it replaces the default one from Load
+                // only when the user picks a destination.
+                DocLib objPickedLib = new DocLib();
+                UtilityFunctions.SelectFromDocLibrary(DocLib.EnuFileType.DataFile, true, true, ref ret, objPickedLib, ref serverRelUrl);
 
                 // An empty or cancelled selection keeps the current destination.
                 if (ret.Trim().Length > 0)
                 {
                     txtralneDorDest.Text = ret;
+                    objDocLib = objPickedLib;
                 }
 
                 this.Cursor = System.Windows.Forms.Cursors.Arrow;

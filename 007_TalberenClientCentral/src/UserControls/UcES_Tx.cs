@@ -1319,7 +1319,7 @@ namespace Talberen.Client.Central.UserControls
                     }
 
                     //Check AutoPost Setting if Excel file is password protected.
-                    if (_ralnedorStructure.ShuttleFileDoc.AutoPost || _ralnedorStructure.ShuttleFileDoc.SystemPost)
+                    if ((_ralnedorStructure.ShuttleFileDoc.AutoPost || _ralnedorStructure.ShuttleFileDoc.SystemPost) && CallingApp < EnuCallingApp.Office365)
                     {
                         DataTable outParams = CheckExcelPasswordProtected();
                         // The table is created with ReturnValue set to false. The host handler
@@ -1554,6 +1554,10 @@ namespace Talberen.Client.Central.UserControls
             {
                 // The button is re-enabled on every path so that a failed refresh can be retried.
                 ButtonRefresh.Enabled = true;
+                if (_ralnedorStructure != null && _ralnedorStructure.ShuttleFileDoc != null)
+                    _ralnedorStructure.ShuttleFileDoc.reopen = false;
+                if (_ralnedorStructureQs.QueryFileDoc != null)
+                    _ralnedorStructureQs.QueryFileDoc.Reopen = false;
                 this.Cursor = Cursors.Arrow;
             }
             ObjLog.Debug("CENTRAL:link workflowTask click Success");

@@ -42,6 +42,7 @@ namespace supportSHUTTLE
 				// The Version call is retried only for this COM error code, after switching to the
 				// UI language Access itself reports; any other error ends the loop with an empty
 				// version.
+				bool cultureRetried = false;
 				while (true)
 				{
 					try
@@ -51,10 +52,11 @@ namespace supportSHUTTLE
 					}
 					catch (Exception versionException)
 					{
-						if ((versionException.InnerException == null ? true : ((ExternalException)versionException.InnerException).ErrorCode != -2147319784))
+						if (cultureRetried || (versionException.InnerException == null ? true : ((ExternalException)versionException.InnerException).ErrorCode != -2147319784))
 						{
 							break;
 						}
+						cultureRetried = true;
 						MSAccess.mobjCultureInfo = new CultureInfo(MSAccess.GetAccessCulture());
 					}
 				}

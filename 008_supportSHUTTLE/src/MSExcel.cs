@@ -55,7 +55,12 @@ namespace supportSHUTTLE
 						{
 							break;
 						}
-						MSExcel.mobjCultureInfo = new CultureInfo(MSExcel.GetExcelCulture());
+						int excelCulture = MSExcel.GetExcelCulture();
+						if (excelCulture == MSExcel.mobjCultureInfo.LCID)
+						{
+							break;
+						}
+						MSExcel.mobjCultureInfo = new CultureInfo(excelCulture);
 					}
 				}
 				// Versions not listed here, such as 16 and later, give an empty product name and

@@ -69,7 +69,7 @@ namespace Talberen.Client.Central.Components
         /// </summary>
         internal static void Upload(string pstrLocalPath, string pstrDestination, Dictionary<string, object> pdicProperties)
         {
-            using (FileStream fileStream = new FileStream(pstrLocalPath, FileMode.Open))
+            using (FileStream fileStream = new FileStream(pstrLocalPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 CentralController.Instance.objContext.UploadDocument(pstrDestination, fileStream, pdicProperties, new Guid(UtilityFunctions.GetParentDocLibId(pstrDestination)));
             }

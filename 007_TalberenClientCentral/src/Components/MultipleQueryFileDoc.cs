@@ -175,7 +175,7 @@ namespace Talberen.Client.Central.Components
                 Dictionary<string, object> metaData = GetDocumentMetaInfo();
                 // FileMode.Open needs the source file to exist. The using block closes the stream
                 // once UploadDocument returns or throws.
-                using (fStream = new FileStream(this.UploadSourcePath.ToString(), FileMode.Open))
+                using (fStream = new FileStream(this.UploadSourcePath.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
 
                     CentralController.Instance.objContext.UploadDocument(this.FileDestination.ToString(), fStream, metaData, new Guid(UtilityFunctions.GetParentDocLibId(this.FileDestination.ToString())));

@@ -180,7 +180,7 @@ namespace Talberen.Client.Central.Components
                 Dictionary<string, object> metaData = GetDocumentMetaInfo();
 
                 // FileMode.Open needs FileName to name an existing local file.
-                using (FileStream fStream = new FileStream(this.FileName.ToString(), FileMode.Open))
+                using (FileStream fStream = new FileStream(this.FileName.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
 
                     CentralController.Instance.objContext.UploadDocument(this.FileDestination.ToString(), fStream, metaData, new Guid(UtilityFunctions.GetParentDocLibId(this.FileDestination.ToString())));

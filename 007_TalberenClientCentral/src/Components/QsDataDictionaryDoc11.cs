@@ -140,7 +140,7 @@ namespace Talberen.Client.Central.Components
                 // stream below opens that file.
                 Dictionary<string, object> metaData = GetDocumentMetaInfo();
 
-                using (fStream = new FileStream(this.FileName.ToString(), FileMode.Open))
+                using (fStream = new FileStream(this.FileName.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
 
                     CentralController.Instance.objContext.UploadDocument(this.FileDestination.ToString(), fStream, metaData, new Guid(UtilityFunctions.GetParentDocLibId(this.FileDestination.ToString())));

@@ -241,7 +241,7 @@ namespace Talberen.Client.Central.Components
                     strServerPath = dataRow["ServerPath"].ToString().Trim();
                     // FileMode.Open requires the local file to exist. The parent library id is
                     // derived from the server path of the row.
-                    using (fileStream = new FileStream(strFilePath, FileMode.Open))
+                    using (fileStream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         CentralController.Instance.objContext.UploadDocument(strServerPath, fileStream, metaInfoDic, new Guid(UtilityFunctions.GetParentDocLibId(strServerPath)));
                     }

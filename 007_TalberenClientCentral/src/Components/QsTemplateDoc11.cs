@@ -338,7 +338,7 @@ namespace Talberen.Client.Central.Components
             {
 
                 Dictionary<string, Object> metaInfoDic = GetDocumentMetaInfo();
-                using (fileStream = new FileStream(this.FileName.ToString(), FileMode.Open))
+                using (fileStream = new FileStream(this.FileName.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                         CentralController.Instance.objContext.UploadDocument(FileDestination.ToString(), fileStream, metaInfoDic, new Guid(UtilityFunctions.GetParentDocLibId(this.FileDestination.ToString())));
                 }

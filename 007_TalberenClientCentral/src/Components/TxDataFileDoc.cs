@@ -1233,7 +1233,7 @@ namespace Talberen.Client.Central.Components
                 }
                 // FileMode.Open throws if the local file is gone, which is also cached as a failed
                 // upload. The using block releases the stream even when a later step throws.
-                using (FileStream fs = File.Open(FileLocalPath, FileMode.Open))
+                using (FileStream fs = File.Open(FileLocalPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     // Content is saved and metadata set before the check-in, so the check-in
                     // covers both.
@@ -1438,7 +1438,7 @@ namespace Talberen.Client.Central.Components
               try
             {
                 Dictionary<string, object> objValues = GetDocumentMetaInfo();
-                 _objOfficeFileStream = new FileStream(FileName.ToString(), FileMode.Open);
+                 _objOfficeFileStream = new FileStream(FileName.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 CentralController.Instance.objContext.UploadDocument(FileDestination.ToString(),
                       _objOfficeFileStream, objValues, new Guid(UtilityFunctions.GetParentDocLibId(FileDestination.ToString())));

@@ -401,10 +401,9 @@ namespace Talberen.Client.Central.Components
             try
             {
                 Dictionary<string, object> metaInfo = GetDocumentMetaInfo();
-                // FileMode.Open needs the file to exist. This overload asks for read-write access
-                // with FileShare.Read, so a read-only file or one held open by another writer
-                // fails.
-                ds = new FileStream(FileName.ToString(), FileMode.Open);
+                // FileMode.Open needs the file to exist. It is opened for reading only and shares
+                // reading and writing, so another process may hold it open.
+                ds = new FileStream(FileName.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 CentralController.Instance.objContext.UploadDocument(this.FileDestination.ToString(), ds, metaInfo, new Guid(UtilityFunctions.GetParentDocLibId(this.FileDestination.ToString())));
                 // Closing again in finally is harmless; Close on a closed FileStream does nothing.
                 ds.Close();

@@ -304,8 +304,7 @@ namespace Talberen.Client.Central.Components
         {
             // Uploads the local file to FileDestination with the metadata from
             // GetDocumentMetaInfo. The target library id is parsed from the destination URL. All
-            // failures are logged at debug level and not rethrown, including a parsed id that is
-            // not a GUID, so the caller cannot tell whether the upload happened.
+            // failures, including a parsed id that is not a GUID, are logged and rethrown.
             FileStream fileStream = null;
             try
             {
@@ -319,7 +318,8 @@ namespace Talberen.Client.Central.Components
             }
             catch (Exception Err)
             {
-                objLog.Debug(Err.Message);
+                objLog.Error("CENTRAL: " + Err.Message, Err);
+                throw new BubbleUiException11(Err.Message, Err);
             }
             finally
             {

@@ -143,7 +143,8 @@ namespace Talberen.Client.Central.Components
             }
             catch (Exception ex)
             {
-                objLog.Debug(ex.Message);
+                objLog.Error("CENTRAL: " + ex.Message, ex);
+                throw new BubbleUiException11(ex.Message, ex);
             }
         }
 

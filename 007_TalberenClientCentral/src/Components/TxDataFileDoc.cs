@@ -1428,8 +1428,7 @@ namespace Talberen.Client.Central.Components
 
         /// <summary>
         /// Uploads the file at FileName to FileDestination with the values from
-        /// GetDocumentMetaInfo. Failures are logged at debug level and not rethrown, so the caller
-        /// cannot tell whether the upload happened.
+        /// GetDocumentMetaInfo. Failures are logged and rethrown to the caller.
         /// </summary>
         public override void UploadDoconOffice365()
         {
@@ -1448,7 +1447,8 @@ namespace Talberen.Client.Central.Components
             }
             catch (System.Exception ex)
             {
-                objLog.Debug(ex.Message);
+                objLog.Error("CENTRAL: " + ex.Message, ex);
+                throw new BubbleUiException11(ex.Message, ex);
             }
             finally
             {

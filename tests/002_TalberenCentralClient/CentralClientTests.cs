@@ -213,7 +213,7 @@ namespace Talberen.Central.Client.Tests
             var context = SignedIn();
             Guid fileId = Guid.NewGuid();
             string url = Upload(context, "DataFiles/a/b/Prices.xlsx", new Dictionary<string, object>
-                { { "Title", "Prices" }, { "FileId", fileId.ToString() }, { "Status", "Draft" }, { "Runner", "TALBEREN\\bob" }, { "Unknown", "x" }, { "ContentType", "DataFileDoc" } });
+                { { "Title", "Prices" }, { "FileId", fileId.ToString() }, { "Status", "Draft" }, { "Runner", "TALBEREN\\bob" }, { "Unknown", "x" }, { "Comments", null }, { "ContentType", "DataFileDoc" } });
             var file = context.GetDocument(new Uri(url));
             Assert.Equal("v1", Read(file));
             Assert.Equal("DataFileDoc", file.contentType.Name);

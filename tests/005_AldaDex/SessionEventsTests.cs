@@ -41,6 +41,20 @@ namespace AldaDex.Tests
         }
 
         [Fact]
+        public void RemovingBeforeAnAddOrAfterDisposeDoesNothing()
+        {
+            var events = EventSource.Provider<ISapSessionEvents_Event>(session);
+            ISapSessionEvents_StartRequestEventHandler started = s => { };
+            events.FocusChanged -= (s, focus) => { };
+            events.StartRequest -= started;
+            events.StartRequest += started;
+            ((IDisposable)events).Dispose();
+            events.StartRequest -= started;
+
+            Assert.Empty(session.Sinks<ISapSessionEvents>());
+        }
+
+        [Fact]
         public void AnObjectThatIsNoConnectionPointContainerIsRefused()
         {
             Assert.Throws<InvalidCastException>(() => EventSource.Provider<ISapSessionEvents_Event>(new object()));

@@ -154,6 +154,7 @@ namespace Talberen.Client.Central.Tests
             new TxDataFileDoc { FileLocalPath = Local("run-after.xlsx", "after"), FileDestination = dataFile.FileDestination, Title = "R", Comments = "ran" }.UploadDocAfterRun();
             Assert.Equal("after", Read(CentralController.Instance.objContext.GetDocument(new Uri(dataFile.FileDestination)).FileStream));
             Assert.Equal("ran", CentralController.Instance.GetDocumentPropertiesByKey(dataFile.FileDestination, "Comments"));
+            Assert.Equal("TALBEREN\\alice", CentralController.Instance.GetDocumentPropertiesByKey(dataFile.FileDestination, "Runner"));
             Assert.NotEqual(version, CentralController.Instance.GetDocumentPropertiesByKey(dataFile.FileDestination, "_UIVersionString"));
 
             string lost = Local("lost.xlsx", "lost");
@@ -162,6 +163,20 @@ namespace Talberen.Client.Central.Tests
             cache.ReadXml();
             var entry = cache.FileDocument.Root.Elements("FILEDETAIL").Single(x => x.Element("LOCALDATAFILENAME").Value == lost);
             Assert.Equal(new[] { "TALBEREN\\alice", Site, "kept" }, new[] { entry.Element("USER").Value, entry.Element("SITE").Value, entry.Element("COMMENTS").Value });
+        }
+
+        [Fact]
+        public void Direct_uploads_to_a_library_the_server_lacks_report_the_failure()
+        {
+            string file = Local("lacks.txt", "x"), lost = Site + "NoSuchLibrary/";
+            Assert.Throws<BubbleUiException11>(() => new MultipleQueryFileDoc { FileName = file, UploadSourcePath = file, FileDestination = lost + "a.qsq" }.UploadDoconOffice365());
+            Assert.Throws<BubbleUiException11>(() => new MultiplralneDorFileDoc { FileName = file, FileDestination = lost + "a.TxR(multi)" }.UploadDoconOffice365());
+            Assert.Throws<BubbleUiException11>(() => new QsTemplateDoc11 { FileName = file, FileDestination = lost + "a.qst" }.UploadDoconOffice365());
+            Assert.Throws<BubbleUiException11>(() => new TxDataFileDoc { FileName = file, FileDestination = lost + "a.xlsx" }.UploadDoconOffice365());
+            Assert.ThrowsAny<Exception>(() => new TxTemplateDoc { FileName = file, FileDestination = lost + "a.xltx", Title = "T" }.UploadDoconOffice365());
+            var inputs = new QsInputFileDocs11 { ServerFilePaths = new DataTable { Columns = { "LocalPath", "ServerPath" } } };
+            inputs.ServerFilePaths.Rows.Add(file, lost + "a.txt");
+            Assert.Throws<BubbleUiException11>(() => inputs.UploadDoconOffice365());
         }
 
         [Fact]
@@ -191,6 +206,7 @@ namespace Talberen.Client.Central.Tests
         [InlineData(DocLib.EnuFileType.ShuttleFile, "ShuttleFiles", "TRANSACTION Scripts")]
         [InlineData(DocLib.EnuFileType.Template, "DataFiles", "Data Files")]
         [InlineData(DocLib.EnuFileType.QueryFile, "QueryFiles", "QUERY scripts")]
+        [InlineData(DocLib.EnuFileType.QueryDataFile, "QueryDataFiles", "QUERY Data Files")]
         [InlineData(DocLib.EnuFileType.WorkflowPackages, "SolutionPackages", "Solution Packages")]
         public void Each_file_type_has_its_library(DocLib.EnuFileType type, string path, string title)
         {

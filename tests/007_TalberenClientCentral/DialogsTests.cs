@@ -203,9 +203,12 @@ namespace Talberen.Client.Central.Tests.Dialogs
             File.WriteAllText(local, "tracked");
             var doc = new TxDataFileDoc { FileName = local };
             bool saved = false;
+            string library = CentralController.Instance.UserDefaultsInstance.DataFilesPath.Path;
             Drive("DlgSaveToRalnedor", () => saved = doc.TrackFile(),
+                f => { Drive("DlgOpenFromWeb11", () => Call(f, "PicBrowseArchiveDest_Click", null, EventArgs.Empty), p => { p.Close(); return true; }); return true; },
                 f => { Get<TextBox>(f, "txtFileName").Text = "tracked"; Get<Button>(f, "btnOK").PerformClick(); return true; });
             Assert.True(saved);
+            Assert.Equal(library, doc.ParentLib.Path); // the cancelled picker kept the default library
             Assert.Equal(Site + "DataFiles/tracked.xlsx", doc.FileDestination);
             Assert.Equal("tracked", File.ReadAllText(Path.Combine(store.Root, "sites", "central", "DataFiles", "tracked.xlsx")));
             Assert.Equal("tracked", CentralController.Instance.GetDocumentPropertiesByKey(doc.FileDestination, "Title"));

@@ -24,7 +24,7 @@ namespace Talberen.Client.Central.Tests.Wizards
         static readonly string work = Path.Combine(Path.GetTempPath(), "wizards-007-" + Guid.NewGuid().ToString("N"));
         readonly CentralStore store;
         readonly List<Document.EnuAction> asked = new List<Document.EnuAction>();
-        bool descriptionExists;
+        bool descriptionExists, embeddingFails;
 
         public WizardsTests(CentralStore store)
         {
@@ -94,6 +94,7 @@ namespace Talberen.Client.Central.Tests.Wizards
             {
                 case Document.EnuAction.CloseWorkBook: row["RunReason"] = "month end"; break;
                 case Document.EnuAction.CheckDescExists: row["ReturnValue"] = descriptionExists; break;
+                case Document.EnuAction.PublishToDataFile: if (embeddingFails) row["Exception"] = "The template is open."; break;
                 case Document.EnuAction.ReadQueryFileInfo:
                     row["QueryFileName"] = e.Args.Rows[0]["QueryFileName"];
                     row["QueryFileDescription"] = "Stock by plant";
@@ -187,6 +188,20 @@ namespace Talberen.Client.Central.Tests.Wizards
             Assert.Equal(new object[] { "Stock", "stock of each plant", "High", Site + "QueryTemplates/Stock.xlsx", Site + "QueryInputFiles/Stock/V1.0", Site + "SupportingFiles/guide.pdf;" },
                 new[] { row["Title"], row["Description"], row["SystemUsageLevel"], row["QueryTemplatePath"], row["InputFilesFolderPath"], row["SupportingDocumentsList"] });
             Assert.Equal(Document.EnuStepToDoAfterPublish.OpenFileFromServer, step);
+        }
+
+        [Fact]
+        public void Query_file_wizard_keeps_the_file_local_when_the_template_is_not_embedded()
+        {
+            embeddingFails = true;
+            string script = Local("Embed.qsq", "select");
+            Document.EnuStepToDoAfterPublish step = Document.EnuStepToDoAfterPublish.None;
+            Drive<DlgQueryFilePublishWizard>(() => step = new QueryFileDoc11 { FileName = script, FilePath = script, LocalPath = script, NotifyAction = Host }.Publish(),
+                w => Click(w, "btnNext_ShuttleInfo"), w => Click(w, "btnNext_InputDocs"),
+                w => { Find(w, "txtDataTempDesc").Text = "embed"; Click(w, "btnNext_DataSheetInfo"); },
+                w => Click(w, "btnNext_SuppDoc"), w => Click(w, "btnSubmit"));
+            Assert.DoesNotContain(Document.EnuAction.MakeInputFileChanges, asked);
+            Assert.Equal(Document.EnuStepToDoAfterPublish.KeepLocalFileOpen, step);
         }
 
         [Fact]

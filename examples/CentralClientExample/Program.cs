@@ -58,18 +58,18 @@ namespace CentralClientExample
             var context = New<ICentralContext>("CentralContext");
             var loginInfo = Windows(site, user, password);
 
-            Show("J3 GetAllSites", () => string.Join(" ", context.GetAllSites(loginInfo)));
-            Show("J4 GetFarmConfiguration(ConnectSiteUrl)", () => context.GetFarmConfiguration(loginInfo, "ConnectSiteUrl").Value);
-            Show("J1 Login", () =>
+            Show("GetAllSites", () => string.Join(" ", context.GetAllSites(loginInfo)));
+            Show("GetFarmConfiguration(ConnectSiteUrl)", () => context.GetFarmConfiguration(loginInfo, "ConnectSiteUrl").Value);
+            Show("Login", () =>
             {
                 context.Login(loginInfo);
                 return context.CurrentUser.UserLoginName + " roles " + string.Join(",", context.CurrentUser.RoleCollection.Select(r => r.RoleName));
             });
-            Show("J25 getServiceUrl", () => context.getServiceUrl());
-            Show("J24 GetAuthorizationHeader", () => "\"" + context.GetAuthorizationHeader() + "\" (none for Windows sign-in)");
+            Show("getServiceUrl", () => context.getServiceUrl());
+            Show("GetAuthorizationHeader", () => "\"" + context.GetAuthorizationHeader() + "\" (none for Windows sign-in)");
 
             var libraries = new List<IDocumentLibrary>();
-            Show("J12 GetDocumentLibraries", () =>
+            Show("GetDocumentLibraries", () =>
             {
                 libraries = context.GetDocumentLibraries().ToList();
                 return libraries.Count + " libraries: " + string.Join("; ", libraries.Select(l => l.Title + " (" + l.ServerRelativeUrl + ", " + l.ContentTypes[0].Name + ")"));
@@ -80,7 +80,7 @@ namespace CentralClientExample
             Guid fileId = Guid.NewGuid();
             string local = Path.Combine(Path.GetTempPath(), "Orders.xlsx");
             File.WriteAllText(local, "orders, version 1");
-            Show("J16 UploadDocument(url, file, props)", () =>
+            Show("UploadDocument(url, file, props)", () =>
             {
                 using (var stream = new FileStream(local, FileMode.Open))
                     context.UploadDocument(fileUrl, stream, new Dictionary<string, object>
@@ -90,62 +90,62 @@ namespace CentralClientExample
                     }, new Guid(scripts.Id));
                 return "uploaded " + fileUrl;
             });
-            Show("J14 GetDocument(url)", () =>
+            Show("GetDocument(url)", () =>
             {
                 var file = context.GetDocument(new Uri(fileUrl));
                 return new StreamReader(file.FileStream).ReadToEnd() + " | " + file.contentType.Name + " | " + Props(file.DocumentProps, "Title", "Status", "ows_Status", "Runner", "_UIVersionString");
             });
-            Show("J14 GetDocument(list id from file id)", () =>
+            Show("GetDocument(list id from file id)", () =>
             {
                 var file = context.GetDocument(Guid.Empty, fileId);
                 return new StreamReader(file.FileStream).ReadToEnd() + " | " + Props(file.DocumentProps, "FileRef");
             });
-            Show("J15 GetDocumentProperties(url)", () => Props(context.GetDocumentProperties(new Uri(fileUrl)).Properties, "Title", "SAPSystemID", "FileLeafRef"));
-            Show("J15 GetDocumentProperties(list, file id)", () => Props(context.GetDocumentProperties(new Guid(scripts.Id), fileId).Properties, "FileRef"));
-            Show("J13 GetItems(folder, page of 5)", () =>
+            Show("GetDocumentProperties(url)", () => Props(context.GetDocumentProperties(new Uri(fileUrl)).Properties, "Title", "SAPSystemID", "FileLeafRef"));
+            Show("GetDocumentProperties(list, file id)", () => Props(context.GetDocumentProperties(new Guid(scripts.Id), fileId).Properties, "FileRef"));
+            Show("GetItems(folder, page of 5)", () =>
             {
                 var items = context.GetItems(new Uri(site + "/ShuttleFiles/2026"), new Pagination { PageRecordCount = 5, SortBy = "Title", SortByAsc = true });
                 return items.TotalCount + " item(s): " + string.Join("; ", items.ItemList.Select(i => Props(i.Properties, "ows_FileRef", "ows_ContentType", "ows_FSObjType", "Title")));
             });
-            Show("J20 CheckoutDocument", () =>
+            Show("CheckoutDocument", () =>
             {
                 context.CheckoutDocument(fileUrl);
                 return "checked out by " + context.GetDocumentProperties(new Uri(fileUrl)).Properties["CheckoutUser"];
             });
             File.WriteAllText(local, "orders, version 2");
-            Show("J18 SaveDocument", () =>
+            Show("SaveDocument", () =>
             {
                 using (var stream = new FileStream(local, FileMode.Open))
                     context.SaveDocument(fileUrl, stream, new Dictionary<string, object>(), new Guid(scripts.Id));
                 return new StreamReader(context.GetDocument(new Uri(fileUrl)).FileStream).ReadToEnd();
             });
-            Show("J19 SetDocumentMetaInfo", () =>
+            Show("SetDocumentMetaInfo", () =>
             {
                 context.SetDocumentMetaInfo(fileUrl, new Dictionary<string, object> { { "Status", "Ready" }, { "Comments", "" } });
                 return Props(context.GetDocumentProperties(new Uri(fileUrl)).Properties, "Status");
             });
-            Show("J21 CheckInDocument", () =>
+            Show("CheckInDocument", () =>
             {
                 context.CheckInDocument(fileUrl);
                 return "version " + context.GetDocumentProperties(new Uri(fileUrl)).Properties["_UIVersionString"];
             });
-            Show("J22 UpdatePropWithoutVersioning(file id)", () => context.UpdatePropWithoutVersioning(fileId, new Dictionary<string, object> { { "RunReason", "Month end" } })
+            Show("UpdatePropWithoutVersioning(file id)", () => context.UpdatePropWithoutVersioning(fileId, new Dictionary<string, object> { { "RunReason", "Month end" } })
                 + " | " + Props(context.GetDocumentProperties(new Uri(fileUrl)).Properties, "RunReason", "_UIVersionString"));
-            Show("J22 UpdatePropWithoutVersioning(url)", () => context.UpdatePropWithoutVersioning(fileUrl, new Dictionary<string, object> { { "Comments", "checked" } })
+            Show("UpdatePropWithoutVersioning(url)", () => context.UpdatePropWithoutVersioning(fileUrl, new Dictionary<string, object> { { "Comments", "checked" } })
                 + " | " + Props(context.GetDocumentProperties(new Uri(fileUrl)).Properties, "Comments"));
-            Show("J17 UploadDocument(zip)", () =>
+            Show("UploadDocument(zip)", () =>
             {
                 context.UploadDocument(new MemoryStream(Encoding.UTF8.GetBytes("PK zip content")));
                 return context.GetItems(new Uri(site + "/CENTRALZipFiles")).TotalCount + " zip file(s) in Central Zip Files";
             });
 
-            Show("J5 GetSiteConfiguration(clientfeature)", () => context.GetSiteConfiguration("clientfeature").Value);
-            Show("J5 GetSiteConfiguration(systemusage)", () => context.GetSiteConfiguration("systemusage").Value);
-            Show("J7 GetPoliciesForUser(TRANSACTION)", () => string.Join("; ", context.GetPoliciesForUser("TRANSACTION", null, null)
+            Show("GetSiteConfiguration(clientfeature)", () => context.GetSiteConfiguration("clientfeature").Value);
+            Show("GetSiteConfiguration(systemusage)", () => context.GetSiteConfiguration("systemusage").Value);
+            Show("GetPoliciesForUser(TRANSACTION)", () => string.Join("; ", context.GetPoliciesForUser("TRANSACTION", null, null)
                 .Select(p => p.Name + " [" + p.ServerTypeMaster.Description + "] " + p.PolicyRule + " schedules " + p.PolicySchedules.Count())));
-            Show("J7 GetPoliciesForUser(QUERY)", () => string.Join("; ", context.GetPoliciesForUser("QUERY", null, null).Select(p => p.Name + " " + p.PolicyRule)));
-            Show("J8 GetServerCurrentTimeInUTC", () => context.GetServerCurrentTimeInUTC());
-            Show("J6 SaveUserDefaults + GetUserDefaults", () =>
+            Show("GetPoliciesForUser(QUERY)", () => string.Join("; ", context.GetPoliciesForUser("QUERY", null, null).Select(p => p.Name + " " + p.PolicyRule)));
+            Show("GetServerCurrentTimeInUTC", () => context.GetServerCurrentTimeInUTC());
+            Show("SaveUserDefaults + GetUserDefaults", () =>
             {
                 context.SaveUserDefaults(new Default { ProductName = "1001", Value = "<Defaults><SapSystem>PRD</SapSystem></Defaults>" });
                 var saved = context.GetUserDefaults("1001");
@@ -153,55 +153,55 @@ namespace CentralClientExample
             });
 
             var server = new SapServerConfiguration { SystemId = "PRD", Client = "100", Description = "Production", AppServerAddress = "sap-prd", SystemNumber = "00", ServerTypeMaster = new ServerTypeMaster { ServerTypeId = 1, Description = "Production" } };
-            Show("J9 SaveSapServer + GetSapServers", () =>
+            Show("SaveSapServer + GetSapServers", () =>
             {
                 context.SaveSapServer(server);
                 context.SaveSapServer(new SapServerConfiguration { SystemId = "QAS", Client = "200", Description = "Quality" });
                 return string.Join("; ", context.GetSapServers().Select(s => s.SAPServerConfigId + " " + s.SystemId + "/" + s.Client + " " + s.Description));
             });
-            Show("J9 GetSapServer(PRD,100)", () => { var s = context.GetSapServer("PRD", "100"); return s.AppServerAddress + " type " + s.ServerTypeMaster.Description; });
-            Show("J9 GetIServerTypeMaster", () => string.Join(", ", context.GetIServerTypeMaster().Select(t => t.ServerTypeId + " " + t.Description)));
-            Show("J9 DeleteSapServer(QAS)", () =>
+            Show("GetSapServer(PRD,100)", () => { var s = context.GetSapServer("PRD", "100"); return s.AppServerAddress + " type " + s.ServerTypeMaster.Description; });
+            Show("GetIServerTypeMaster", () => string.Join(", ", context.GetIServerTypeMaster().Select(t => t.ServerTypeId + " " + t.Description)));
+            Show("DeleteSapServer(QAS)", () =>
             {
                 context.DeleteSapServer(new SapServerConfiguration { SystemId = "QAS", Client = "200" });
                 return string.Join(", ", context.GetSapServers().Select(s => s.SystemId));
             });
-            Show("J10 SaveSapCredential + GetUserSapCredentials", () =>
+            Show("SaveSapCredential + GetUserSapCredentials", () =>
             {
                 context.SaveSapCredential(new SapCredential { UserName = "SAPALICE", Password = "pw", SapServerConfiguration = server });
                 return string.Join("; ", context.GetUserSapCredentials().Select(c => c.UserName + "@" + c.SapServerConfiguration.SystemId));
             });
-            Show("J10 DeleteSapCredentials", () =>
+            Show("DeleteSapCredentials", () =>
             {
                 context.DeleteSapCredentials(new SapCredential { SapServerConfiguration = server });
                 return context.GetUserSapCredentials().Count() + " credential(s) left";
             });
 
             string ordersUrl = fileUrl;
-            Show("J23 GetCurrentUserTasks(page 1 of 2)", () =>
+            Show("GetCurrentUserTasks(page 1 of 2)", () =>
             {
                 var page = context.GetCurrentUserTasks(new Pagination { PageRecordCount = 2 });
                 var next = context.GetCurrentUserTasks(new Pagination { PageRecordCount = 2, nextQueryString = page.nextQueryString });
                 return string.Join("; ", page.TaskList.Select(t => t.Title)) + " | next " + page.nextQueryString + ": " + string.Join("; ", next.TaskList.Select(t => t.Title));
             });
-            Show("J23 CheckWorkFlowInProgress", () => context.CheckWorkFlowInProgress(ordersUrl));
-            Show("J23 GetItemWorkflow", () => context.GetItemWorkflow(ordersUrl).WorkFlowHistory);
-            Show("J23 GetItemTask", () => string.Join("; ", context.GetItemTask(ordersUrl).Select(t => t.Title + " " + t.Status)));
-            Show("J23 GetItemWorkflowAndTasks(url)", () => { var w = context.GetItemWorkflowAndTasks(ordersUrl); return w.WorkFlow.WorkFlowHistory + " with " + w.TaskCollection.Count() + " task(s)"; });
-            Show("J23 GetItemWorkflowAndTasks(file id)", () => { var w = context.GetItemWorkflowAndTasks(fileId); return w.TaskCollection.Count() + " task(s)"; });
+            Show("CheckWorkFlowInProgress", () => context.CheckWorkFlowInProgress(ordersUrl));
+            Show("GetItemWorkflow", () => context.GetItemWorkflow(ordersUrl).WorkFlowHistory);
+            Show("GetItemTask", () => string.Join("; ", context.GetItemTask(ordersUrl).Select(t => t.Title + " " + t.Status)));
+            Show("GetItemWorkflowAndTasks(url)", () => { var w = context.GetItemWorkflowAndTasks(ordersUrl); return w.WorkFlow.WorkFlowHistory + " with " + w.TaskCollection.Count() + " task(s)"; });
+            Show("GetItemWorkflowAndTasks(file id)", () => { var w = context.GetItemWorkflowAndTasks(fileId); return w.TaskCollection.Count() + " task(s)"; });
 
             foreach (var product in new[] { "TRANSACTION", "QUERY" })
-                Show("J11 PublishWebService(" + product + ")", () => context.PublishWebService(new ScriptPublish
+                Show("PublishWebService(" + product + ")", () => context.PublishWebService(new ScriptPublish
                 {
                     ProductName = product, SapSystem = "PRD", SapClient = "100", SapUser = "SAPALICE", ServiceName = "Orders" + product,
                     ServiceDescription = "Orders service", FileStream = Encoding.UTF8.GetBytes("script"), FilePath = ordersUrl, SystemUsageLevel = "Low"
                 }));
 
-            Show("J2 Logout", () => { context.Logout(); return "done"; });
+            Show("Logout", () => { context.Logout(); return "done"; });
 
             // The app-model and Office 365 sign-ins, as 007 pairs them: their Central bindings need
             // https (Transport security), which the plain-http stand-in doesn't serve.
-            Show("J1 Login(on-premise app model)", () =>
+            Show("Login(on-premise app model)", () =>
             {
                 var login = Windows(site, user, password);
                 var hosted = New<IWindowsAuthenticationHosted>("WindowsAuthenticationHosted");
@@ -213,7 +213,7 @@ namespace CentralClientExample
                 appContext.Login(login);
                 return appContext.CurrentUser.UserLoginName;
             });
-            Show("J1 Login(Office 365)", () =>
+            Show("Login(Office 365)", () =>
             {
                 var claims = New<IClaimsAuthentication>("ClaimsAuthentication");
                 claims.ApplicationUrl = new Uri(site);

@@ -805,27 +805,27 @@ namespace Talberen.Client.Central
                 {
                     case "TRANSACTIONSHUTTLE":
                         callingProductInfo.ProductName = "TRANSACTION";
-                        callingProductInfo.ProductId = 1001;
-                        callingProductInfo.ProductGroupId = 1001;
+                        callingProductInfo.ProductId = ProductID.TransactionSHUTTLE;
+                        callingProductInfo.ProductGroupId = ProductGroupIDs.TransactionSHUTTLE;
 
                         break;
                     case "RUNSHUTTLE":
                         callingProductInfo.ProductName = "TRANSACTION";
-                        callingProductInfo.ProductId = 1002;
-                        callingProductInfo.ProductGroupId = 1001;
+                        callingProductInfo.ProductId = ProductID.RunSHUTTLE;
+                        callingProductInfo.ProductGroupId = ProductGroupIDs.TransactionSHUTTLE;
 
 
                         break;
                     case "QUERYSHUTTLE":
                         callingProductInfo.ProductName = "QUERY";
-                        callingProductInfo.ProductId = 1003;
-                        callingProductInfo.ProductGroupId = 1003;
+                        callingProductInfo.ProductId = ProductID.QuerySHUTTLE;
+                        callingProductInfo.ProductGroupId = ProductGroupIDs.QuerySHUTTLE;
 
                         break;
                     case "XSHUTTLE":
                         callingProductInfo.ProductName = "QUERY";
-                        callingProductInfo.ProductId = 1004;
-                        callingProductInfo.ProductGroupId = 1003;
+                        callingProductInfo.ProductId = ProductID.XSHUTTLE;
+                        callingProductInfo.ProductGroupId = ProductGroupIDs.QuerySHUTTLE;
 
                         break;
                     case "EXPERTSHUTTLE":
@@ -833,13 +833,13 @@ namespace Talberen.Client.Central
 
                         break;
                     case "DIRECT":
-                        callingProductInfo.ProductId = 1006;
-                        callingProductInfo.ProductGroupId = 1006;
+                        callingProductInfo.ProductId = ProductID.Direct;
+                        callingProductInfo.ProductGroupId = ProductGroupIDs.Direct;
                         callingProductInfo.ProductName = "DIRECT";
                         break;
                     case "WORKFLOW":
-                        callingProductInfo.ProductId = 2001;
-                        callingProductInfo.ProductGroupId = 2001;
+                        callingProductInfo.ProductId = ProductID.Workflow;
+                        callingProductInfo.ProductGroupId = ProductGroupIDs.Workflow;
 
                         break;
                 }

@@ -1097,7 +1097,7 @@ namespace Talberen.Client.Central.Dialogs
             string result = pstrValue;
             // When the file type value is 64, ".qsq(link)" is appended so that link files pass the
             // extension filter. A comma is inserted first so the entries stay separated.
-            if (_fileTypeValue == 64)
+            if (_fileTypeValue == (int)DocLib.EnuFileType.QueryFile)
             {
                 if (!pstrValue.EndsWith(","))
                 {

@@ -156,13 +156,13 @@ namespace OnlineTemplateClient
                 for (int lintRow = 0; lintRow < DirectTemplateDataTable.Rows.Count; lintRow++)
                 {
                     BapiTemplateDetailGrid.Rows.Add();
-                    BapiTemplateDetailGrid[0, lintRow].Value = DirectTemplateDataTable.Rows[lintRow]["TemplateFileName".ToString()];
-                    BapiTemplateDetailGrid[1, lintRow].Value = DirectTemplateDataTable.Rows[lintRow]["Title".ToString()];
-                    BapiTemplateDetailGrid[2, lintRow].Value = DirectTemplateDataTable.Rows[lintRow]["FileDescription".ToString()];
+                    BapiTemplateDetailGrid[0, lintRow].Value = DirectTemplateDataTable.Rows[lintRow]["TemplateFileName"];
+                    BapiTemplateDetailGrid[1, lintRow].Value = DirectTemplateDataTable.Rows[lintRow]["Title"];
+                    BapiTemplateDetailGrid[2, lintRow].Value = DirectTemplateDataTable.Rows[lintRow]["FileDescription"];
                     // FileId goes into the hidden fourth column. OpenFile unboxes it with (int),
                     // so the column must hold int values; another numeric type throws
                     // InvalidCastException there.
-                    BapiTemplateDetailGrid[3, lintRow].Value = DirectTemplateDataTable.Rows[lintRow]["FileId".ToString()];
+                    BapiTemplateDetailGrid[3, lintRow].Value = DirectTemplateDataTable.Rows[lintRow]["FileId"];
                 }
 
                 // Hides the FileId column and the row headers once the rows are in. SetStyleofGrid

@@ -244,7 +244,7 @@ namespace OnlineTemplateClient
                     // Items are added in row order and never re-sorted, so a list index equals a
                     // row index of CategoryDataTable. The category handler relies on this to read
                     // CategoryID.
-                    CategoryListView.Items.Add(CategoryDataTable.Rows[intCategory]["CategoryName".ToString()].ToString());
+                    CategoryListView.Items.Add(CategoryDataTable.Rows[intCategory]["CategoryName"].ToString());
                 }
                 //Selecting 1st category by default
                 if (CategoryListView.Items.Count > 0)
@@ -298,7 +298,7 @@ namespace OnlineTemplateClient
                 TemplatesListView.Items.Clear();
                 // The selected list index is used directly as a row index. This holds only while
                 // items are added in row order during the load.
-                string strcategoryID = CategoryDataTable.Rows[CategoryListView.SelectedIndices[0]]["CategoryID".ToString()].ToString();
+                string strcategoryID = CategoryDataTable.Rows[CategoryListView.SelectedIndices[0]]["CategoryID"].ToString();
                 DataRow[] lobjCategoryRow;
                 // Index 0 is the product's own scripts, 1 is spreadsheet templates, and anything
                 // else is All. This matches the order the Load handler adds combo items when a
@@ -321,9 +321,9 @@ namespace OnlineTemplateClient
                 TemplatesListView.SmallImageList = mobjControlImageList;
                 for (int inTemplate = 0; inTemplate < lobjCategoryRow.Length; inTemplate++)
                 {
-                    TemplatesListView.Items.Add(lobjCategoryRow[inTemplate]["TemplateFileName".ToString()].ToString());
+                    TemplatesListView.Items.Add(lobjCategoryRow[inTemplate]["TemplateFileName"].ToString());
 
-                    if ((WinOnlineTemplateService.CommonUploaFileType)lobjCategoryRow[inTemplate]["FileTypeId".ToString()] == WinOnlineTemplateService.CommonUploaFileType.Excel)
+                    if ((WinOnlineTemplateService.CommonUploaFileType)lobjCategoryRow[inTemplate]["FileTypeId"] == WinOnlineTemplateService.CommonUploaFileType.Excel)
                     {
                         // Items are appended after the Clear above, so a list index equals the
                         // index in lobjCategoryRow.
@@ -335,7 +335,7 @@ namespace OnlineTemplateClient
                     }
                     // FileId is stored boxed in Tag and later unboxed with (int). The column must
                     // therefore hold Int32 values, or the cast throws InvalidCastException.
-                    TemplatesListView.Items[inTemplate].Tag = lobjCategoryRow[inTemplate]["FileId".ToString()];
+                    TemplatesListView.Items[inTemplate].Tag = lobjCategoryRow[inTemplate]["FileId"];
                 }
                 // The box is hidden here and shown again only if the selected template has
                 // collateral rows.
@@ -386,7 +386,7 @@ namespace OnlineTemplateClient
                 DataRow[] lobjSelectedRow = TemplateDataTable.Select("FileId='" + id.ToString() + "'");
                 if (lobjSelectedRow.Length > 0)
                 {
-                    mstrTemplateDescription = lobjSelectedRow[0]["FileDescription".ToString()].ToString();
+                    mstrTemplateDescription = lobjSelectedRow[0]["FileDescription"].ToString();
                     // Descriptions longer than 40 characters are cut to 38 plus "...". For
                     // example, a 50-character text shows as 41 characters, and the full text is
                     // reachable through the tooltip hint and a click on the label.
@@ -400,11 +400,11 @@ namespace OnlineTemplateClient
                         this.DescriptionPropertyLabel.Text = mstrTemplateDescription;
                         TemplateControlToolTip.SetToolTip(this.DescriptionPropertyLabel, string.Empty);
                     }
-                    this.TitlePropertyLabel.Text = lobjSelectedRow[0]["Title".ToString()].ToString();
-                    this.AuthorPropertyLabel.Text = lobjSelectedRow[0]["Author".ToString()].ToString();
+                    this.TitlePropertyLabel.Text = lobjSelectedRow[0]["Title"].ToString();
+                    this.AuthorPropertyLabel.Text = lobjSelectedRow[0]["Author"].ToString();
                     this.GroupLabel.Text = mstrSelectedCategory;
-                    this.DatePropertyLabel.Text = lobjSelectedRow[0]["UploadDate".ToString()].ToString();
-                    this.SizePropertyLabel.Text = lobjSelectedRow[0]["FileSize".ToString()].ToString() + " " + OnlineTemplateClientResources.IDS_FileSize;
+                    this.DatePropertyLabel.Text = lobjSelectedRow[0]["UploadDate"].ToString();
+                    this.SizePropertyLabel.Text = lobjSelectedRow[0]["FileSize"].ToString() + " " + OnlineTemplateClientResources.IDS_FileSize;
                 }
                 DataRow[] lobjCollateralSelectedRow = ColateralDataTable.Select("FileId='" + TemplatesListView.SelectedItems[0].Tag + "'");
                 if (lobjCollateralSelectedRow.Length > 0)
@@ -431,7 +431,7 @@ namespace OnlineTemplateClient
 
                         lobjlabels[i].Visible = true;
                         lobjlabels[i].Enabled = true;
-                        lobjlabels[i].Text = lobjCollateralSelectedRow[i]["ColletralText".ToString()].ToString();
+                        lobjlabels[i].Text = lobjCollateralSelectedRow[i]["ColletralText"].ToString();
                         // ColletralId is kept as a string in Tag and parsed back when a link is
                         // clicked.
                         lobjlabels[i].Tag = lobjCollateralSelectedRow[i]["ColletralId"].ToString();
@@ -470,9 +470,9 @@ namespace OnlineTemplateClient
 
                     DataRow objDatarow = lobjSelectedRow[0];
 
-                    if ((WinOnlineTemplateService.CommonUploaFileType)objDatarow["FileTypeId".ToString()] == WinOnlineTemplateService.CommonUploaFileType.Excel)
+                    if ((WinOnlineTemplateService.CommonUploaFileType)objDatarow["FileTypeId"] == WinOnlineTemplateService.CommonUploaFileType.Excel)
                     {
-                        string strFileName = objDatarow["TemplateFileName".ToString()].ToString();
+                        string strFileName = objDatarow["TemplateFileName"].ToString();
                         this.CheckDataTemplateForDownload(id, strFileName);
                     }
                     else
@@ -724,7 +724,7 @@ namespace OnlineTemplateClient
                             DataRow[] lobjCollateralSelectedRow = ColateralDataTable.Select("FileId='" + intFileID + "'");
                             if (lobjCollateralSelectedRow != null && lobjCollateralSelectedRow.Length > 0)
                             {
-                                objOpenTemplate.CollateralId = (int)lobjCollateralSelectedRow[0]["ColletralId".ToString()];
+                                objOpenTemplate.CollateralId = (int)lobjCollateralSelectedRow[0]["ColletralId"];
                             }
                         }
                         // The status is cleared before ShowDialog, because the modal dialog blocks

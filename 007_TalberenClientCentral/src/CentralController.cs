@@ -530,11 +530,11 @@ namespace Talberen.Client.Central
                             // below turns that into an error message, and the roles are never
                             // loaded.
                             if (cfg.AppSettings.Settings.AllKeys.Contains("PageRecordCount"))
-                                this.PageRecordCount = int.Parse(cfg.AppSettings.Settings["PageRecordCount"].Value.ToString());
+                                this.PageRecordCount = int.Parse(cfg.AppSettings.Settings["PageRecordCount"].Value);
                             // The key is spelled "FileExtesnions". The config file must use the
                             // same spelling, or the setting is ignored.
                             if (cfg.AppSettings.Settings.AllKeys.Contains("FileExtesnions"))
-                                this.FileExtensions = cfg.AppSettings.Settings["FileExtesnions"].Value.ToString();
+                                this.FileExtensions = cfg.AppSettings.Settings["FileExtesnions"].Value;
                         }
                     }
                     // Order matters here. The roles are stored before Roles.FillUserRoles runs,
@@ -1007,13 +1007,13 @@ namespace Talberen.Client.Central
                     try
                     {
                         doc = XDocument.Parse(xmlSite);
-                        urls = doc.Root.Element("Urls").Value.ToString().Split(';');
+                        urls = doc.Root.Element("Urls").Value.Split(';');
                         foreach (string url in urls) //urls[0] - Primary, urls[1] - Vanity
                         {
                             // This is a case-insensitive containment test, ignoring trailing
                             // slashes, not an equality test. The break leaves only the inner loop,
                             // so a later matching entry overwrites authmode.
-                            if (SiteURL.TrimEnd('/').ToUpper().ToString().Contains(url.TrimEnd('/').ToUpper()))
+                            if (SiteURL.TrimEnd('/').ToUpper().Contains(url.TrimEnd('/').ToUpper()))
                             {
                                 authmode = doc.Root.Element("AuthMode").Value.ToUpperInvariant();
                                 break;

@@ -682,7 +682,7 @@ namespace supportSHUTTLE
             {
                 if ((mobjXmlReader.GetAttribute("read").Trim().ToUpper() == "TRUE"))
                 {
-                    string strRegKeyName = mobjXmlReader.ReadString().Trim().ToString();
+                    string strRegKeyName = mobjXmlReader.ReadString().Trim();
                     WriteNameValuePair("RegisrtyKey", strRegKeyName, MyRegistry.GetKeyValue(strRegKeyName));
                 }
             }

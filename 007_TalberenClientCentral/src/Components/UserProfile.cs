@@ -353,9 +353,7 @@ namespace Talberen.Client.Central.Components
                     string stTimeS = string.Empty;
                     foreach (IPolicySchedule pr in userPolicy.PolicySchedules)
                     {
-                        // AccessType is turned into text and then into an int, so its text form
-                        // must be numeric for the comparisons below to work.
-                        int intAccessValue = Convert.ToInt32(pr.AccessType.ToString());
+                        int intAccessValue = pr.AccessType;
                         objLog.Debug("CENTRAL: AccessType : " + intAccessValue);
 
                         objPolicileXml.Append("\t\t<AccessType>" + intAccessValue.ToString() + "</AccessType>" + strNewLine);

@@ -1281,7 +1281,7 @@ namespace Talberen.Client.Central.Dialogs
                             _docLib.Title = this.lvwFiles.Items[mintFolderSelectedIndex].SubItems[0].Text;
                             _docLib.Path = this.lvwFiles.Items[mintFolderSelectedIndex].SubItems[0].Tag.ToString();
                         }
-                        FileId = lvwFiles.Items[lvwFiles.SelectedItems[0].Index].SubItems[6].Text.ToString();
+                        FileId = lvwFiles.Items[lvwFiles.SelectedItems[0].Index].SubItems[6].Text;
                         // This only changes the path in the lookin row. The listing is not
                         // reloaded here.
                         this.FilterFilesForSelectedFolder(this.lvwFiles.Items[mintFolderSelectedIndex].SubItems[0].Tag.ToString());
@@ -1297,7 +1297,7 @@ namespace Talberen.Client.Central.Dialogs
                             if (this.lvwFiles.Items[lvwFiles.SelectedItems[0].Index].SubItems.Count > 6)
                             {
                                 // The file id is read only when the row has the seventh column.
-                                FileId = this.lvwFiles.Items[lvwFiles.SelectedItems[0].Index].SubItems[6].Text.ToString();
+                                FileId = this.lvwFiles.Items[lvwFiles.SelectedItems[0].Index].SubItems[6].Text;
                             }
                         }
 

@@ -181,7 +181,7 @@ namespace Talberen.Client.Central.Dialogs
                 Thread.Sleep(15000);
 
                 Dictionary<string, object> dicProperties1 = new Dictionary<string, object>();
-                dicProperties1.Add("DataFileURL", (string)_strArchiveUrl);
+                dicProperties1.Add("DataFileURL", _strArchiveUrl);
                 // Reopening from the server URL makes later edits in this session act on the
                 // uploaded copy and not on the local or draft file.
                 mobjTxDataFileDoc.Open(dicProperties1);
@@ -386,7 +386,7 @@ namespace Talberen.Client.Central.Dialogs
             if (metaInfo.Count > 1)
             {
                 objLog.Debug("CENTRAL: metaInfo.Count > 1");
-                if (objDocLibItem.contentType.Name.ToString().Equals("DataTemplateDoc"))
+                if (objDocLibItem.contentType.Name.Equals("DataTemplateDoc"))
                 {
                     objLog.Debug("CENTRAL: Deta template doc");
                     _blnIsDataTemplate = true;

@@ -1226,7 +1226,7 @@ namespace Talberen.Client.Central.UserControls
                     IWorkflow objWorkflow = CentralController.Instance.objContext.GetItemWorkflow(strFileName);
                     // A null WorkFlowHistory becomes an empty string, which later disables the
                     // status link.
-                    mstrWorkFlowHistoryLinkURL = objWorkflow.WorkFlowHistory == null ? string.Empty : objWorkflow.WorkFlowHistory.ToString();
+                    mstrWorkFlowHistoryLinkURL = objWorkflow.WorkFlowHistory == null ? string.Empty : objWorkflow.WorkFlowHistory;
                 }
                 catch (BusinessException businessException)
                 {

@@ -113,13 +113,13 @@ namespace Talberen.Client.Central.UserControls
 
                     foreach (XElement item in dfiles)
                     {
-                        FileName = item.Element("LOCALDATAFILENAME").Value.ToString();
+                        FileName = item.Element("LOCALDATAFILENAME").Value;
                         
                         iTaskListCount = dgvTasks.Rows.Add();
                         // Column 0 shows only the file name, while column 3 keeps the full path
                         // that the submit click passes on.
                         dgvTasks.Rows[iTaskListCount].Cells[0].Value = Path.GetFileName(FileName);
-                        dgvTasks.Rows[iTaskListCount].Cells[1].Value = item.Element("FILEDESTINATION").Value.ToString();
+                        dgvTasks.Rows[iTaskListCount].Cells[1].Value = item.Element("FILEDESTINATION").Value;
                         dgvTasks.Rows[iTaskListCount].Cells[3].Value = FileName;
 
                         // With no scheduled tasks the image cell is left unset, so it falls back

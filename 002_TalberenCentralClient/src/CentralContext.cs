@@ -414,8 +414,7 @@ namespace Talberen.Central.Client
             try
             {
                 BrineRioProxy adapter = new BrineRioProxy(this.LoginInfo.CentralAuthentication);
-                string result = adapter.PublishWebService(scriptPublish);
-                return result;
+                return adapter.PublishWebService(scriptPublish);
             }
             catch (Exception ex)
             {

@@ -71,9 +71,7 @@ namespace Talberen.Central.Client
         {
 
             WSPolicyProxy policyProxy = new WSPolicyProxy(mauthentication);
-            string returnValue = policyProxy.GetServerCurrentTimeInUTC();
-
-            return returnValue;
+            return policyProxy.GetServerCurrentTimeInUTC();
 
         }
     }

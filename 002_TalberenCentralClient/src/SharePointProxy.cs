@@ -310,8 +310,7 @@ namespace Talberen.Central.Client
                 // throws.
                 String filePath = item.FieldValues["FileRef"].ToString();
 
-                var fileinfo = File.OpenBinaryDirect(ctx, filePath);
-                return fileinfo;
+                return File.OpenBinaryDirect(ctx, filePath);
             }
         }
       

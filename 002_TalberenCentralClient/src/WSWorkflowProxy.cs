@@ -34,7 +34,7 @@ namespace Talberen.Central.Client
             mAuthentication = authentication;
 
             //define service address
-            mAddress = mAddress = CommonFunctions.GetServiceUrl(mAuthentication, ServiceType.WSWorkflow);
+            mAddress = CommonFunctions.GetServiceUrl(mAuthentication, ServiceType.WSWorkflow);
         }
 
         /// <summary>

@@ -432,15 +432,13 @@ namespace Talberen.Client.Central
         public string GetMultiplralneDorFilePath(string strPath)
         {
             objLog.Debug("CENTRAL: Set Multiple Shuttle/query File Path Started.");
-            var strFilePath = string.Empty;
             // The path must form an absolute Uri, otherwise the constructor throws.
             IFile objCentralFile = Instance.objContext.GetDocument(new Uri(strPath));
             DataSet objDataset = Utilities.UnicodedXml.ReadUnicodedXml(objCentralFile.FileStream);
 
             // Reads the first row of the first table. An empty file or a missing "FilePath" column
             // throws to the caller, because nothing here catches it.
-            strFilePath = objDataset.Tables[0].Rows[0]["FilePath"].ToString();
-            return strFilePath;
+            return objDataset.Tables[0].Rows[0]["FilePath"].ToString();
         }
 
         /// <summary>
@@ -1088,18 +1086,12 @@ namespace Talberen.Client.Central
         /// <returns>bool</returns>
         public bool LaunchSubSites(Dictionary<string, object> conDetails, string[] siteURls, out bool isCancelled)
         {
-            bool blnLoggedIn = false;
-            bool isCancel;
-            blnLoggedIn = LoginToCentral(conDetails, siteURls, out isCancel);
-            isCancelled = isCancel;
-            return blnLoggedIn;
+            return LoginToCentral(conDetails, siteURls, out isCancelled);
         }
         public bool LaunchSubSites(Dictionary<string, object> conDetails, string[] siteURls)
         {
-            bool blnLoggedIn = false;
             bool tmp;
-            blnLoggedIn = LoginToCentral(conDetails, siteURls, out tmp);
-            return blnLoggedIn;
+            return LoginToCentral(conDetails, siteURls, out tmp);
         }
 
         public string GetLMSUrl(Dictionary<string, object> ConnectionDetails)

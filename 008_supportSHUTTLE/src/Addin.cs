@@ -79,8 +79,7 @@ namespace supportSHUTTLE
 		{
 			string value;
 			string subKey = string.Empty;
-			Addin.AddinType addinType = penuAddinType;
-			switch (addinType)
+			switch (penuAddinType)
 			{
 				case Addin.AddinType.runSHUTTLE:
 				{

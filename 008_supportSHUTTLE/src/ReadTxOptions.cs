@@ -9,8 +9,7 @@ namespace supportSHUTTLE
 		/// </summary>
 		public static string GetTagValueFromXML(string pstrTag)
 		{
-			string folderPath = string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "\\TalbeRen\\SupportInfo\\");
-			return folderPath;
+			return string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "\\TalbeRen\\SupportInfo\\");
 		}
 	}
 }

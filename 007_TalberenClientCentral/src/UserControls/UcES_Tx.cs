@@ -1182,7 +1182,7 @@ namespace Talberen.Client.Central.UserControls
 
             // SetLinkLabel runs off the UI thread, so visibility changes are queued to UIthread
             // rather than set directly.
-            var taskbtt = Task.Factory.StartNew(() =>
+            Task.Factory.StartNew(() =>
                           {
                               this.llblWorkFlowTask.Visible = false;
                               if (UtilityFunctions.IsServerFile(strFileName) && !strSuppotingDoc.Equals(string.Empty))
@@ -1213,7 +1213,7 @@ namespace Talberen.Client.Central.UserControls
                             mstrLinkURL = objTask.WorkflowLink;
                             if (objTask != null)
                             {
-                                var task = Task.Factory.StartNew(() =>
+                                Task.Factory.StartNew(() =>
                                 {
                                     this.llblWorkFlowTask.Visible = true;
                                     this.lblMyActions.Visible = true;
@@ -1238,7 +1238,7 @@ namespace Talberen.Client.Central.UserControls
                 }
             }
 
-            var tasksi = Task.Factory.StartNew(() =>
+            Task.Factory.StartNew(() =>
             {
                 llblStatusValue.Enabled = true;
                 // The status link can only be clicked when a workflow history URL was found.

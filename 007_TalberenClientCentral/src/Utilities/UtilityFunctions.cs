@@ -564,14 +564,9 @@ namespace Talberen.Client.Central.Utilities
 		{
 			try
 			{
-				byte[] encDataByte = new byte[data.Length];
-
 				// Text is encoded as UTF-8 before Base64, so Base64Decode must read it back as
 				// UTF-8.
-				encDataByte = Encoding.UTF8.GetBytes(data);
-
-				string encodedData = Convert.ToBase64String(encDataByte);
-				return encodedData;
+				return Convert.ToBase64String(Encoding.UTF8.GetBytes(data));
 			}
 
 			catch (Exception ex)
@@ -600,8 +595,7 @@ namespace Talberen.Client.Central.Utilities
 				int charCount = utf8Decode.GetCharCount(todecodeByte, 0, todecodeByte.Length);
 				char[] decodedChar = new char[charCount];
 				utf8Decode.GetChars(todecodeByte, 0, todecodeByte.Length, decodedChar, 0);
-				string decodedData = new String(decodedChar);
-				return decodedData;
+				return new String(decodedChar);
 			}
 			catch (Exception ex)
 			{

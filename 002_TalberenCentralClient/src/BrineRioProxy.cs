@@ -65,9 +65,9 @@ namespace Talberen.Central.Client
                         TransactionService transactionService = new TransactionService(config);
 
                         // Only the transaction branch passes a service frame type to Publish.
-                        string serviceFarameType = "TalberenTransaction";
+                        string serviceFrameType = "TalberenTransaction";
 
-                        result = transactionService.Publish(publishParam, serviceFarameType);//will set   result = url
+                        result = transactionService.Publish(publishParam, serviceFrameType);//will set   result = url
                     }
                     else if (scriptPublish.ProductName.Equals("QUERY", System.StringComparison.InvariantCultureIgnoreCase))
                     {

@@ -13,7 +13,7 @@ namespace Talberen.Central.Client
     /// <summary>
     /// Facade over the SharePoint, workflow, SAP server and policy adaptors. Every call builds a
     /// new adaptor from the stored login info, and most wrap failures as BusinessException after
-    /// logging. Login must succeed first; methods that skip GetLoginInfoValidity fail with a
+    /// logging. Login must succeed first; methods that skip EnsureLoggedIn fail with a
     /// NullReferenceException, wrapped the same way, when called before login.
     /// </summary>
     internal class CentralContext : ICentralContext
@@ -33,7 +33,7 @@ namespace Talberen.Central.Client
         /// Throws "InvalidAuthentication" when Login has not completed successfully; it checks only
         /// that login info exists, not whether the session is still valid.
         /// </summary>
-        private void GetLoginInfoValidity()
+        private void EnsureLoggedIn()
         {
             if (this.LoginInfo == null)
             {
@@ -53,7 +53,7 @@ namespace Talberen.Central.Client
         #region IDefault Methods
 
         /// <summary>
-        /// Calls no GetLoginInfoValidity; before login this fails with a wrapped
+        /// Calls no EnsureLoggedIn; before login this fails with a wrapped
         /// NullReferenceException instead of "InvalidAuthentication".
         /// </summary>
         public IDefault GetUserDefaults(string ProductName)
@@ -86,15 +86,15 @@ namespace Talberen.Central.Client
                 log.Debug("CENTRAL: Entering Get Polices for User." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 IEnumerable<IPolicy> policies = null;
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
 
-                PoliciesAdaptor Poliicesadp = new PoliciesAdaptor(this.LoginInfo.CentralAuthentication); 
+                PoliciesAdaptor policiesAdaptor = new PoliciesAdaptor(this.LoginInfo.CentralAuthentication); 
                 // Only "TRANSACTION" and "QUERY" are recognised, matched case-sensitively; any
                 // other product name returns null rather than throwing.
                 switch (productName)
                 {
-                    case "TRANSACTION": { policies = Poliicesadp.GetUserPoliciesTX(sapSystemId, sapClientId); break; }
-                    case "QUERY": { policies = Poliicesadp.GetUserPoliciesQS(sapSystemId, sapClientId); break; }
+                    case "TRANSACTION": { policies = policiesAdaptor.GetUserPoliciesTX(sapSystemId, sapClientId); break; }
+                    case "QUERY": { policies = policiesAdaptor.GetUserPoliciesQS(sapSystemId, sapClientId); break; }
                 }
                 log.Debug("CENTRAL: Exiting Get Polices for User." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 return policies;
@@ -178,7 +178,7 @@ namespace Talberen.Central.Client
                 log.Debug("CENTRAL: Central token authentication done and Roles Fetched ");
                 // LoginInfo is assigned only after authentication, URL lookup and role fetch all
                 // succeed, so a failed login leaves the context unauthenticated and
-                // GetLoginInfoValidity keeps rejecting calls.
+                // EnsureLoggedIn keeps rejecting calls.
                 this.LoginInfo = loginInfo;
                 log.Debug("CENTRAL: Login: Success");
             }
@@ -225,9 +225,9 @@ namespace Talberen.Central.Client
             {
 
                 log.Debug("CENTRAL: Entering Get DOcument to get Stram of file and Properties Using File Url." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
 
-                var fileDetail = sharepointAdatpter.GetDocument(documentUrl.ToString());
+                var fileDetail = sharepointAdapter.GetDocument(documentUrl.ToString());
                 log.Debug("CENTRAL: Exiting Get DOcument to get Stram of file and Properties using file url." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 return fileDetail;
             }
@@ -252,9 +252,9 @@ namespace Talberen.Central.Client
                     DocumentLibtitle = adapter.GetListIdFromFileId(fileId);
                 }
                 log.Debug("CENTRAL: Entering Get DOcument to get Stram of file and Properties Using File Custom FileId.");
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
 
-                var fileDetail = sharepointAdatpter.GetDocument(DocumentLibtitle, fileId);
+                var fileDetail = sharepointAdapter.GetDocument(DocumentLibtitle, fileId);
                 log.Debug("CENTRAL: Exiting Get DOcument to get Stram of file and Properties Using File Custom FileId.");
                 return fileDetail;
 
@@ -280,7 +280,7 @@ namespace Talberen.Central.Client
             {
                 log.Warn("CENTRAL: GetItems: Started ");                
                 log.Debug("CENTRAL:Entering Get Items." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 WorkflowAdaptor adapter = new WorkflowAdaptor(this.LoginInfo.CentralAuthentication);
                 // The library is looked up through the central workflow service, not SharePoint,
                 // so the URL must be one that service recognises.
@@ -310,7 +310,7 @@ namespace Talberen.Central.Client
             {
                 log.Debug("CENTRAL: Entering Save Sap Server." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
 
                 // A null configuration is skipped silently; the call still succeeds.
                 if (sapServerConfiguration != null)
@@ -338,7 +338,7 @@ namespace Talberen.Central.Client
             try
             {                
                 log.Debug("CENTRAL: Entering Delete Sap Server." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);                
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
 
                 // A null configuration is a no-op, as in SaveSapServer.
                 if (sapServerConfiguration != null)
@@ -369,7 +369,7 @@ namespace Talberen.Central.Client
                
                 log.Debug("Save Sap Server Credentials." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 SapServerAdaptor sapServerAdaptor = new SapServerAdaptor(this.LoginInfo.CentralAuthentication);
                 sapServerAdaptor.SaveSapCredential(sapCredential);
                 log.Debug("Credentials saved." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
@@ -392,7 +392,7 @@ namespace Talberen.Central.Client
             try
             {
                 log.Debug("Delete Sap Server credentials.");
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 if (sapCredential != null)
                 {
                     SapServerAdaptor sapServerAdaptor = new SapServerAdaptor(this.LoginInfo.CentralAuthentication);
@@ -433,7 +433,7 @@ namespace Talberen.Central.Client
                 log.Debug("CENTRAL: Entering. GetSapServers " + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 IEnumerable<ISapServerConfiguration> result = null;
                
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 SapServerAdaptor sapServerAdaptor = new SapServerAdaptor(this.LoginInfo.CentralAuthentication);
                 result = sapServerAdaptor.GetSapServerList();
 
@@ -454,12 +454,12 @@ namespace Talberen.Central.Client
                 // The zip goes into the "CENTRALZipFiles" folder under the application URL, named
                 // by the current tick count, e.g. 638000000000000000.zip; two uploads in the same
                 // tick would get the same name.
-                SharePointProxy sharepointAdatpter = new SharePointProxy(this.LoginInfo.SharePointAuthentication);
+                SharePointProxy sharepointAdapter = new SharePointProxy(this.LoginInfo.SharePointAuthentication);
                 string zipfolderurl = CommonFunctions.CombineUrl(this.LoginInfo.SharePointAuthentication.ApplicationUrl.ToString(), "CENTRALZipFiles");
                 string zipFileURLwithfolder = CommonFunctions.CombineUrl(zipfolderurl, DateTime.Now.Ticks.ToString() + ".zip");
                 // default(Guid) is Guid.Empty, so no list id is given and the adapter relies on
                 // the "Central Zip Files" title.
-                sharepointAdatpter.UploadFile(zipdocument, default(Guid), "Central Zip Files", zipFileURLwithfolder);
+                sharepointAdapter.UploadFile(zipdocument, default(Guid), "Central Zip Files", zipFileURLwithfolder);
             }
             catch (Exception ex)
             {
@@ -485,8 +485,8 @@ namespace Talberen.Central.Client
                 log.Warn("CENTRAL: UploadDocument: Started ");
                 
                 log.Debug("CENTRAL: Entering. UploadDocument O365" + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
-                sharepointAdatpter.UploadFile(fileURL, fileStream, documentProps, pguidListID);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                sharepointAdapter.UploadFile(fileURL, fileStream, documentProps, pguidListID);
                 log.Debug("CENTRAL: Exiting UploadDocument O365" + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 log.Warn("CENTRAL: UploadDocument: End ");
             }
@@ -509,7 +509,7 @@ namespace Talberen.Central.Client
 
                 IEnumerable<IServerTypeMaster> result = null;
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 SapServerAdaptor sapServerAdaptor = new SapServerAdaptor(this.LoginInfo.CentralAuthentication);
                 result = sapServerAdaptor.GetIServerTypeMaster();
 
@@ -535,7 +535,7 @@ namespace Talberen.Central.Client
                 log.Debug("CENTRAL: Entering GetCurrentUserTasks." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 ITaskCollection taskCollection = null;
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 WorkflowAdaptor adaptor = new WorkflowAdaptor(this.LoginInfo.CentralAuthentication);
                 taskCollection = adaptor.GetCurrentUserTasks(pagination);
 
@@ -555,7 +555,7 @@ namespace Talberen.Central.Client
             try
             {
                 log.Debug("CENTRAL: Entering Checking if Workflow in Progress ." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 WorkflowAdaptor adaptor = new WorkflowAdaptor(this.LoginInfo.CentralAuthentication);
                 bool result = adaptor.CheckWorkFlowInProgress(fileUrl);
                 log.Debug("CENTRAL: Exiting Checking if Workflow in Progress ." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
@@ -576,7 +576,7 @@ namespace Talberen.Central.Client
                 log.Debug("Entering.");
                 log.Debug("CENTRAL: Entering Geting Get Item Workflow And Tasks." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 WorkflowAdaptor adapter = new WorkflowAdaptor(this.LoginInfo.CentralAuthentication);
                 var result = adapter.GetItemWorkflow(fileUrl);
                 log.Debug("CENTRAL: Exiting Geting Get Item Workflow And Tasks." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
@@ -596,7 +596,7 @@ namespace Talberen.Central.Client
                 log.Debug("Entering.");
                 log.Debug("CENTRAL: Entering Geting Get Item Workflow And Tasks." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 WorkflowAdaptor adapter = new WorkflowAdaptor(this.LoginInfo.CentralAuthentication);
                 var itemTasks = adapter.GetItemTasks(fileUrl);
                 log.Debug("CENTRAL: Exiting Geting Get Item Workflow And Tasks." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
@@ -622,7 +622,7 @@ namespace Talberen.Central.Client
                 log.Debug("Entering.");
                 log.Debug("CENTRAL: Entering Geting Get Item Workflow And Tasks." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 WorkflowAdaptor adapter = new WorkflowAdaptor(this.LoginInfo.CentralAuthentication);
                 var workflowTasks = adapter.GetItemWorkflowAndTasks(fileUrl);
                 log.Debug("CENTRAL: Exiting Geting Get Item Workflow And Tasks." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
@@ -647,7 +647,7 @@ namespace Talberen.Central.Client
             {
                 log.Debug("CENTRAL: Entering Geting Get Item Workflow And Tasks Using Custom FileID." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 WorkflowAdaptor adapter = new WorkflowAdaptor(this.LoginInfo.CentralAuthentication);
                 var workflowTasks = adapter.GetItemWorkflowAndTasks(fileId);
                 log.Debug("CENTRAL: Exiting Geting Get Item Workflow And Tasks Using Custom FileID." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
@@ -671,7 +671,7 @@ namespace Talberen.Central.Client
                 log.Debug("Entering.");
                 IEnumerable<ISapCredential> lstCredentials = null;
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 SapServerAdaptor sapServerAdaptor = new SapServerAdaptor(this.LoginInfo.CentralAuthentication);
                 lstCredentials = sapServerAdaptor.GetUserSapCredentials();
 
@@ -695,7 +695,7 @@ namespace Talberen.Central.Client
                 log.Debug("CENTRAL: Entering Geting SiteConfiguration ConfigurationKey." + ConfigurationKey + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 ISiteConfiguration iSiteConfiguration = null;
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 SiteConfigurationAdapter siteConfigurationAdapter = new SiteConfigurationAdapter(this.LoginInfo.CentralAuthentication);
                 iSiteConfiguration = siteConfigurationAdapter.GetSiteConfiguration(ConfigurationKey);
                 log.Debug("CENTRAL: Exiting Geting SiteConfiguration ConfigurationKey." + ConfigurationKey + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
@@ -719,9 +719,9 @@ namespace Talberen.Central.Client
 
                 log.Debug("Central: Entering GetDocumentProperties Using URl." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
 
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
 
-                var fileProps = sharepointAdatpter.GetDocumentProperties(documentUrl.ToString());
+                var fileProps = sharepointAdapter.GetDocumentProperties(documentUrl.ToString());
                 log.Debug("Central: Exiting GetDocumentProperties Using URl." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 return fileProps;
 
@@ -751,9 +751,9 @@ namespace Talberen.Central.Client
                 
                 log.Debug("Central: Entering GetDocumentProperties Using custom FileId." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
 
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
 
-                var fileProps = sharepointAdatpter.GetDocumentProperties(DocumentLibId, fileId);
+                var fileProps = sharepointAdapter.GetDocumentProperties(DocumentLibId, fileId);
                 log.Debug("Central: Exiting GetDocumentProperties Using custom FileId." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 return fileProps;
 
@@ -820,7 +820,7 @@ namespace Talberen.Central.Client
                 log.Debug("CENTRAL: Entering GetSapServer." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
                 ISapServerConfiguration result = null;
 
-                GetLoginInfoValidity();
+                EnsureLoggedIn();
                 SapServerAdaptor sapServerAdaptor = new SapServerAdaptor(this.LoginInfo.CentralAuthentication);
                 result = sapServerAdaptor.GetSapServer(SystemID, Client);
 
@@ -841,7 +841,7 @@ namespace Talberen.Central.Client
             try
             {
                 log.Debug("Central: Entering CheckoutDocument." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
 
                 //if needed assigning permission to the file to allow checkout of the file (mandatory for windows authentication)
 
@@ -849,12 +849,12 @@ namespace Talberen.Central.Client
                 if (this.LoginInfo.CentralAuthentication is WindowsAuthentication)
                 {
                   
-                    WorkflowAdaptor wfAdptor = new WorkflowAdaptor(this.LoginInfo.SharePointAuthentication);
-                    wfAdptor.GrantPermissionsonListItem(documentUrl);
+                    WorkflowAdaptor workflowAdaptor = new WorkflowAdaptor(this.LoginInfo.SharePointAuthentication);
+                    workflowAdaptor.GrantPermissionsonListItem(documentUrl);
                 }
                 // Checkout runs for every authentication type; only the permission grant is
                 // conditional.
-                sharepointAdatpter.CheckoutDocument(documentUrl);
+                sharepointAdapter.CheckoutDocument(documentUrl);
                 log.Debug("Central: Exiting CheckoutDocument." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
             }
             catch (Exception ex)
@@ -869,8 +869,8 @@ namespace Talberen.Central.Client
             try
             {
                 log.Debug("Central: Entering CheckInDocument." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
-                sharepointAdatpter.CheckInDocument(documentUrl);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                sharepointAdapter.CheckInDocument(documentUrl);
                 log.Debug("Central: Exiting CheckInDocument." + "Hour:" + DateTime.Now.Hour + " Minute: " + DateTime.Now.Minute + " Second: " + DateTime.Now.Second + "MiliSecond:  " + DateTime.Now.Millisecond);
             }
             catch (Exception ex)
@@ -885,8 +885,8 @@ namespace Talberen.Central.Client
             try
             {
                 log.Debug("Entering.");
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
-                sharepointAdatpter.SetDocumentMetaInfo(documentUrl, documentProps);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                sharepointAdapter.SetDocumentMetaInfo(documentUrl, documentProps);
                 log.Debug("Exiting");
             }
             catch (Exception ex)
@@ -904,8 +904,8 @@ namespace Talberen.Central.Client
             try
             {
                 log.Debug("Entering.");
-                 SharePointAdapter sharepointAdatpter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
-                 sharepointAdatpter.SaveDocument(fileURL, fileStream, documentProps, pguidListID);
+                 SharePointAdapter sharepointAdapter = new SharePointAdapter(this.LoginInfo.SharePointAuthentication);
+                 sharepointAdapter.SaveDocument(fileURL, fileStream, documentProps, pguidListID);
                 log.Debug("Exiting");
                
             }
@@ -950,15 +950,15 @@ namespace Talberen.Central.Client
             try
             {
                 log.Debug("CENTRAL: Entering GetAllSites.");
-                SharePointAdapter sharepointAdatpter = new SharePointAdapter(loginInfo.SharePointAuthentication);
+                SharePointAdapter sharepointAdapter = new SharePointAdapter(loginInfo.SharePointAuthentication);
 
                 //in actual it is not project server windows authentication but it is office 365 forms based authentication and token based authnetication where 
                 //server side checks them token aware which matters for sites and site will be return by getallsites which user will be authorize
                 //Hence, TokenAuthentication or IsHosted  ==true for O365, 
                 if (loginInfo.CentralAuthentication is ITokenAuthentication || loginInfo.CentralAuthentication is IWindowsAuthenticationHosted)
-                    return sharepointAdatpter.GetAllSiteApp(loginInfo.SharePointAuthentication.ApplicationUrl.ToString());
+                    return sharepointAdapter.GetAllSiteApp(loginInfo.SharePointAuthentication.ApplicationUrl.ToString());
                 else
-                    return sharepointAdatpter.GetAllSites(loginInfo.SharePointAuthentication.ApplicationUrl.ToString());
+                    return sharepointAdapter.GetAllSites(loginInfo.SharePointAuthentication.ApplicationUrl.ToString());
                
 
             }
@@ -994,7 +994,7 @@ namespace Talberen.Central.Client
             string result = string.Empty;
             // Only token and hosted-Windows central authentication produce a header; any other
             // authentication type returns an empty string. Throws NullReferenceException before
-            // login, because this method calls neither GetLoginInfoValidity nor wraps errors in
+            // login, because this method calls neither EnsureLoggedIn nor wraps errors in
             // BusinessException.
             if (this.LoginInfo.CentralAuthentication is ITokenAuthentication)
             {

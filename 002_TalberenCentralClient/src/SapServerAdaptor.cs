@@ -85,17 +85,17 @@ namespace Talberen.Central.Client
             WSSapServerProxy serverProxy = new WSSapServerProxy(mauthentication);
             // A blank contract is still sent when the argument is null, so the delete request
             // always reaches the service.
-            SapServerConfigurationDC repacesapServerConfiguraionDC = new SapServerConfigurationDC();
+            SapServerConfigurationDC sapServerConfigurationDC = new SapServerConfigurationDC();
 
             // Only a non-null configuration is copied into the contract; a null argument leaves it
             // with default values.
             if (sapServerConfiguration != null)
             {
 
-                repacesapServerConfiguraionDC = Mapper.Map<ISapServerConfiguration, SapServerConfigurationDC>(sapServerConfiguration, repacesapServerConfiguraionDC);
+                sapServerConfigurationDC = Mapper.Map<ISapServerConfiguration, SapServerConfigurationDC>(sapServerConfiguration, sapServerConfigurationDC);
             }
 
-            serverProxy.DeleteSapServer(repacesapServerConfiguraionDC);
+            serverProxy.DeleteSapServer(sapServerConfigurationDC);
             log.Debug("Exiting.");
         }
 
@@ -110,15 +110,15 @@ namespace Talberen.Central.Client
             WSSapServerProxy serverProxy = new WSSapServerProxy(mauthentication);
             // As with delete, a null argument still results in a save call carrying a default
             // contract.
-            SapServerConfigurationDC repacesapServerConfiguraionDC = new SapServerConfigurationDC();
+            SapServerConfigurationDC sapServerConfigurationDC = new SapServerConfigurationDC();
 
             if (sapServerConfiguration != null)
             {
 
-                repacesapServerConfiguraionDC = Mapper.Map<ISapServerConfiguration, SapServerConfigurationDC>(sapServerConfiguration, repacesapServerConfiguraionDC);
+                sapServerConfigurationDC = Mapper.Map<ISapServerConfiguration, SapServerConfigurationDC>(sapServerConfiguration, sapServerConfigurationDC);
             }
 
-            serverProxy.SaveSapServer(repacesapServerConfiguraionDC);
+            serverProxy.SaveSapServer(sapServerConfigurationDC);
             log.Debug("Exiting.");
         }
 
@@ -130,15 +130,15 @@ namespace Talberen.Central.Client
         {
             log.Debug("Save Sap Server Credentials.");
             WSSapServerProxy serverProxy = new WSSapServerProxy(mauthentication);
-            SapCredentialDC repacesapCredentialDC = new SapCredentialDC();
+            SapCredentialDC sapCredentialDC = new SapCredentialDC();
 
             if (sapCredential != null)
             {
 
-                repacesapCredentialDC = Mapper.Map<ISapCredential, SapCredentialDC>(sapCredential, repacesapCredentialDC);
+                sapCredentialDC = Mapper.Map<ISapCredential, SapCredentialDC>(sapCredential, sapCredentialDC);
             }
 
-            serverProxy.SaveSapCredential(repacesapCredentialDC);
+            serverProxy.SaveSapCredential(sapCredentialDC);
             log.Debug("Exiting.");
         }
 
@@ -200,14 +200,14 @@ namespace Talberen.Central.Client
             log.Debug("Deleting Sap Server Credentials.");
             WSSapServerProxy serverProxy = new WSSapServerProxy(mauthentication);
             // A null argument still sends a default contract to the delete call.
-            SapCredentialDC repacesapCredentialDC = new SapCredentialDC();
+            SapCredentialDC sapCredentialDC = new SapCredentialDC();
 
             if (sapCredential != null)
             {
-                repacesapCredentialDC = Mapper.Map<ISapCredential, SapCredentialDC>(sapCredential, repacesapCredentialDC);
+                sapCredentialDC = Mapper.Map<ISapCredential, SapCredentialDC>(sapCredential, sapCredentialDC);
             }
 
-            serverProxy.DeleteSapCredentials(repacesapCredentialDC);
+            serverProxy.DeleteSapCredentials(sapCredentialDC);
             log.Debug("Exiting.");
         }
     }

@@ -235,11 +235,11 @@ namespace Talberen.Central.Client
 
                 // Upload document
                 var url = fileUrl.Replace(mauthentication.ApplicationUrl.ToString(), string.Empty);
-                var fileUrl1 = (CommonFunctions.CombineUrl(oWeb.ServerRelativeUrl, url));
+                var serverRelativeFileUrl = (CommonFunctions.CombineUrl(oWeb.ServerRelativeUrl, url));
                 byte[] arr = CommonFunctions.ReadToEnd(zipdocument);
                 using (var newStream = new MemoryStream(arr))
                 {
-                    File.SaveBinaryDirect(oClientCtx, fileUrl1, newStream, true);
+                    File.SaveBinaryDirect(oClientCtx, serverRelativeFileUrl, newStream, true);
                 }
                 oClientCtx.ExecuteQuery();
             }
@@ -565,8 +565,8 @@ namespace Talberen.Central.Client
                     string url = documentUrl.Replace(mauthentication.ApplicationUrl.ToString(), string.Empty);
                     var fileurl = (CommonFunctions.CombineUrl(oWeb.ServerRelativeUrl, url));
                     var File = oWeb.GetFileByServerRelativeUrl(fileurl);
-                    var shptype = GetCheckInType(checkinType);
-                    File.CheckIn(string.Empty, shptype);
+                    var sharePointCheckinType = GetCheckInType(checkinType);
+                    File.CheckIn(string.Empty, sharePointCheckinType);
 
                     log.Debug("CENTRAL: entering O365 call ");
                     ContextSP.ExecuteQuery();
@@ -687,7 +687,7 @@ namespace Talberen.Central.Client
 
                     // Fields are loaded through a second context, so only their loaded values are
                     // read; item is still bound to this context.
-                    var fields = GetFiledsInLibrary(string.Empty, item.ParentList.Id);
+                    var fields = GetFieldsInLibrary(string.Empty, item.ParentList.Id);
 
                     object MetaPropvalue = null;
 
@@ -720,7 +720,7 @@ namespace Talberen.Central.Client
         /// <summary>
         /// List title is used only when the id is Guid.Empty.
         /// </summary>
-        private FieldCollection GetFiledsInLibrary(string pstrListTitle, Guid pguidListID)
+        private FieldCollection GetFieldsInLibrary(string pstrListTitle, Guid pguidListID)
         {
             FieldCollection fields = null;
             using (var ContextSP = GetProxyObject())

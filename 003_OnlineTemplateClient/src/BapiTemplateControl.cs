@@ -106,7 +106,7 @@ namespace OnlineTemplateClient
             string lstrStatusMessage = string.Empty;
             try
             {
-                EnableControls(true);
+                DisableControls(true);
                 // Must come before the message loop below, which dispatches user input. The
                 // finally block turns this back on for every exit path, including the early return
                 // on a null table.
@@ -180,7 +180,7 @@ namespace OnlineTemplateClient
             {
                 lstrStatusMessage = string.Empty;
                 UpdateStatus(lstrStatusMessage);
-                EnableControls(false);
+                DisableControls(false);
                 this.Enabled = true;
             }
 
@@ -353,7 +353,7 @@ namespace OnlineTemplateClient
                 {
                     // Disables the host controls and this control for the download; the finally
                     // block restores both.
-                    EnableControls(true);
+                    DisableControls(true);
                     this.Enabled = false;
 
                     if (BapiTemplateDetailGrid.SelectedRows.Count > 0)
@@ -390,7 +390,7 @@ namespace OnlineTemplateClient
                     lstrFilePath = BapiTemplateTextBox.Text.Trim();
                     // Disabled before the empty-path check, and the early return still runs the
                     // finally block, which re-enables.
-                    EnableControls(true);
+                    DisableControls(true);
 
                     if (string.IsNullOrEmpty(lstrFilePath))
                     {
@@ -433,7 +433,7 @@ namespace OnlineTemplateClient
             }
             finally
             {
-                EnableControls(false);
+                DisableControls(false);
                 this.Enabled = true;
             }
         }
@@ -491,7 +491,7 @@ namespace OnlineTemplateClient
         /// true - Disable
         /// false - Enable
         /// </param>
-        private void EnableControls(Boolean pblnDisable)
+        private void DisableControls(Boolean pblnDisable)
         {
             if (EnableDisableControl != null)
             {

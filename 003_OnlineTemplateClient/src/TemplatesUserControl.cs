@@ -126,7 +126,7 @@ namespace OnlineTemplateClient
         private void TemplatesUserControl_Load(object sender, EventArgs e)
         {
             // Controls are reported disabled until the first timer tick finishes loading data.
-            EnableControls(true);
+            DisableControls(true);
             this.TitlePropertyLabel.Text = string.Empty;
             this.AuthorPropertyLabel.Text = string.Empty;
             this.DescriptionPropertyLabel.Text = string.Empty;
@@ -175,7 +175,7 @@ namespace OnlineTemplateClient
         /// enable disable controls
         /// </summary>
         /// <param name="pblnDisable"></param>
-        void EnableControls(Boolean pblnDisable)
+        void DisableControls(Boolean pblnDisable)
         {
             if (EnableDisableControl != null)
                 EnableDisableControl(pblnDisable);
@@ -268,7 +268,7 @@ namespace OnlineTemplateClient
             {
                 this.Enabled = true;
                 // Balances the disable raised from the Load handler, now that the data is loaded.
-                EnableControls(false);
+                DisableControls(false);
                 //clear status
                 strStatus = string.Empty;
                 UpdateStatus(strStatus);
@@ -457,7 +457,7 @@ namespace OnlineTemplateClient
                     // The static event is raised with true to disable controls and with false in
                     // the finally block. Because it is static, handlers attached through any
                     // instance receive it.
-                    EnableControls(true);
+                    DisableControls(true);
 
                     this.Enabled = false;
                     int id = (int)TemplatesListView.SelectedItems[0].Tag;
@@ -519,7 +519,7 @@ namespace OnlineTemplateClient
                         objStreamReader = null;
                     }
                     ExitButton.Enabled = true;
-                    EnableControls(false);
+                    DisableControls(false);
                     this.Enabled = true;
                 }
             }
@@ -651,7 +651,7 @@ namespace OnlineTemplateClient
             // The extension is captured before the name is stripped. The save dialog suggests the
             // bare name, and the extension is used to preselect the filter and to check the chosen
             // path.
-            string lstrToGetExtention = Path.GetExtension(strFileName);
+            string lstrExtension = Path.GetExtension(strFileName);
             //Taking filename without extension
             strFileName = Path.GetFileNameWithoutExtension(strFileName);
             using (SaveFileDialog objSaveFileDialog = new SaveFileDialog())
@@ -662,7 +662,7 @@ namespace OnlineTemplateClient
                 objSaveFileDialog.Filter = "Excel Workbook (*.xlsx)| *.xlsx|Excel Macro-Enabled (*.xlsm)| *.xlsm|Excel Template (*.xltx)| *.xltx|Excel 97-2003 (*.xls)| *.xls";
                 // FilterIndex is 1-based and follows the order of the Filter string. For example,
                 // ".xlsm" selects 2, and any unlisted extension falls back to 1 (.xlsx).
-                switch (lstrToGetExtention.ToUpperInvariant())
+                switch (lstrExtension.ToUpperInvariant())
                 {
                     case ".XLSM":
                         objSaveFileDialog.FilterIndex = 2;
@@ -682,20 +682,20 @@ namespace OnlineTemplateClient
                     //update the file path
                     strFileName = objSaveFileDialog.FileName;
 
-                    string lstrSatus = string.Empty;
+                    string lstrStatus = string.Empty;
                     // The chosen file must keep the template's extension, compared ignoring case.
                     // "Report.XLSX" passes for ".xlsx", but saving an ".xlsm" template as ".xlsx"
                     // is rejected before anything is downloaded.
-                    if (Path.GetExtension(strFileName).Equals(lstrToGetExtention, StringComparison.InvariantCultureIgnoreCase))
+                    if (Path.GetExtension(strFileName).Equals(lstrExtension, StringComparison.InvariantCultureIgnoreCase))
                     {
                         //Updating Status as started downloading template.
-                        lstrSatus = OnlineTemplateClientResources.IDS_DownloadFile;
-                        UpdateStatus(lstrSatus);
+                        lstrStatus = OnlineTemplateClientResources.IDS_DownloadFile;
+                        UpdateStatus(lstrStatus);
                     }
                     else
                     {
                         //The filename should be of any proper file type.
-                        MessageBox.Show(string.Format(OnlineTemplateClientResources.IDM_SelectProperSaveType, lstrToGetExtention),
+                        MessageBox.Show(string.Format(OnlineTemplateClientResources.IDM_SelectProperSaveType, lstrExtension),
                        OnlineTemplateClientResources.IDC_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
@@ -729,13 +729,13 @@ namespace OnlineTemplateClient
                         }
                         // The status is cleared before ShowDialog, because the modal dialog blocks
                         // until closed.
-                        lstrSatus = string.Empty;
-                        UpdateStatus(lstrSatus);
+                        lstrStatus = string.Empty;
+                        UpdateStatus(lstrStatus);
                         objOpenTemplate.ShowDialog();
                         if (!string.IsNullOrEmpty(objOpenTemplate.ScriptData))
                         {
-                            lstrSatus = string.Format(OnlineTemplateClientResources.IDS_OpeningScript, menuProductId.ToString().ToUpper());
-                            UpdateStatus(lstrSatus);
+                            lstrStatus = string.Format(OnlineTemplateClientResources.IDS_OpeningScript, menuProductId.ToString().ToUpper());
+                            UpdateStatus(lstrStatus);
                             // Unlike plain scripts, spreadsheet-based scripts are opened together
                             // with the saved workbook path.
                             OpenScriptFile(objOpenTemplate.ScriptData, strFileName);
@@ -762,14 +762,14 @@ namespace OnlineTemplateClient
             {
                 // All three link labels share this handler, so the clicked label is taken from
                 // sender.
-                LinkLabel objLinkLable = sender as LinkLabel;
+                LinkLabel objLinkLabel = sender as LinkLabel;
                 byte[] bytfile = null;
                 StreamReader objStreamReader = null;
                 try
                 { 
                     // A missing or non-numeric Tag leaves the ID at 0, and the click then does
                     // nothing.
-                    string lstrID = objLinkLable.Tag == null ? string.Empty : objLinkLable.Tag.ToString();
+                    string lstrID = objLinkLabel.Tag == null ? string.Empty : objLinkLabel.Tag.ToString();
                     int lintID = 0;
                     Int32.TryParse(lstrID, out lintID);
                     if (lintID > 0)
@@ -786,7 +786,7 @@ namespace OnlineTemplateClient
                                     this.Enabled = false;
                                     UpdateStatus(string.Format(OnlineTemplateClientResources.IDS_DownloadScript,
                                         WinOnlineTemplateService.CommonenumProductId.Query.ToString().ToUpper()));
-                                    EnableControls(true);
+                                    DisableControls(true);
                                     bytfile = DownloadFile(lintID, true);
 
                                     // A null download makes the MemoryStream constructor throw,
@@ -811,7 +811,7 @@ namespace OnlineTemplateClient
                                         objStreamReader.Close();
                                         objStreamReader = null;
                                     }
-                                    EnableControls(false);
+                                    DisableControls(false);
                                     this.Enabled = true;
                                 }
                             }

@@ -337,29 +337,29 @@ namespace Talberen.GuiScriptingInterface
         /// </summary>
         public static void StartguiScriptingServer()
         {
-            bool blnRunflag = false;
+            bool blnIsRunning = false;
 
             try
             {
-                Process[] prname;
+                Process[] processes;
                 // Only the first process with this name is inspected; further instances are
                 // ignored.
-                prname = Process.GetProcessesByName("GuiScriptingServer");
-                if (prname.Length > 0)
+                processes = Process.GetProcessesByName("GuiScriptingServer");
+                if (processes.Length > 0)
                 {
-                    if (!prname[0].HasExited)
+                    if (!processes[0].HasExited)
                     {
-                        blnRunflag = true;
+                        blnIsRunning = true;
                     }
                 }
             }
 
             catch
             {
-                blnRunflag = false;
+                blnIsRunning = false;
             }
 
-            if (!blnRunflag)
+            if (!blnIsRunning)
             {
                 try
                 {
@@ -417,16 +417,16 @@ namespace Talberen.GuiScriptingInterface
 
             try
             {
-                Process[] prname;
-                prname = Process.GetProcessesByName("GuiScriptingServer");
+                Process[] processes;
+                processes = Process.GetProcessesByName("GuiScriptingServer");
 
-                if (prname.Length > 0)
+                if (processes.Length > 0)
                 {
-                    prname[0].Kill();
+                    processes[0].Kill();
 
                     // Kill returns before the process has ended, so this waits until it has exited
                     // and a following start check does not find the dying instance.
-                    while (prname[0].HasExited == false)
+                    while (processes[0].HasExited == false)
                     {
                     }
                 }

@@ -22,10 +22,10 @@ namespace supportSHUTTLE
 				string currentUserValue = Addin.ReadKey("LoadBehavior", Registry.CurrentUser, penumAddinType);
 				string localMachineValue = Addin.ReadKey("LoadBehavior", Registry.LocalMachine, penumAddinType);
 				// When neither hive has an entry, the alternative add-in registration is tried:
-				// runSHUTTLE for RUNEER_For_TRANSACTION, xSHUTTLE for every other type.
+				// runSHUTTLE for RUNNER_For_TRANSACTION, xSHUTTLE for every other type.
 				if (localMachineValue == null && currentUserValue == null)
 				{
-					if (penumAddinType == Addin.AddinType.RUNEER_For_TRANSACTION)
+					if (penumAddinType == Addin.AddinType.RUNNER_For_TRANSACTION)
 					{
 						penumAddinType = Addin.AddinType.runSHUTTLE;
 					}
@@ -91,7 +91,7 @@ namespace supportSHUTTLE
 					subKey = "SOFTWARE\\Microsoft\\Office\\Excel\\AddIns\\Talberen.Athena.AthenaRunnerAddIn.Connect";
 					break;
 				}
-				case Addin.AddinType.RUNEER_For_TRANSACTION:
+				case Addin.AddinType.RUNNER_For_TRANSACTION:
 				{
 					subKey = "SOFTWARE\\Microsoft\\Office\\Excel\\AddIns\\TxRunner.AddinModule";
 					break;
@@ -119,7 +119,7 @@ namespace supportSHUTTLE
 		{
 			runSHUTTLE = 0,
 			xSHUTTLE = 1,
-			RUNEER_For_TRANSACTION = 2,
+			RUNNER_For_TRANSACTION = 2,
 			RUNNER_For_QUERY = 3
 		}
 	}

@@ -35,8 +35,8 @@ namespace supportSHUTTLE
 		{
 			// CLSID of the Windows Firewall manager; the COM object is created from it instead of
 			// from a ProgID.
-			string type = "{304CE942-6E39-40D8-943A-B913C40C9CD4}";
-			Type typeFromCLSID = Type.GetTypeFromCLSID(new Guid(type));
+			string clsid = "{304CE942-6E39-40D8-943A-B913C40C9CD4}";
+			Type typeFromCLSID = Type.GetTypeFromCLSID(new Guid(clsid));
 			return Activator.CreateInstance(typeFromCLSID) as INetFwMgr;
 		}
 	}

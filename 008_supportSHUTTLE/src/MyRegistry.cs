@@ -57,9 +57,9 @@ namespace supportSHUTTLE
 		/// Splits a path at the first and last backslash: root name, subkey between them, value
 		/// name after the last.
 		/// </summary>
-		private static void GetKeys(string ppstrKey, out RegistryKey pRegKeyBase, out string pstrSubKey, out string pstrKey)
+		private static void GetKeys(string pstrFullPath, out RegistryKey pRegKeyBase, out string pstrSubKey, out string pstrValueName)
 		{
-			string baseName = ppstrKey.Substring(0, ppstrKey.IndexOf("\\"));
+			string baseName = pstrFullPath.Substring(0, pstrFullPath.IndexOf("\\"));
 			// Enum.Parse throws for an unknown root name or a path with no backslash; the caller
 			// turns that into the error text.
 			MyRegistry.BaseRegKeyName baseRegKeyName = (MyRegistry.BaseRegKeyName)Enum.Parse(typeof(MyRegistry.BaseRegKeyName), baseName.Trim(), true);
@@ -98,8 +98,8 @@ namespace supportSHUTTLE
 			}
 			// With only one backslash the subkey length is zero, so the value is read from the
 			// root key itself.
-			pstrSubKey = ppstrKey.Substring(ppstrKey.IndexOf("\\") + 1, ppstrKey.LastIndexOf("\\") - ppstrKey.IndexOf("\\") - 1);
-			pstrKey = ppstrKey.Substring(ppstrKey.LastIndexOf("\\") + 1);
+			pstrSubKey = pstrFullPath.Substring(pstrFullPath.IndexOf("\\") + 1, pstrFullPath.LastIndexOf("\\") - pstrFullPath.IndexOf("\\") - 1);
+			pstrValueName = pstrFullPath.Substring(pstrFullPath.LastIndexOf("\\") + 1);
 		}
 
 		private enum BaseRegKeyName

@@ -48,7 +48,7 @@ namespace supportSHUTTLE
         /// </summary>
         private void GetPath()
         {
-            mstrFilePath = ReadTxOptions.GetTagValueFromXML("Folder_Log");
+            mstrFilePath = ReadTxOptions.GetReportFolder("Folder_Log");
             // The leading backslash lets the name be appended straight to the folder path;
             // Substring(1) strips it again wherever only the bare file name is wanted.
             mstrDataFile = @"\supportSHUTTLE_" + System.DateTime.Now.ToString("MMddyy_HHmmss") + ".xml";
@@ -519,7 +519,7 @@ namespace supportSHUTTLE
                             // Each add-in status goes into its own RegistrySettings element, so
                             // the report holds two such elements.
                             mobjXmlWriter.WriteStartElement("RegistrySettings");
-                            WriteNameValuePair("Setting", "(Transaction) Excel Add-in", Addin.CheckXLAddinStatus(Addin.AddinType.RUNEER_For_TRANSACTION));
+                            WriteNameValuePair("Setting", "(Transaction) Excel Add-in", Addin.CheckXLAddinStatus(Addin.AddinType.RUNNER_For_TRANSACTION));
                             mobjXmlWriter.WriteEndElement();
 
                             mobjXmlWriter.WriteStartElement("RegistrySettings");

@@ -103,7 +103,7 @@ namespace supportSHUTTLE.Tests
             Registry.CurrentUser.CreateSubKey(AddIns + "Talberen.Athena.AthenaRunnerAddIn.Connect").SetValue("LoadBehavior", 2, RegistryValueKind.DWord);
             try
             {
-                Assert.Equal("ENABLED", Addin.CheckXLAddinStatus(Addin.AddinType.RUNEER_For_TRANSACTION));
+                Assert.Equal("ENABLED", Addin.CheckXLAddinStatus(Addin.AddinType.RUNNER_For_TRANSACTION));
                 Assert.Equal("DISABLED", Addin.CheckXLAddinStatus(Addin.AddinType.RUNNER_For_QUERY));
             }
             finally
@@ -111,7 +111,7 @@ namespace supportSHUTTLE.Tests
                 Registry.CurrentUser.DeleteSubKeyTree(AddIns + "TxRunner.AddinModule");
                 Registry.CurrentUser.DeleteSubKeyTree(AddIns + "Talberen.Athena.AthenaRunnerAddIn.Connect");
             }
-            Assert.Equal("Not Installed", Addin.CheckXLAddinStatus(Addin.AddinType.RUNEER_For_TRANSACTION));
+            Assert.Equal("Not Installed", Addin.CheckXLAddinStatus(Addin.AddinType.RUNNER_For_TRANSACTION));
         }
 
         [Fact]

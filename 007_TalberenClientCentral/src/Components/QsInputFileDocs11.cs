@@ -402,7 +402,7 @@ namespace Talberen.Client.Central.Components
         /// <param name="pstrInputFilePath">Input server path</param>
         private void GetFileList(string pstrInputFilePath)
         {
-            string strFileDownlaodFolder = string.Empty;
+            string strFileDownloadFolder = string.Empty;
             string strPath = string.Empty;
             string strTitle = string.Empty;
             DataRow row = null;
@@ -422,7 +422,7 @@ namespace Talberen.Client.Central.Components
                 foreach (IItem item in list)
                 {
                     row = _serverFilePaths.NewRow();
-                    strFileDownlaodFolder = string.Empty;
+                    strFileDownloadFolder = string.Empty;
 
                     // Title is preferred over vti_title. An item with neither key throws and
                     // aborts the whole list.
@@ -438,8 +438,8 @@ namespace Talberen.Client.Central.Components
                     strPath = UtilityFunctions.CombineUrl(pstrInputFilePath, strTitle);
                     // Each file is downloaded before its row is added. LocalPath is the path
                     // returned by that download.
-                    strFileDownlaodFolder = DocLib.DownloadFileToDraftsFolder(strPath);
-                    row["LocalPath"] = strFileDownlaodFolder;
+                    strFileDownloadFolder = DocLib.DownloadFileToDraftsFolder(strPath);
+                    row["LocalPath"] = strFileDownloadFolder;
                     row["ServerPath"] = strPath;
                     _serverFilePaths.Rows.Add(row);
                 }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.IO;
 using Talberen.Client.Central.Utilities;
 using Talberen.Client.Central.Properties;
-using DocLib = Talberen.Client.Central.Components;
 using static Talberen.Client.Central.Components.DocLib;
 using Talberen.Central.Client.Common;
 using ICSharpCode.SharpZipLib.Zip;

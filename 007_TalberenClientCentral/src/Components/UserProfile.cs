@@ -234,36 +234,36 @@ namespace Talberen.Client.Central.Components
         /// <returns></returns>
         private StringBuilder GetPolicies()
         {
-            StringBuilder objPolicileXml = new StringBuilder();
+            StringBuilder objPoliciesXml = new StringBuilder();
 
             // The policies are materialized once, so the loop below does not query the server
             // again.
             IEnumerable<IPolicy> userPolicies = CentralController.Instance.CentralContext.GetPoliciesForUser(CentralController.Instance.CallingProductInfo.ProductName, null, null);
             var iPolicies = userPolicies.ToList<IPolicy>();
             objLog.Debug("CENTRAL: Getting Policies : Started");
-            objPolicileXml.Append("<PoliciesHeaderData>" + strNewLine);
-            objPolicileXml.Append("<Title>" + CentralResource.IDS_PoliciesAsssigned + "</Title>" + strNewLine);
-            objPolicileXml.Append("<PolicyName>" + CentralResource.IDS_PolicyName + "</PolicyName>" + strNewLine);
-            objPolicileXml.Append("<Description>" + CentralResource.IDS_Description + "</Description>" + strNewLine);
-            objPolicileXml.Append("<SAPServer>" + CentralResource.IDS_SAPServers + "</SAPServer>" + strNewLine);
+            objPoliciesXml.Append("<PoliciesHeaderData>" + strNewLine);
+            objPoliciesXml.Append("<Title>" + CentralResource.IDS_PoliciesAsssigned + "</Title>" + strNewLine);
+            objPoliciesXml.Append("<PolicyName>" + CentralResource.IDS_PolicyName + "</PolicyName>" + strNewLine);
+            objPoliciesXml.Append("<Description>" + CentralResource.IDS_Description + "</Description>" + strNewLine);
+            objPoliciesXml.Append("<SAPServer>" + CentralResource.IDS_SAPServers + "</SAPServer>" + strNewLine);
             // Header labels are chosen by ProductId, and each policy's columns below follow the
             // same test, so headers and values stay aligned.
             if (CentralController.Instance.CallingProductInfo.ProductId == (long)ProductId.TxShuttle || CentralController.Instance.CallingProductInfo.ProductId == (long)ProductId.TxShuttleManager)
             {
-                objPolicileXml.Append("<AllowedSAPObjects>" + CentralResource.IDS_AllowedSAPObjects + "</AllowedSAPObjects>" + strNewLine);
-                objPolicileXml.Append("<DisallowedSAPObjects>" + CentralResource.IDS_DisallowedSAPObjects + "</DisallowedSAPObjects>" + strNewLine);
-                objPolicileXml.Append("<ExecutionsPerJob>" + CentralResource.IDS_ExecutionsPerJob + "</ExecutionsPerJob>" + strNewLine);
+                objPoliciesXml.Append("<AllowedSAPObjects>" + CentralResource.IDS_AllowedSAPObjects + "</AllowedSAPObjects>" + strNewLine);
+                objPoliciesXml.Append("<DisallowedSAPObjects>" + CentralResource.IDS_DisallowedSAPObjects + "</DisallowedSAPObjects>" + strNewLine);
+                objPoliciesXml.Append("<ExecutionsPerJob>" + CentralResource.IDS_ExecutionsPerJob + "</ExecutionsPerJob>" + strNewLine);
             }
             else if (CentralController.Instance.CallingProductInfo.ProductId == (long)ProductId.QShuttle || CentralController.Instance.CallingProductInfo.ProductId == (long)ProductId.QShuttleManager)
             {
-                objPolicileXml.Append("<AllowedSystemUsageLevels>" + CentralResource.IDS_AllowedSystemUsageLevels + "</AllowedSystemUsageLevels>" + strNewLine);
-                objPolicileXml.Append("<MaxRecordsExtractedPerRun>" + CentralResource.IDS_MaxRecordsExtractedPerRun + "</MaxRecordsExtractedPerRun>" + strNewLine);
-                objPolicileXml.Append("<AllowedSAPTables>" + CentralResource.IDS_AllowedSAPTables + "</AllowedSAPTables>" + strNewLine);
-                objPolicileXml.Append("<DisAllowedSAPTables>" + CentralResource.IDS_DisAllowedSAPTables + "</DisAllowedSAPTables>" + strNewLine);
+                objPoliciesXml.Append("<AllowedSystemUsageLevels>" + CentralResource.IDS_AllowedSystemUsageLevels + "</AllowedSystemUsageLevels>" + strNewLine);
+                objPoliciesXml.Append("<MaxRecordsExtractedPerRun>" + CentralResource.IDS_MaxRecordsExtractedPerRun + "</MaxRecordsExtractedPerRun>" + strNewLine);
+                objPoliciesXml.Append("<AllowedSAPTables>" + CentralResource.IDS_AllowedSAPTables + "</AllowedSAPTables>" + strNewLine);
+                objPoliciesXml.Append("<DisAllowedSAPTables>" + CentralResource.IDS_DisAllowedSAPTables + "</DisAllowedSAPTables>" + strNewLine);
             }
-            objPolicileXml.Append("<TimeZone>" + CentralResource.IDS_TimeZone + "</TimeZone>" + strNewLine);
-            objPolicileXml.Append("</PoliciesHeaderData>" + strNewLine);
-            objPolicileXml.Append("<policies>" + strNewLine);
+            objPoliciesXml.Append("<TimeZone>" + CentralResource.IDS_TimeZone + "</TimeZone>" + strNewLine);
+            objPoliciesXml.Append("</PoliciesHeaderData>" + strNewLine);
+            objPoliciesXml.Append("<policies>" + strNewLine);
 
             // This is declared outside the loop but set on every transaction policy, so no value
             // carries over from one policy to the next.
@@ -271,13 +271,13 @@ namespace Talberen.Client.Central.Components
 
             foreach (var userPolicy in iPolicies)
             {
-                objPolicileXml.Append("\t<policy>" + strNewLine);
+                objPoliciesXml.Append("\t<policy>" + strNewLine);
                 // Free-text policy fields are placed in CDATA so that markup characters in them do
                 // not break the document. A name that contains "]]>" would still end the section
                 // early.
-                objPolicileXml.Append("\t\t<Name>  <![CDATA[" + userPolicy.Name + "]]></Name> " + strNewLine);
-                objPolicileXml.Append("\t\t<Description>  <![CDATA[" + userPolicy.Description + "]]></Description> " + strNewLine);
-                objPolicileXml.Append("\t\t<SAPServer>  <![CDATA[" + userPolicy.ServerTypeMaster.Description + "]]></SAPServer>" + strNewLine);
+                objPoliciesXml.Append("\t\t<Name>  <![CDATA[" + userPolicy.Name + "]]></Name> " + strNewLine);
+                objPoliciesXml.Append("\t\t<Description>  <![CDATA[" + userPolicy.Description + "]]></Description> " + strNewLine);
+                objPoliciesXml.Append("\t\t<SAPServer>  <![CDATA[" + userPolicy.ServerTypeMaster.Description + "]]></SAPServer>" + strNewLine);
                 
                 // PolicyRule must be well-formed XML, or Parse throws and no report is produced.
                 XDocument xdoc = XDocument.Parse(userPolicy.PolicyRule);
@@ -295,9 +295,9 @@ namespace Talberen.Client.Central.Components
                     {
                         strExecPerJob = txTranPerRun;
                     }
-                    objPolicileXml.Append("\t\t<AllowSapObj>  <![CDATA[" + (string)xdoc.Root.Element("AllowSAPtransactions") + "]]></AllowSapObj>" + strNewLine);
-                    objPolicileXml.Append("\t\t<DisAllowSapObj>  <![CDATA[" + (string)xdoc.Root.Element("DisallowSAPtransactions") + "]]></DisAllowSapObj> " + strNewLine);
-                    objPolicileXml.Append("\t\t<ExecutionsPerJob>  <![CDATA[" + strExecPerJob + "]]></ExecutionsPerJob> " + strNewLine);
+                    objPoliciesXml.Append("\t\t<AllowSapObj>  <![CDATA[" + (string)xdoc.Root.Element("AllowSAPtransactions") + "]]></AllowSapObj>" + strNewLine);
+                    objPoliciesXml.Append("\t\t<DisAllowSapObj>  <![CDATA[" + (string)xdoc.Root.Element("DisallowSAPtransactions") + "]]></DisAllowSapObj> " + strNewLine);
+                    objPoliciesXml.Append("\t\t<ExecutionsPerJob>  <![CDATA[" + strExecPerJob + "]]></ExecutionsPerJob> " + strNewLine);
                 }
                 else if (CentralController.Instance.CallingProductInfo.ProductId == (long)ProductId.QShuttle || CentralController.Instance.CallingProductInfo.ProductId == (long)ProductId.QShuttleManager)
                 {
@@ -338,17 +338,17 @@ namespace Talberen.Client.Central.Components
                     // If High is not set, the text ends in a comma, and this removes it. With no
                     // flags set, the text stays empty.
                     strAllowedSysUsageLevel = strAllowedSysUsageLevel.EndsWith(",", System.StringComparison.InvariantCultureIgnoreCase) ? strAllowedSysUsageLevel.Remove(strAllowedSysUsageLevel.LastIndexOf(",")) : strAllowedSysUsageLevel;
-                    objPolicileXml.Append("\t\t<AllowedSystemUsageLevels>  <![CDATA[" + strAllowedSysUsageLevel + "]]></AllowedSystemUsageLevels>" + strNewLine);
-                    objPolicileXml.Append("\t\t<MaxRecordsExtractedPerRun>  <![CDATA[" + recPerRun + "]]></MaxRecordsExtractedPerRun>" + strNewLine);
-                    objPolicileXml.Append("\t\t<AllowedSAPTables>  <![CDATA[" + allowedTable + "]]></AllowedSAPTables>" + strNewLine);
-                    objPolicileXml.Append("\t\t<DisAllowedSAPTables>  <![CDATA[" + disallowedTable + "]]></DisAllowedSAPTables>" + strNewLine);
+                    objPoliciesXml.Append("\t\t<AllowedSystemUsageLevels>  <![CDATA[" + strAllowedSysUsageLevel + "]]></AllowedSystemUsageLevels>" + strNewLine);
+                    objPoliciesXml.Append("\t\t<MaxRecordsExtractedPerRun>  <![CDATA[" + recPerRun + "]]></MaxRecordsExtractedPerRun>" + strNewLine);
+                    objPoliciesXml.Append("\t\t<AllowedSAPTables>  <![CDATA[" + allowedTable + "]]></AllowedSAPTables>" + strNewLine);
+                    objPoliciesXml.Append("\t\t<DisAllowedSAPTables>  <![CDATA[" + disallowedTable + "]]></DisAllowedSAPTables>" + strNewLine);
                 }
 
                 // A null or "-1" time zone writes an empty time-zone element and skips all
                 // schedules for that policy.
                 if (userPolicy.TimeZoneId != null && userPolicy.TimeZoneId != "-1")
                 {
-                    objPolicileXml.Append("\t\t<TimeZoneInformation>  <![CDATA[" + userPolicy.TimeZoneId + "]]></TimeZoneInformation> " + strNewLine);
+                    objPoliciesXml.Append("\t\t<TimeZoneInformation>  <![CDATA[" + userPolicy.TimeZoneId + "]]></TimeZoneInformation> " + strNewLine);
 
                     string stTimeS = string.Empty;
                     foreach (IPolicySchedule pr in userPolicy.PolicySchedules)
@@ -356,55 +356,55 @@ namespace Talberen.Client.Central.Components
                         int intAccessValue = pr.AccessType;
                         objLog.Debug("CENTRAL: AccessType : " + intAccessValue);
 
-                        objPolicileXml.Append("\t\t<AccessType>" + intAccessValue.ToString() + "</AccessType>" + strNewLine);
+                        objPoliciesXml.Append("\t\t<AccessType>" + intAccessValue.ToString() + "</AccessType>" + strNewLine);
                         // The header elements are appended again for each schedule, so a policy
                         // with several schedules repeats them.
                         if (intAccessValue == (long)PolicyAccessType.Standard)
                         {
-                            objPolicileXml.Append("<StandardAccessHeader>" + CentralResource.IDS_StandardAccess + "</StandardAccessHeader>");
+                            objPoliciesXml.Append("<StandardAccessHeader>" + CentralResource.IDS_StandardAccess + "</StandardAccessHeader>");
                         }
                         else if (intAccessValue == (long)PolicyAccessType.Weekly)
                         {
-                            objPolicileXml.Append("<WeeklyAccessDaysHeader>" + CentralResource.IDS_WeeklyAccessDays + "</WeeklyAccessDaysHeader>");
-                            objPolicileXml.Append("<TimeFromHeader>" + CentralResource.IDS_TimeFrom + "</TimeFromHeader>");
-                            objPolicileXml.Append("<TimeToHeader>" + CentralResource.IDS_TimeTo + "</TimeToHeader>");
-                            objPolicileXml.Append("\t\t<DaysWiseAccess>" + strNewLine);
+                            objPoliciesXml.Append("<WeeklyAccessDaysHeader>" + CentralResource.IDS_WeeklyAccessDays + "</WeeklyAccessDaysHeader>");
+                            objPoliciesXml.Append("<TimeFromHeader>" + CentralResource.IDS_TimeFrom + "</TimeFromHeader>");
+                            objPoliciesXml.Append("<TimeToHeader>" + CentralResource.IDS_TimeTo + "</TimeToHeader>");
+                            objPoliciesXml.Append("\t\t<DaysWiseAccess>" + strNewLine);
 
                             // If the day value matches none of the days listed, no DayAllowed
                             // element is written for that schedule.
                             if (pr.Day == (long)LocalDay.WholeWeek)
                             {
-                                objPolicileXml.Append("\t\t\t<DayAllowed>Whole Week</DayAllowed> " + strNewLine);
+                                objPoliciesXml.Append("\t\t\t<DayAllowed>Whole Week</DayAllowed> " + strNewLine);
                             }
                             else
                             {
                                 if (pr.Day == (long)LocalDay.Sunday)
                                 {
-                                    objPolicileXml.Append("\t\t\t<DayAllowed>Sunday</DayAllowed> " + strNewLine);
+                                    objPoliciesXml.Append("\t\t\t<DayAllowed>Sunday</DayAllowed> " + strNewLine);
                                 }
                                 else if (pr.Day == (long)LocalDay.Monday)
                                 {
-                                    objPolicileXml.Append("\t\t\t<DayAllowed>Monday</DayAllowed> " + strNewLine);
+                                    objPoliciesXml.Append("\t\t\t<DayAllowed>Monday</DayAllowed> " + strNewLine);
                                 }
                                 else if (pr.Day == (long)LocalDay.Tuesday)
                                 {
-                                    objPolicileXml.Append("\t\t\t<DayAllowed>Tuesday</DayAllowed> " + strNewLine);
+                                    objPoliciesXml.Append("\t\t\t<DayAllowed>Tuesday</DayAllowed> " + strNewLine);
                                 }
                                 else if (pr.Day == (long)LocalDay.Wednesday)
                                 {
-                                    objPolicileXml.Append("\t\t\t<DayAllowed>Wednesday</DayAllowed> " + strNewLine);
+                                    objPoliciesXml.Append("\t\t\t<DayAllowed>Wednesday</DayAllowed> " + strNewLine);
                                 }
                                 else if (pr.Day == (long)LocalDay.Thursday)
                                 {
-                                    objPolicileXml.Append("\t\t\t<DayAllowed>Thursday</DayAllowed> " + strNewLine);
+                                    objPoliciesXml.Append("\t\t\t<DayAllowed>Thursday</DayAllowed> " + strNewLine);
                                 }
                                 else if (pr.Day == (long)LocalDay.Friday)
                                 {
-                                    objPolicileXml.Append("\t\t\t<DayAllowed>Friday</DayAllowed> " + strNewLine);
+                                    objPoliciesXml.Append("\t\t\t<DayAllowed>Friday</DayAllowed> " + strNewLine);
                                 }
                                 else if (pr.Day == (long)LocalDay.Saturday)
                                 {
-                                    objPolicileXml.Append("\t\t\t<DayAllowed>Saturday</DayAllowed> " + strNewLine);
+                                    objPoliciesXml.Append("\t\t\t<DayAllowed>Saturday</DayAllowed> " + strNewLine);
                                 }
                             }
 
@@ -413,22 +413,22 @@ namespace Talberen.Client.Central.Components
                             // The schedule time goes through a string and back, then is converted
                             // to local time. It is shown as a short time in the current culture.
                             stTimeS = GetTimeString(dtTime.ToString(CultureInfo.InvariantCulture));
-                            objPolicileXml.Append("\t\t\t<TimeFrom>" + stTimeS + "</TimeFrom> " + strNewLine);
+                            objPoliciesXml.Append("\t\t\t<TimeFrom>" + stTimeS + "</TimeFrom> " + strNewLine);
                             dtTime = pr.TimeTo;
                             stTimeS = GetTimeString(dtTime.ToString(CultureInfo.InvariantCulture));
-                            objPolicileXml.Append("\t\t\t<TimeTo>" + stTimeS + "</TimeTo> " + strNewLine);
+                            objPoliciesXml.Append("\t\t\t<TimeTo>" + stTimeS + "</TimeTo> " + strNewLine);
 
-                            objPolicileXml.Append("\t\t</DaysWiseAccess>" + strNewLine);
+                            objPoliciesXml.Append("\t\t</DaysWiseAccess>" + strNewLine);
                         }
                         else if (intAccessValue == (long)PolicyAccessType.Monthly)
                         {
-                            objPolicileXml.Append("<MonthlyAccessHeader>" + CentralResource.IDS_MonthlyAccess + "</MonthlyAccessHeader>");
-                            objPolicileXml.Append("<DaysHeader>" + CentralResource.IDS_Days + "</DaysHeader>");
+                            objPoliciesXml.Append("<MonthlyAccessHeader>" + CentralResource.IDS_MonthlyAccess + "</MonthlyAccessHeader>");
+                            objPoliciesXml.Append("<DaysHeader>" + CentralResource.IDS_Days + "</DaysHeader>");
                             
-                            objPolicileXml.Append("\t\t<DaysWiseAccess>" + strNewLine);
+                            objPoliciesXml.Append("\t\t<DaysWiseAccess>" + strNewLine);
                             if (pr.Month == (int)Month.AllMonths)
                             {
-                                objPolicileXml.Append("\t\t\t<MonthAllowed>All Months</MonthAllowed> " + strNewLine);
+                                objPoliciesXml.Append("\t\t\t<MonthAllowed>All Months</MonthAllowed> " + strNewLine);
                             }
                             else
                             {
@@ -437,7 +437,7 @@ namespace Talberen.Client.Central.Components
                                 // 0 and overwrites the January default set above.
                                 Enum.TryParse<Month>(pr.Month.ToString(), out monthValue);
 
-                                objPolicileXml.Append("\t\t\t<MonthAllowed>" + monthValue.ToString() + "</MonthAllowed> " + strNewLine);
+                                objPoliciesXml.Append("\t\t\t<MonthAllowed>" + monthValue.ToString() + "</MonthAllowed> " + strNewLine);
                             }
 
                             // Each slot that is 1 adds its day number. {1,0,1} builds "1,3,", and
@@ -455,14 +455,14 @@ namespace Talberen.Client.Central.Components
                             }
                             if (!string.IsNullOrEmpty(strMonthDays))
                             {
-                                objPolicileXml.Append("\t\t\t<MonthDay>" + strMonthDays.Substring(0, strMonthDays.Length - 1) + "</MonthDay> " + strNewLine);
+                                objPoliciesXml.Append("\t\t\t<MonthDay>" + strMonthDays.Substring(0, strMonthDays.Length - 1) + "</MonthDay> " + strNewLine);
                             }
                             else
                             {
-                                objPolicileXml.Append("\t\t\t<MonthDay>" + strMonthDays + "</MonthDay> " + strNewLine);
+                                objPoliciesXml.Append("\t\t\t<MonthDay>" + strMonthDays + "</MonthDay> " + strNewLine);
                             }
 
-                            objPolicileXml.Append("\t\t</DaysWiseAccess>" + strNewLine);
+                            objPoliciesXml.Append("\t\t</DaysWiseAccess>" + strNewLine);
                         }
 
                     }
@@ -470,15 +470,15 @@ namespace Talberen.Client.Central.Components
                 }
                 else
                 {
-                    objPolicileXml.Append("\t\t<TimeZoneInformation>  <![CDATA[" + string.Empty + "]]></TimeZoneInformation> " + strNewLine);
+                    objPoliciesXml.Append("\t\t<TimeZoneInformation>  <![CDATA[" + string.Empty + "]]></TimeZoneInformation> " + strNewLine);
 
                 }
-                objPolicileXml.Append("</policy>" + strNewLine);
+                objPoliciesXml.Append("</policy>" + strNewLine);
 
             }
-            objPolicileXml.Append("</policies>" + strNewLine);
+            objPoliciesXml.Append("</policies>" + strNewLine);
             objLog.Debug("CENTRAL: Getting Policies : Success");
-            return objPolicileXml;
+            return objPoliciesXml;
         }
         
         /// <summary>

@@ -189,16 +189,16 @@ namespace Talberen.Client.Central.Components
         {
             long lngTmpByte = 0;
             // Copies in chunks of up to 1024 bytes until Read returns 0.
-            byte[] arrr = new byte[1024];
-            int intRead = arrr.Length;
+            byte[] buffer = new byte[1024];
+            int intRead = buffer.Length;
             while (true)
             {
-                intRead = pstreamSource.Read(arrr, 0, intRead);
+                intRead = pstreamSource.Read(buffer, 0, intRead);
                 if (intRead == 0)
                 {
                     break;
                 }
-                pstreamTarget.Write(arrr, 0, intRead);
+                pstreamTarget.Write(buffer, 0, intRead);
                 lngTmpByte += intRead;
             }
             // Flush runs even when the streams stay open, so the target holds every byte before

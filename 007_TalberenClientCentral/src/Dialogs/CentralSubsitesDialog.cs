@@ -99,9 +99,9 @@ namespace Talberen.Client.Central.Dialogs
                     xroot = xdoc.Root.Element("Urls");
                     s = xroot.Value;
                 }
-                catch (Exception subsex)
+                catch (Exception parseException)
                 {
-                    objLog.Error(subsex);
+                    objLog.Error(parseException);
                 }
 
                 // Split never returns an empty array, so the else branch below is not reached. An

@@ -183,9 +183,9 @@ namespace Talberen.Client.Central.Dialogs
                 objLog.Debug("CENTRAL: pic browse shuttle file destination click Started");
                 Cursor = Cursors.WaitCursor;
                 string pstrSelectedPath = string.Empty;
-                DocLib pstrOnPremDocLib = mobjDataFileDoc.ParentLib;
+                DocLib objOnPremDocLib = mobjDataFileDoc.ParentLib;
                 string pstrFileName = string.Empty;
-                UtilityFunctions.SelectFromDocLibrary(DocLib.EnuFileType.DataFile, true, true, ref pstrSelectedPath, pstrOnPremDocLib, ref pstrFileName);
+                UtilityFunctions.SelectFromDocLibrary(DocLib.EnuFileType.DataFile, true, true, ref pstrSelectedPath, objOnPremDocLib, ref pstrFileName);
                 // An empty or blank selection, such as a cancelled picker, leaves the current
                 // destination unchanged.
                 if (pstrSelectedPath.Trim().Length > 0)
@@ -256,7 +256,7 @@ namespace Talberen.Client.Central.Dialogs
                             // validation passes.
                             if (objDocument.Properties != null && objDocument.Properties.Count > 1)
                             {
-                                string pstrFileCreater = UtilityFunctions.RemoveEscSeqs(objDocument.Properties["Created_x0020_By"].ToString());
+                                string strFileCreator = UtilityFunctions.RemoveEscSeqs(objDocument.Properties["Created_x0020_By"].ToString());
                                 string ContentTypeCurrentdoc = Convert.ToString(objDocument.contentType.Name);
                                 string pstrLoginUser = CentralController.Instance.objLoginDetails.UserName;
                                 // Overwriting as a new version is offered only when all three
@@ -264,7 +264,7 @@ namespace Talberen.Client.Central.Dialogs
                                 // ignored), the item is not a DataTemplateDoc, and no workflow is
                                 // running on it. In every other case the user must pick another
                                 // name.
-                                if (pstrFileCreater.IndexOf(pstrLoginUser,StringComparison.OrdinalIgnoreCase) == 0 && !(ContentTypeCurrentdoc.Equals("DataTemplateDoc")) && !(CentralController.Instance.objContext.CheckWorkFlowInProgress(pstrSelectedPath)))
+                                if (strFileCreator.IndexOf(pstrLoginUser,StringComparison.OrdinalIgnoreCase) == 0 && !(ContentTypeCurrentdoc.Equals("DataTemplateDoc")) && !(CentralController.Instance.objContext.CheckWorkFlowInProgress(pstrSelectedPath)))
                                 {
                                     DialogResult result = MessageBox.Show(CentralResource.IDM_FileAlreadyExists + Environment.NewLine + Environment.NewLine + CentralResource.IDM_CreateNewVersion, CentralResource.IDC_ralneDor, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                     if (result == DialogResult.No)

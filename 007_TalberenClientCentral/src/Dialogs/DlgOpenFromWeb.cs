@@ -637,7 +637,7 @@ namespace Talberen.Client.Central.Dialogs
         /// Reloads the current folder for ActivePage and refills the list. The callers refresh the
         /// page links afterwards.
         /// </summary>
-        private void GetFilesAcctoPagination()
+        private void GetFilesByPagination()
         {
             try
             {
@@ -897,7 +897,7 @@ namespace Talberen.Client.Central.Dialogs
 
                     // This adds the type column. It must come after the author and before the file
                     // id, so the type stays second-to-last.
-                    this.SetImageOfListeViewItem(lvItem1, pstrFSObjType, pstrFileName, strCheckOutUser);
+                    this.SetImageOfListViewItem(lvItem1, pstrFSObjType, pstrFileName, strCheckOutUser);
                     if (objItem.Properties.ContainsKey("FileId") && objItem.Properties["FileId"] != null)
                     {
                         strFileId = objItem.Properties["FileId"].ToString();
@@ -1003,10 +1003,10 @@ namespace Talberen.Client.Central.Dialogs
             string pstrRetVal = string.Empty;
             try
             {
-                int pstrSeparatorIndex = pstrValue.IndexOf("#");
-                if (pstrSeparatorIndex > -1)
+                int intSeparatorIndex = pstrValue.IndexOf("#");
+                if (intSeparatorIndex > -1)
                 {
-                    pstrRetVal = pstrValue.Substring(pstrSeparatorIndex + 1);
+                    pstrRetVal = pstrValue.Substring(intSeparatorIndex + 1);
                     DateTime objLocalTime = System.Convert.ToDateTime(pstrRetVal);
                     pstrRetVal = objLocalTime.ToShortDateString() + " " + objLocalTime.ToShortTimeString();
                 }
@@ -1027,7 +1027,7 @@ namespace Talberen.Client.Central.Dialogs
         /// <param name="pstrFSObjType">FSObjType i.e 1 as Folder and 0 as file</param>
         /// <param name="pstrFileName">String filename</param>
         /// <param name="pstrCheckedOut">Checkout status 1 as Checkedout and 0 as Checked In</param>
-        private void SetImageOfListeViewItem(System.Windows.Forms.ListViewItem plvItem, string pstrFSObjType, string pstrFileName, string pstrCheckedOut)
+        private void SetImageOfListViewItem(System.Windows.Forms.ListViewItem plvItem, string pstrFSObjType, string pstrFileName, string pstrCheckedOut)
         {
             // Chooses the icon key and adds the type column, "Folder" or "File".
             objLog.Debug("CENTRAL:Setting Image Of ListeViewItem. Started. Parameeters pstrFSObjType: " + pstrFSObjType + ", pstrFileName: " + pstrFileName + ", pstrCheckedOut" + pstrCheckedOut);
@@ -1128,13 +1128,13 @@ namespace Talberen.Client.Central.Dialogs
             try
             {
                 objLog.Debug("CENTRAL: Combo file type selected index changed event. Started");
-                int intViewname = Convert.ToInt32(EnuviewDisplayName.AllDocuments);
+                int intAllDocumentsViewIndex = Convert.ToInt32(EnuviewDisplayName.AllDocuments);
                 string pstrPreviousViewDisplayName = this._viewDisplayName;
                 //Update the view name
-                if (this.cboFileType.SelectedIndex == intViewname)
+                if (this.cboFileType.SelectedIndex == intAllDocumentsViewIndex)
                 {
                     // Index 0 maps to All Documents. Any other index maps to My Files.
-                    this._viewDisplayName = astrViewDisplayNames[intViewname];
+                    this._viewDisplayName = astrViewDisplayNames[intAllDocumentsViewIndex];
                 }
                 else
                 {
@@ -1686,7 +1686,7 @@ namespace Talberen.Client.Central.Dialogs
                     LinkLabel pg = (LinkLabel)sender;
                     this.ActivePage = Convert.ToInt16(pg.Text);
 
-                    this.GetFilesAcctoPagination();
+                    this.GetFilesByPagination();
                     RefreshPaginationControls();
 
 
@@ -1846,7 +1846,7 @@ namespace Talberen.Client.Central.Dialogs
             try
             {
                 ActivePage -= 1;
-                this.GetFilesAcctoPagination();
+                this.GetFilesByPagination();
                 RefreshPaginationControls();
             }
             catch (Exception ex)
@@ -1862,7 +1862,7 @@ namespace Talberen.Client.Central.Dialogs
             try
             {
                 ActivePage += 1;
-                this.GetFilesAcctoPagination();
+                this.GetFilesByPagination();
                 RefreshPaginationControls();
             }
             catch (Exception ex)

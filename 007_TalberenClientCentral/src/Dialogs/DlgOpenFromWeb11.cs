@@ -575,7 +575,7 @@ namespace Talberen.Client.Central.Dialogs
         /// Reloads the current folder for ActivePage using the current sort. Callers run
         /// RefreshPaginationControls afterwards to update the arrows.
         /// </summary>
-        private void GetFilesAcctoPagination()
+        private void GetFilesByPagination()
         {
             try
             {
@@ -1871,7 +1871,7 @@ namespace Talberen.Client.Central.Dialogs
             if (OpenFileDialogMode == DialogMode.Pagination)
             {
                 ActivePage = 1;
-                GetFilesAcctoPagination();
+                GetFilesByPagination();
                 RefreshPaginationControls();
             }
             else
@@ -1927,7 +1927,7 @@ namespace Talberen.Client.Central.Dialogs
             lvwFiles.ListViewItemSorter = null;
             txtSearchBox.Text = string.Empty;
             ActivePage = 1;
-            GetFilesAcctoPagination();
+            GetFilesByPagination();
             RefreshPaginationControls();
         }
 
@@ -1940,7 +1940,7 @@ namespace Talberen.Client.Central.Dialogs
             try
             {
                 ActivePage = ActivePage - 1;
-                GetFilesAcctoPagination();
+                GetFilesByPagination();
                 RefreshPaginationControls();
             }
             catch (Exception ex)
@@ -1955,7 +1955,7 @@ namespace Talberen.Client.Central.Dialogs
             try
             {
                 ActivePage = ActivePage + 1;
-                GetFilesAcctoPagination();
+                GetFilesByPagination();
                 RefreshPaginationControls();
             }
             catch (Exception ex)
@@ -1968,7 +1968,7 @@ namespace Talberen.Client.Central.Dialogs
         private void ApplySorting_Click(object sender, EventArgs e)
         {
             ActivePage = 1;
-            GetFilesAcctoPagination();
+            GetFilesByPagination();
             RefreshPaginationControls();
         }
 

@@ -1162,7 +1162,7 @@ namespace Talberen.Client.Central.Dialogs
                 objLog.Debug("Client CENTRAL:: PicTabDataTemp Click Started ");
                 // Jumping tabs re-runs the earlier panels' checks, so skipping ahead cannot bypass
                 // validation.
-                if (!ValidateQueryInfo() || !ValidateInpufFiles())
+                if (!ValidateQueryInfo() || !ValidateInputFiles())
                 {
                     return;
                 }
@@ -1542,7 +1542,7 @@ namespace Talberen.Client.Central.Dialogs
             try
             {
                 objLog.Debug("Client CENTRAL:: Pic Tab SuppDoc Info Click Started.");
-                if (!ValidateQueryInfo() || !ValidateDataTemplateInfo() || !ValidateInpufFiles())
+                if (!ValidateQueryInfo() || !ValidateDataTemplateInfo() || !ValidateInputFiles())
                 {
                     return;
                 }
@@ -1566,7 +1566,7 @@ namespace Talberen.Client.Central.Dialogs
         /// <summary>
         /// To check if input files names are not empty
         /// </summary>
-        private bool ValidateInpufFiles()
+        private bool ValidateInputFiles()
         {
             objLog.Debug("Client CENTRAL:: Validate Input Files Started");
             ArrayList arrayOfInputFileNames = new ArrayList();
@@ -1778,7 +1778,7 @@ namespace Talberen.Client.Central.Dialogs
             try
             {
                 objLog.Debug("Client CENTRAL:: Pic Tab Summary Click Started");
-                if (!ValidateQueryInfo() || !ValidateDataTemplateInfo() || !ValidateInpufFiles())
+                if (!ValidateQueryInfo() || !ValidateDataTemplateInfo() || !ValidateInputFiles())
                 {
                     return;
                 }
@@ -2087,7 +2087,7 @@ namespace Talberen.Client.Central.Dialogs
 
 
                         string strFileServerPath = string.Empty;
-                        string strInputDocumnets = string.Empty;
+                        string strInputDocuments = string.Empty;
                         string strFileLocalPath = string.Empty;
                         string strSheetsUsed = string.Empty;
                         string uploadFileLocalPath = string.Empty;
@@ -2095,7 +2095,7 @@ namespace Talberen.Client.Central.Dialogs
                         {
                             strFileServerPath = dr["FilePath"].ToString();
                             strSheetsUsed = dr["TablesUsed"].ToString();
-                            strInputDocumnets = dr["InputFiles"].ToString();
+                            strInputDocuments = dr["InputFiles"].ToString();
                             strFileLocalPath = dr["LocalPath"].ToString();
                             MultipleQueryFileDoc mobjMultipleQueryFileDoc = new MultipleQueryFileDoc();
                             mobjMultipleQueryFileDoc.UniqueID = new Guid(dr["FileId"].ToString());
@@ -2107,7 +2107,7 @@ namespace Talberen.Client.Central.Dialogs
                                 uploadFileLocalPath = mobjQueryFileDoc.HstMultipleUploadPath[strFileLocalPath].ToString();
                             }
                            
-                            PopulateMultipleQueryFileDoc(mobjMultipleQueryFileDoc, strFileServerPath, strInputDocumnets, strFileLocalPath, strSheetsUsed, mobjMetainfoQueryFileDoc.FileDestination, uploadFileLocalPath);
+                            PopulateMultipleQueryFileDoc(mobjMultipleQueryFileDoc, strFileServerPath, strInputDocuments, strFileLocalPath, strSheetsUsed, mobjMetainfoQueryFileDoc.FileDestination, uploadFileLocalPath);
                             objLog.Debug("Client CENTRAL: Iterate through  multiple file and add file to be zipped. File Name:" + strFileLocalPath);
                             lstDocuments.Add(mobjMultipleQueryFileDoc);
                             hstFilesPath.Add(mobjMultipleQueryFileDoc.FileDestination, uploadFileLocalPath);
@@ -2660,7 +2660,7 @@ namespace Talberen.Client.Central.Dialogs
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                if (ValidateInpufFiles())
+                if (ValidateInputFiles())
                 {
                     MakeAllPanelInvisible();
                     SetBackgroundImageOfTabs();

@@ -1069,7 +1069,7 @@ namespace Talberen.Client.Central.UserControls
         private void SetLinkLabel()
         {
             ObjLog.Debug(@"CENTRAL: Setting Link Label Started");
-            string strFileName = string.Empty, strUserName = string.Empty, strSuppotingDoc = string.Empty;
+            string strFileName = string.Empty, strUserName = string.Empty, strSupportingDoc = string.Empty;
             bool blEnableSaveAs = true, blRunner = true;
             Guid guFileID = Guid.Empty;
             Guid guParentID = Guid.Empty;
@@ -1114,7 +1114,7 @@ namespace Talberen.Client.Central.UserControls
                         guFileID = _ralnedorStructure.ShuttleFileDoc.UniqueID;
                         guParentID = _ralnedorStructure.ShuttleFileDoc.ParentLib.Id;
                         strUserName = _ralnedorStructure.ShuttleFileDoc.CreatedBy;
-                        strSuppotingDoc = _ralnedorStructure.ShuttleFileDoc.SupportingDocumentsList;
+                        strSupportingDoc = _ralnedorStructure.ShuttleFileDoc.SupportingDocumentsList;
                         mstrLinkSupportingURL = RalnedorStructure.ShuttleFileDoc.SupportingDocuments;
                         break;
                     }
@@ -1129,7 +1129,7 @@ namespace Talberen.Client.Central.UserControls
                         guFileID = _ralnedorStructure.TxDataFileDoc.UniqueID;
                         guParentID = _ralnedorStructure.TxDataFileDoc.ParentLib.Id;
                         strUserName = _ralnedorStructure.TxDataFileDoc.CreatedBy;
-                        strSuppotingDoc = _ralnedorStructure.TxDataFileDoc.SupportingDocumentsList;
+                        strSupportingDoc = _ralnedorStructure.TxDataFileDoc.SupportingDocumentsList;
                         objType = DocLib.EnuFileType.DataFile;
                         // When the data file is the data template itself, Save As is turned off,
                         // and that also skips the workflow lookup below.
@@ -1156,7 +1156,7 @@ namespace Talberen.Client.Central.UserControls
                         guFileID = _ralnedorStructureQs.QueryFileDoc.UniqueID;
                         guParentID = _ralnedorStructureQs.QueryFileDoc.ParentLib.Id;
                         strUserName = _ralnedorStructureQs.QueryFileDoc.CreatedBy;
-                        strSuppotingDoc = _ralnedorStructureQs.QueryFileDoc.SupportingDocumentsList;
+                        strSupportingDoc = _ralnedorStructureQs.QueryFileDoc.SupportingDocumentsList;
                         objType = DocLib.EnuFileType.QueryFile;
                         mstrLinkSupportingURL = RalnedorStructureQs.QueryFileDoc.SupportingDocuments;
                         break;
@@ -1185,7 +1185,7 @@ namespace Talberen.Client.Central.UserControls
             Task.Factory.StartNew(() =>
                           {
                               this.llblWorkFlowTask.Visible = false;
-                              if (UtilityFunctions.IsServerFile(strFileName) && !strSuppotingDoc.Equals(string.Empty))
+                              if (UtilityFunctions.IsServerFile(strFileName) && !strSupportingDoc.Equals(string.Empty))
                               {
                                   this.llblSupportingDocs.Visible = true;
                               }

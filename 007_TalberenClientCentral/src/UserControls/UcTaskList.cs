@@ -398,7 +398,7 @@ namespace Talberen.Client.Central.UserControls
                     // A task becomes a row only if its file matches the calling product's
                     // extensions and it is not "100%" complete, compared ignoring case. Every
                     // other task is dropped, so a page can show fewer rows than the page size.
-                    if(GetFileNameOrLink(objItask.FileName, true) && !objItask.PercentComplete.Equals("100%", StringComparison.InvariantCultureIgnoreCase))
+                    if(IsTaskOfCallingProduct(objItask.FileName, true) && !objItask.PercentComplete.Equals("100%", StringComparison.InvariantCultureIgnoreCase))
                     {
                         objrow = objTaskListTable.Rows.Add();
                         objrow["ID"] = objItask.Id;
@@ -460,7 +460,7 @@ namespace Talberen.Client.Central.UserControls
         /// <param name="pstrValue">task file name value</param>
         /// <param name="pblnGetFileName">true for file name</param>
         /// <returns>true if the task is to be shown in the list</returns>
-        private bool GetFileNameOrLink(string pstrValue, bool pblnGetFileName)
+        private bool IsTaskOfCallingProduct(string pstrValue, bool pblnGetFileName)
         {
             bool blnshowlist = false;
             try
@@ -509,7 +509,7 @@ namespace Talberen.Client.Central.UserControls
         }
 
         /// <summary>
-        /// Returns the comma-separated extension list that GetFileNameOrLink matches against.
+        /// Returns the comma-separated extension list that IsTaskOfCallingProduct matches against.
         /// Callers in the others and FixedApp cases get an empty string.
         /// </summary>
         private static string GetExtension()
@@ -656,7 +656,7 @@ namespace Talberen.Client.Central.UserControls
                 else
                 {
                     //Open Selected Task/file details 
-                    this.ShowTaskDetials(e.RowIndex);
+                    this.ShowTaskDetails(e.RowIndex);
                 }
             }
             catch (Exception exception)
@@ -672,7 +672,7 @@ namespace Talberen.Client.Central.UserControls
         /// Show task(excel or shuttle file) details 
         /// </summary>
         /// <param name="pintRowIndex">Index of the task row</param>
-        private void ShowTaskDetials(int pintRowIndex)
+        private void ShowTaskDetails(int pintRowIndex)
         {
             ObjLog.Debug("CENTRAL: Show Task Details Started. parameter pintRowIndex: " + pintRowIndex);
             bool isOpenFile = false;
@@ -801,7 +801,7 @@ namespace Talberen.Client.Central.UserControls
                     // Details open only when exactly one row is selected.
                     if (dgvTasks.SelectedRows.Count == 1)
                     {
-                        this.ShowTaskDetials(dgvTasks.SelectedRows[0].Index);
+                        this.ShowTaskDetails(dgvTasks.SelectedRows[0].Index);
                     }
                 }
 

@@ -32,7 +32,7 @@ namespace Talberen.Client.Central.Utilities
             // Throws if the file is missing or locked, because FileMode.Open never creates it.
             ObjLog.Debug("CENTRAL:  read from a unicode compatible xml Started. Parameter pstrFilePath: " + pstrFilePath);
             // Create new DataSet object
-            var readStgscriptFile = new DataSet();
+            var objDataSet = new DataSet();
             // Open the file for reading
             var xmlReader = new FileStream(pstrFilePath, FileMode.Open, FileAccess.Read);
             // Initiate a new instance of the XmlTextReader
@@ -40,11 +40,11 @@ namespace Talberen.Client.Central.Utilities
             // With no resolver, DTDs and external entities referenced by the file are not fetched.
             xmlText.XmlResolver = null;
             // Set the return of the function to the DataSet
-            readStgscriptFile.ReadXml(xmlText);
+            objDataSet.ReadXml(xmlText);
             // Close the XML file
             xmlText.Close();
             ObjLog.Debug("CENTRAL:  read from a unicode compatible xml Success.");
-            return readStgscriptFile;
+            return objDataSet;
         }
 
         /// <summary>
@@ -56,18 +56,18 @@ namespace Talberen.Client.Central.Utilities
         {
             ObjLog.Debug("CENTRAL:  read from a unicode compatible xml Started ");
             // Create new DataSet object
-            DataSet readStgscriptFile = null;
+            DataSet objDataSet = null;
             // Declared outside the try so the finally can close it. Closing the reader also closes
             // the caller's stream, so fileStream cannot be reused afterwards.
             XmlTextReader xmlText = null;
             try
             {
-                readStgscriptFile = new DataSet();
+                objDataSet = new DataSet();
                 // Initiate a new instance of the XmlTextReader
                 xmlText = new XmlTextReader(fileStream);
                 xmlText.XmlResolver = null;
                 // Set the return of the function to the DataSet
-                readStgscriptFile.ReadXml(xmlText);
+                objDataSet.ReadXml(xmlText);
             }
             finally
             {
@@ -78,7 +78,7 @@ namespace Talberen.Client.Central.Utilities
                 }
             }
             ObjLog.Debug("CENTRAL:  read from a unicode compatible xml Success.");
-            return readStgscriptFile;
+            return objDataSet;
         }
 
         /// <summary>

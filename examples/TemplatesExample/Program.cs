@@ -1,4 +1,4 @@
-// Example host of the online template controls (003_OnlineTemplateClient): one window with the
+// Example host of the online template controls (OnlineTemplateClient): one window with the
 // template browser of a product and the direct templates, as a calling program shows them. Where
 // the program would open a script, it shows what the control handed over.
 // Start: TemplatesExample.exe [Transaction|Query] [data folder]; the service address is in App.config.

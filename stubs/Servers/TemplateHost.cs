@@ -1,4 +1,4 @@
-// Stand-in for the online template server that the template controls of 003_OnlineTemplateClient
+// Stand-in for the online template server that the template controls of OnlineTemplateClient
 // call. It serves that part's own contract (IWinOnlineTemplateService) with plain BasicHttpBinding
 // on 127.0.0.1, from a folder of templates laid out as the README says; downloads return the
 // file's bytes. Options: --templates <folder> (default: Templates beside this program).

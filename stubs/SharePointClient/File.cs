@@ -114,7 +114,7 @@ namespace Microsoft.SharePoint.Client
             {
                 // A new file is published at once, unless its library forces check-out: then it is
                 // a draft checked out to the uploader.
-                var forced = (bool?)XElement.Load(Path.Combine(Store.ListDirOf(path), Store.ListFile)).Attribute("ForceCheckout") ?? false;
+                bool forced = List.Read(context, Store.ListDirOf(path)).ForceCheckout;
                 item = new XElement("Item", new XAttribute("Version", forced ? "0.1" : "1.0"), new XAttribute("CheckedOutBy", forced ? user : ""), ListItem.FieldElement("Created_x0020_By", user));
             }
             using (var target = System.IO.File.Create(path)) stream.CopyTo(target);

@@ -96,7 +96,7 @@ namespace AldaDex {
         /// validates VKey before it is forwarded.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [System.Runtime.InteropServices.DispIdAttribute(32808)]
+        [System.Runtime.InteropServices.DispIdAttribute(32411)]
         [System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void SendVKey([System.Runtime.InteropServices.InAttribute()] int VKey);
         

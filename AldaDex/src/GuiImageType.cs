@@ -12,6 +12,6 @@ namespace AldaDex {
 		BMP = 0,
 		JPEG = 1,
 		PNG = 2,
-		GIF = 2,
+		GIF = 3,
 	}
 }

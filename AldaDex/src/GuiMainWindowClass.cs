@@ -65,7 +65,7 @@ namespace AldaDex
 		[DispId(32412)]
 		public virtual extern bool IsVKeyAllowed(int VKey);
 
-		[DispId(32808)]
+		[DispId(32411)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void SendVKey(int VKey);
 

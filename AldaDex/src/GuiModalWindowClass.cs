@@ -45,7 +45,7 @@ namespace AldaDex {
         [return: MarshalAs(UnmanagedType.Bool)]
         [DispId(32412)]
         public virtual extern bool IsVKeyAllowed(int VKey);
-        [DispId(32808)]
+        [DispId(32411)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SendVKey(int VKey);
         /// <summary>

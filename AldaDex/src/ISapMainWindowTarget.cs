@@ -33,7 +33,7 @@ namespace AldaDex
         bool Visualize(bool On, [MarshalAs(UnmanagedType.Struct)][Optional] object InnerObject);
         [DispId(32412)]
         bool IsVKeyAllowed([In] int VKey);
-        [DispId(32808)]
+        [DispId(32411)]
         void SendVKey([In] int VKey);
         /// <summary>
         /// FHidden only hides MoveWindow from type-library browsers; it is still callable through

@@ -75,7 +75,7 @@ namespace AldaDex
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         bool IsVKeyAllowed(int VKey);
         
-        [DispId(32808)]
+        [DispId(32411)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void SendVKey(int VKey);
         

@@ -59,7 +59,7 @@ namespace AldaDex {
         bool IsVKeyAllowed(int VKey);
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [global::System.Runtime.InteropServices.DispIdAttribute(32808)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(32411)]
         void SendVKey(int VKey);
         
         /// <summary>

@@ -91,9 +91,11 @@ namespace Talberen.Central.Client
                 BasicHttpBindinginstance.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
             }
 
-            // Unlike the claims binding, message size quotas and timeouts stay at WCF defaults, so
-            // large payloads may be rejected.
+            // Size quotas are raised as in the claims binding, so large document payloads are not
+            // rejected; timeouts stay at WCF defaults.
             BasicHttpBindinginstance.MessageEncoding = WSMessageEncoding.Mtom;
+            BasicHttpBindinginstance.MaxReceivedMessageSize = Int32.MaxValue;
+            BasicHttpBindinginstance.MaxBufferSize = Int32.MaxValue;
             var endpointAddress = new EndpointAddress(address);
             TClient client = (TClient)typeof(TClient).GetConstructor(new Type[] { typeof(BasicHttpBinding), typeof(EndpointAddress) }).Invoke(new object[] { BasicHttpBindinginstance, endpointAddress });
             ClientBase<TInterface> clientBase = client as ClientBase<TInterface>;

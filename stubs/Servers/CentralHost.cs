@@ -324,7 +324,7 @@ namespace Servers
 
         // ---- IWSWorkflow
 
-        /// <summary>A task; its file is given as a URL field value: "absolute URL, name".</summary>
+        /// <summary>A task; its file is given as a URL field value: "absolute URL, name", or null when it has none.</summary>
         static TaskDC Task(XElement t)
         {
             var file = Attr(t, "File") ?? "";
@@ -332,7 +332,7 @@ namespace Servers
             {
                 Id = Attr(t, "Id"), Title = Attr(t, "Title"), Status = Attr(t, "Status"), Priority = Attr(t, "Priority"),
                 PercentComplete = Attr(t, "PercentComplete"), CreatedDate = Attr(t, "Created"), WorkflowLink = Attr(t, "WorkflowLink"),
-                UniqueId = Attr(t, "Id"), FileName = new Uri(OperationContext.Current.IncomingMessageHeaders.To, file) + ", " + Path.GetFileName(file), FileId = Attr(t, "FileId")
+                UniqueId = Attr(t, "Id"), FileName = file.Length == 0 ? null : new Uri(OperationContext.Current.IncomingMessageHeaders.To, file) + ", " + Path.GetFileName(file), FileId = Attr(t, "FileId")
             };
         }
 

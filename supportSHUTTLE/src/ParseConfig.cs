@@ -66,7 +66,9 @@ namespace supportSHUTTLE
         public void Parse()
         {
             // Any exception here, including a schema error raised while reading, stops the report
-            // at that point. The finally block still closes everything and reveals the file.
+            // at that point. The finally block still closes everything, and then reveals the file
+            // only when the report is complete, else shows the errors.
+            bool blnCompleted = false;
             try
             {
                 mobjReadFileStream = new FileStream(Common.XmlFilePath + @"\supportconfig.xml", FileMode.Open, FileAccess.Read);
@@ -142,6 +144,7 @@ namespace supportSHUTTLE
 
                     File.WriteAllLines(mstrFilePath + @"\supportshuttle.css", File.ReadAllLines(Common.XmlFilePath + @"\supportshuttle.css", System.Text.Encoding.Default));
                 }
+                blnCompleted = true;
             }
             catch (Exception objException)
             {
@@ -170,10 +173,17 @@ namespace supportSHUTTLE
                 }
 
 
-                MessageBox.Show("Support information is generated successfully." + Environment.NewLine + Environment.NewLine + "Detail of generated support file is as follows:" + Environment.NewLine + Environment.NewLine + "Location: " + mstrFilePath + "\t\t" + Environment.NewLine + "File Name: " + mstrDataFile.Substring(1), "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                // Explorer's /select, switch opens the folder with the new report highlighted. The
-                // path is quoted so that it reaches Explorer whole, backslashes and blanks included.
-                System.Diagnostics.Process.Start("Explorer", @"/select,""" + Path.Combine(mstrFilePath.Substring(0, (mstrFilePath.Length) - 1), mstrDataFile.Substring(1)) + @"""");
+                if (!blnCompleted)
+                {
+                    MessageBox.Show(ErrorObject.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show("Support information is generated successfully." + Environment.NewLine + Environment.NewLine + "Detail of generated support file is as follows:" + Environment.NewLine + Environment.NewLine + "Location: " + mstrFilePath + "\t\t" + Environment.NewLine + "File Name: " + mstrDataFile.Substring(1), "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // Explorer's /select, switch opens the folder with the new report highlighted. The
+                    // path is quoted so that it reaches Explorer whole, backslashes and blanks included.
+                    System.Diagnostics.Process.Start("Explorer", @"/select,""" + Path.Combine(mstrFilePath.Substring(0, (mstrFilePath.Length) - 1), mstrDataFile.Substring(1)) + @"""");
+                }
             }
 
         }

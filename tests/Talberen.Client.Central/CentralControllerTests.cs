@@ -98,6 +98,7 @@ namespace Talberen.Client.Central.Tests
             var openedTemplate = new TxTemplateDoc();
             openedTemplate.Open(new Dictionary<string, object> { { "DataTemplateURL", template.FileDestination } });
             Assert.Equal(new[] { "T", "s" }, new[] { openedTemplate.Title, openedTemplate.ShuttleFilePath });
+            Assert.Throws<BubbleUiException11>(() => new TxTemplateDoc().Open(new Dictionary<string, object> { { "DataTemplateURL", Site + "Data Templates/missing.xltx" } }));
 
             string list = Local("open.TxR(multi)", "");
             new DataTable("Files") { Columns = { "FileName", "FilePath" }, Rows = { { "open.TxR", Site + "ShuttleFiles/open.TxR" } } }.WriteXml(list, XmlWriteMode.WriteSchema);

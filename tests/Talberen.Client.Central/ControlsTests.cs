@@ -100,12 +100,26 @@ namespace Talberen.Client.Central.Tests.Controls
         [Fact]
         public void Task_list_of_a_product_without_tasks_says_so()
         {
-            Hosted(() => new UcTaskList(), tasks =>
+            // A task without a file is not the product's
+            string central = Path.Combine(store.Root, "sites", "central", "_central.xml");
+            string sample = File.ReadAllText(central);
+            XElement data = XElement.Parse(sample);
+            data.Add(new XElement("Task", new XAttribute("Id", "12"), new XAttribute("Product", "TRANSACTION"), new XAttribute("AssignedTo", "TALBEREN\\alice"), new XAttribute("Title", "Call back")));
+            data.Save(central);
+            try
             {
-                Load(tasks, tasks.RefreshTaskList);
-                Assert.Equal(0, tasks.RowCount);
-                Assert.True(Field<Label>(tasks, "lblNoItems_Tasks").Visible);
-            }, "TRANSACTIONSHUTTLE", EnuCallingApp.transactionSHUTTLE);
+                Hosted(() => new UcTaskList(), tasks =>
+                {
+                    Load(tasks, tasks.RefreshTaskList);
+                    Assert.NotNull(tasks.dgvTasks.DataSource);
+                    Assert.Equal(0, tasks.RowCount);
+                    Assert.True(Field<Label>(tasks, "lblNoItems_Tasks").Visible);
+                }, "TRANSACTIONSHUTTLE", EnuCallingApp.transactionSHUTTLE);
+            }
+            finally
+            {
+                File.WriteAllText(central, sample);
+            }
         }
 
         [Fact]
@@ -133,18 +147,25 @@ namespace Talberen.Client.Central.Tests.Controls
         {
             string name = "cached-" + Guid.NewGuid().ToString("N") + ".xlsx", local = Path.Combine(Path.GetTempPath(), name);
             File.WriteAllText(local, "run");
-            var cache = new CachedDataFileUpload { LocalDataFileName = local, FileDestination = CentralStore.Site + "/DataFiles/" + name, ContentTypeName = "DataFileDoc" };
-            cache.WriteXml();
-            // The same file cached by another user and on another site
-            XElement mine = cache.FileDocument.Root.Elements("FILEDETAIL").Last(), bob = new XElement(mine), finance = new XElement(mine);
-            bob.Element("USER").Value = "TALBEREN\\bob";
-            finance.Element("SITE").Value = CentralStore.Site + "/finance/";
-            cache.FileDocument.Root.Add(bob, finance);
-            cache.FileDocument.Save(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TalbeRen", "ShuttleCentralFiles_CachedFileDetails.Xml"));
+            string cacheFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TalbeRen", "ShuttleCentralFiles_CachedFileDetails.Xml");
+            if (File.Exists(cacheFile)) File.Delete(cacheFile);
             Hosted(() => new UcSyncFiles(), files =>
             {
-                files.LoadFiles();
+                Assert.True(Field<Label>(files, "lblNoItems_Tasks").Visible);
+                var cache = new CachedDataFileUpload { LocalDataFileName = local, FileDestination = CentralStore.Site + "/DataFiles/" + name, ContentTypeName = "DataFileDoc" };
+                cache.WriteXml();
+                // The same file cached by another user and on another site
+                XElement mine = cache.FileDocument.Root.Elements("FILEDETAIL").Last(), bob = new XElement(mine), finance = new XElement(mine);
+                bob.Element("USER").Value = "TALBEREN\\bob";
+                finance.Element("SITE").Value = CentralStore.Site + "/finance/";
+                cache.FileDocument.Root.Add(bob, finance);
+                cache.FileDocument.Save(cacheFile);
+                // The reader's Refresh lists what was cached since the load, and the label goes
+                typeof(UcSyncFiles).GetMethod("cachedFileList_Refresh", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, null);
                 Func<DataGridViewRow[]> rows = () => files.dgvTasks.Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells[0].Value == name).ToArray();
+                Assert.Single(rows());
+                Assert.False(Field<Label>(files, "lblNoItems_Tasks").Visible);
+                files.LoadFiles();
                 Assert.Single(rows());
                 Assert.Equal(4, files.dgvTasks.Columns.Count);
                 Raise(files.dgvTasks, typeof(DataGridView), "OnCellClick", new DataGridViewCellEventArgs(2, rows()[0].Index));

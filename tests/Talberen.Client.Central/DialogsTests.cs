@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -154,10 +155,26 @@ namespace Talberen.Client.Central.Tests.Dialogs
         public void Search_lists_matching_files_of_the_whole_folder_and_the_file_opens_with_its_ids()
         {
             Dictionary<string, object> picked = null;
-            Drive("DlgOpenFromWeb11", () => picked = new DocLib().OpenFileDialog((int)DocLib.EnuFileType.ArchiveFile, ".xlsx", null),
-                f => { Get<TextBox>(f, "txtSearchBox").Text = "c*"; Call(f, "pctBox_SearchFile_Click", null, EventArgs.Empty); return true; },
-                f => Names(f).SequenceEqual(new[] { "c.xlsx" }),
-                f => { Get<ListView>(f, "lvwFiles").Items[0].Selected = true; return Open(f); });
+            DataRow folder = null;
+            object text = null;
+            bool checks = Control.CheckForIllegalCrossThreadCalls;
+            // The fetch runs on a pool thread, which must leave the windows to the window thread.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Drive("DlgOpenFromWeb11", () => picked = new DocLib().OpenFileDialog((int)DocLib.EnuFileType.ArchiveFile, ".xlsx", null),
+                    // A folder that can't be fetched: the progress dialog closes and the list stays
+                    f => { folder = ((DataRowView)Get<ComboBox>(f, "cboLookin").SelectedItem).Row; text = folder["Text"]; folder["Text"] = Site + "NoSuchLibrary"; return true; },
+                    f => { Get<TextBox>(f, "txtSearchBox").Text = "c*"; Call(f, "pctBox_SearchFile_Click", null, EventArgs.Empty); return true; },
+                    f => !Application.OpenForms.Cast<Form>().Any(p => p.Name == "ProgressDialogWithCancel") && Names(f).Length > 0,
+                    f => { folder["Text"] = text; Call(f, "pctBox_SearchFile_Click", null, EventArgs.Empty); return true; },
+                    f => Names(f).SequenceEqual(new[] { "c.xlsx" }),
+                    f => { Get<ListView>(f, "lvwFiles").Items[0].Selected = true; return Open(f); });
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = checks;
+            }
             Assert.Equal(Lib + "c.xlsx", picked["FILEURL"]);
             Assert.Equal(CentralController.Instance.GetDocumentPropertiesByKey(Lib + "c.xlsx", "FileId"), picked["FILEID"]);
             Assert.Equal(UtilityFunctions.GetParentDocLibId(Lib + "c.xlsx"), picked["PARENTGUID"]);

@@ -57,11 +57,11 @@ namespace supportSHUTTLE.Tests
         public void CategoriesMustStartWithAppVersionInfoAndBeKnown()
         {
             // Any other category first closes the report's root: nothing after the header is written.
-            XElement report = RunReport(WriteConfig("<envsettings><item read='true'>regional</item></envsettings><appversioninfo><item read='true'>sapserver</item></appversioninfo>")).Root;
+            XElement report = RunReport(WriteConfig("<envsettings><item read='true'>regional</item></envsettings><appversioninfo><item read='true'>sapserver</item></appversioninfo>"), "Error").Root;
             Assert.Equal(new[] { "headerdata" }, report.Elements().Select(e => e.Name.LocalName));
 
             // An unknown category ends the report where it stands.
-            report = RunReport(WriteConfig("<appversioninfo><item read='true'>sapserver</item></appversioninfo><printers><item read='true'>default</item></printers><user><item read='true' /></user>")).Root;
+            report = RunReport(WriteConfig("<appversioninfo><item read='true'>sapserver</item></appversioninfo><printers><item read='true'>default</item></printers><user><item read='true' /></user>"), "Error").Root;
             Assert.Equal(new[] { "headerdata", "appversioninfo" }, report.Elements().Select(e => e.Name.LocalName));
             Assert.Equal("Disconnected, User not logged on.", (string)report.Element("appversioninfo").Element("Application").Element("Value"));
         }
@@ -69,7 +69,7 @@ namespace supportSHUTTLE.Tests
         [Fact]
         public void SchemaErrorEndsTheReport()
         {
-            XElement report = RunReport(WriteConfig("<appversioninfo><item read='true'>sapserver</item></appversioninfo><user><item read='yes' /></user><assemblies><item read='true'>x</item></assemblies>")).Root;
+            XElement report = RunReport(WriteConfig("<appversioninfo><item read='true'>sapserver</item></appversioninfo><user><item read='yes' /></user><assemblies><item read='true'>x</item></assemblies>"), "Error").Root;
             Assert.Equal(new[] { "headerdata", "appversioninfo", "user" }, report.Elements().Select(e => e.Name.LocalName));
             Assert.Empty(report.Element("user").Elements());
             Assert.Contains("XML file is not in consistent state.", ErrorObject.Message);
@@ -161,9 +161,11 @@ namespace supportSHUTTLE.Tests
             return folder;
         }
 
+        static string shownBox;
+
         // Runs the report job as Program.Main does, with the Explorer stand-in on PATH, closes the
-        // message box it ends with as a user would, and returns (and removes) the report.
-        static XDocument RunReport(string configFolder)
+        // message box it ends with as a user would, checks its title, and returns (and removes) the report.
+        static XDocument RunReport(string configFolder, string box = "Success")
         {
             string path = Environment.GetEnvironmentVariable("PATH");
             string root = AppDomain.CurrentDomain.BaseDirectory;
@@ -175,11 +177,13 @@ namespace supportSHUTTLE.Tests
             Common.XmlFilePath = configFolder;
             ErrorObject.Number = 0;
             ErrorObject.Message = string.Empty;
+            shownBox = null;
             Thread closer = new Thread(CloseMessageBox) { IsBackground = true };
             closer.Start();
             try
             {
                 new ParseConfig().Parse();
+                Assert.Equal(box, shownBox);
             }
             finally
             {
@@ -202,9 +206,10 @@ namespace supportSHUTTLE.Tests
                 Thread.Sleep(100);
                 try
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Success");
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Success" || f.Text == "Error");
                     if (box != null)
                     {
+                        shownBox = box.Text;
                         box.BeginInvoke(new MethodInvoker(box.Close));
                         return;
                     }

@@ -262,7 +262,7 @@ namespace Talberen.Client.Central.Components
                                 catch (Exception ex)
                                 {
                                     // A failure of the fallback is not caught here; the outer
-                                    // catch only logs it.
+                                    // catch logs it and passes it on.
                                     objFile = CentralController.Instance.objContext.GetDocument(new Uri(fileProperties["DataTemplateURL"].ToString()));
                                     if (objFile == null)
                                     {
@@ -348,8 +348,8 @@ namespace Talberen.Client.Central.Components
                                         {
                                             objLog.Debug("CENTRAL : meta data contains key for UniqueId and not empty");
                                             // A malformed guid throws FormatException. The outer
-                                            // catch then stops reading, so ListID is never
-                                            // applied, while the fields above stay set.
+                                            // catch then stops reading and passes it on, so ListID
+                                            // is never applied, while the fields above stay set.
                                             this.UniqueID = new Guid(docMetaInfo[MetaInfoColumns.Guid].ToString());
                                         }
                                     }
@@ -373,9 +373,10 @@ namespace Talberen.Client.Central.Components
                     }
                     catch (Exception ex)
                     {
-                        // Errors are logged and swallowed. Open still logs success and returns
-                        // normally, with whatever fields were set before the failure.
+                        // A failed download or metadata read is logged and passed on to the
+                        // caller.
                         objLog.Error("CENTRAL :" + ex.Message, ex);
+                        throw new BubbleUiException11(ex.Message, ex);
                     }
                     finally
                     {

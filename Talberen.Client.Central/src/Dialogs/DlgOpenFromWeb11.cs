@@ -1484,7 +1484,8 @@ namespace Talberen.Client.Central.Dialogs
 
         /// <summary>
         /// Fetches every item of the current folder without paging. Any exception, including
-        /// cancellation, is routed to objDialog_DialogCanceled and not rethrown.
+        /// cancellation, is routed to objDialog_DialogCanceled on the window thread and not
+        /// rethrown.
         /// </summary>
         private void GetAllItemsFromCentral(CancellationToken cts)
         {
@@ -1499,7 +1500,8 @@ namespace Talberen.Client.Central.Dialogs
             }
             catch (Exception)
             {
-                objDialog_DialogCanceled(null, null);
+                cToken.Cancel();
+                BeginInvoke(new EventHandler(objDialog_DialogCanceled), null, EventArgs.Empty);
             }
         }
 

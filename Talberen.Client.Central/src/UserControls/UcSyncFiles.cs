@@ -135,11 +135,10 @@ namespace Talberen.Client.Central.UserControls
             }
             _rowCount = dgvTasks.Rows.Count;
 
-            // The label is only ever shown here; it is hidden again when columns are added on the
-            // next load.
+            // The label shows only while the grid is empty, also after a Refresh.
+            lblNoItems_Tasks.Visible = dgvTasks.Rows.Count == 0;
             if (dgvTasks.Rows.Count == 0)
             {
-                lblNoItems_Tasks.Visible = true;
                 lblNoItems_Tasks.BringToFront();
             }
         }

@@ -467,7 +467,7 @@ namespace Talberen.Client.Central.UserControls
             {
                 ObjLog.Debug("CENTRAL: Getting File Name Or Link: Started, parameter pstrValue: " + pstrValue + ", pblnGetFileName: " + pblnGetFileName);
                 string strValue = string.Empty;
-                if (pstrValue.Length > 0)
+                if (!string.IsNullOrEmpty(pstrValue))
                 {
                     string excelExtensionList = GetExtension();
                     // When GetExtension returns an empty string, Split yields a single empty

@@ -160,7 +160,7 @@ namespace Talberen.Client.Central.Tests.Controls
                 finance.Element("SITE").Value = CentralStore.Site + "/finance/";
                 cache.FileDocument.Root.Add(bob, finance);
                 cache.FileDocument.Save(cacheFile);
-                // The reader's Refresh lists what was cached since the load, and the label goes
+                // The reader's Refresh lists what was cached since the load and hides the label
                 typeof(UcSyncFiles).GetMethod("cachedFileList_Refresh", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, null);
                 Func<DataGridViewRow[]> rows = () => files.dgvTasks.Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells[0].Value == name).ToArray();
                 Assert.Single(rows());
